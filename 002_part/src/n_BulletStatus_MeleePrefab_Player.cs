@@ -1,0 +1,162 @@
+using UnityEngine;
+
+/// <summary>
+/// Melee hit volume spawned for each swing. On entering an object tagged Enemy it damages that
+/// object, shows a popup, spawns a spark and plays the hit sound. It can also knock the target
+/// back.
+/// </summary>
+[System.Serializable]
+public class n_BulletStatus_MeleePrefab_Player : MonoBehaviour {
+	
+	public int		damage		= 10;
+	public int		damageMax	= 20;		//For random purposes
+
+	private int		playerAttack	= 5;	//Damage the projectile will hit for
+	public int		totalDamage;				//playerAttack + damage
+	public int		variance	= 15;		//For random purposes
+	
+	public string	shooterTag	= "Enemy";				//Check objects we can hit via this T.
+	public Transform Popup;									//to access the dmg popup obj
+	
+	public bool		flinch = false;							// the target can fulinch from impact
+	public bool		penetrate = false;						// the bullet or shell penetrates othing.
+	
+	private	int 	popDamage;								//to dusplay
+	
+	public AtkType	AttackType = AtkType.Physic;			//çUåÇÇÃéÌï  ï®óùçUåÇÅ@ñÇñ@çUåÇ
+	
+	public n_Mystic_DataBase		mysticDataBase;			// ñÇñ@ÇçÏÇÈÉLÉÉÉâÉNÉ^[ÇÃÉpÉâÉÅÅ[É^Å[ÇÃÉfÅ[É^ÉxÅ[ÉX
+	
+	public	int		c_copy;
+	public	int		currentMystic_id_copy;	// Ç÷Çﬂ
+	
+	// Åöàska ÉLÉÉÉbÉVÉÖÉTÅ[É`ópÉäÉXÉg * ô P_V ÇÃîÕàÕç≈ìKâª
+	public	GameObject				voiceSystem_Player_Obj_cash;			// É{ÉCÉXä«óùÉVÉXÉeÉÄÇ÷ópÇëÉÇË
+	public	n_VoiceSystem_Player	voiceSystem_Player_cash;				// É{ÉCÉXä«óùÉVÉXÉeÉÄÇ÷ópÇëÉÇË
+	public	n_Player_AtkVoice_DB	player_AtkVoice_DB_cash;				// Åö
+	public	AudioSource				SEBattle_AudioSource_cash;				// SEä«óù    
+	
+	
+	/// <summary>
+	/// Both tagged objects must exist before Start runs. FindGameObjectWithTag returns null when
+	/// nothing has the tag, and the next GetComponent would then fail.
+	/// </summary>
+	public virtual void VoiceData_Cash(){
+		voiceSystem_Player_Obj_cash = GameObject.FindGameObjectWithTag("VoiceSystem_Player");
+		voiceSystem_Player_cash = (n_VoiceSystem_Player)voiceSystem_Player_Obj_cash.GetComponent(typeof(n_VoiceSystem_Player));
+		
+		player_AtkVoice_DB_cash = (n_Player_AtkVoice_DB)voiceSystem_Player_cash.player_AtkVoice_DB_cash.GetComponent(typeof(n_Player_AtkVoice_DB));
+		SEBattle_AudioSource_cash = ((AudioSource)GameObject.FindGameObjectWithTag("SE_AudioBattleSystem").GetComponent(typeof(AudioSource)));
+	}
+	// Åöend
+	
+	public virtual void Start () {
+		
+		// The combo step is read once at spawn. The hit sound plays SE_HitAtk[c_copy - 1], so the
+		// step counts from 1; step 1 plays entry 0.
+		c_copy = ((n_AttackTrigger)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(n_AttackTrigger))).c;				//Ç∑ÇÆÇÃÉRÉìÉ{ÉpÉ^Å[Ç©ÇÁóò pÉåÉCÉÑÅ[ÇÃÉRÉìÉ{ë£ÇÃílÇóò
+		mysticDataBase = (n_Mystic_DataBase)((n_MysticSystem)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_MysticSystem))).mysticDataBase_Prefab.GetComponent(typeof(n_Mystic_DataBase));
+		// The mystic id is also fixed at spawn, so a later change does not affect this swing. It
+		// indexes mystic_DataBase and must be within that table.
+		currentMystic_id_copy = ((n_MysticSystem)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_MysticSystem))).currentMystic_id;
+		
+		//Restricts the constraints of the variance (1 to 100)
+		if(variance >= 100){	//between 1 and 100
+			variance = 100;
+		}
+		if(variance <= 1){
+			variance = 1;
+		}
+		// Åö
+		VoiceData_Cash();
+	}
+	
+	// Åöãﬂê⁄ä÷åW
+	public virtual void Setting ( int str, int mag, int currentMystic_id_copyTemp) {			// äGÇÃAttackÇ∆åªèÛÇÃóDêÊÇÕdamageÇ≈ÇÕÇ»Ç≠playerAttackÅiê∏ê_óÕÅjÇ…äÑÇËìñÇƒÇÈâ»èä
+		playerAttack = str;
+		// The magic bonus is a tenth of mag, truncated toward zero. For example, str 12 and mag 25
+		// give (int)(12 + 2.5) = 14.
+		playerAttack = (int)(playerAttack + mag * 0.1f);	// ñÇóÕÇÕÇ∆ÇËÇ†Ç¶Ç∏ 0.1í{ÇµÇƒÇ®Ç≠
+		
+		// totalDamage is written only here, so Setting has to run before the volume touches an
+		// enemy.
+		totalDamage = playerAttack;
+	}
+	// Åöend
+	
+	
+			 
+	//When the bullet or shell strikes something.
+	public virtual void OnTriggerEnter ( Collider other  ){
+		if(other.tag == "Enemy"){
+			bool	dead;						// AI_Set_1óp
+			dead = false;
+			Transform t=null;
+			
+			// The enemy type decides which status and AI components are read. An Enemy of another
+			// type takes no damage, but still gets the spark and sound, and still destroys this
+			// volume.
+			if(((n_EnemyType)other.GetComponent(typeof(n_EnemyType))).enemyType == ENEMY_TYPE.NormalEnemy_1){	// ó‡ï®Ç¡ÇƒNormal¶NormalEnemy_2èCê≥
+				dead = ((Status)other.GetComponent(typeof(Status))).dead;
+				if(!dead){
+					// The popup and damage apply only to a living target.
+					t = (Transform)Instantiate( Popup, other.transform.position, transform.rotation);
+					// 5/30 ñÇñ@éÌï  â¡Ç¶ÇƒÇ›ÇÈ
+					popDamage = ((Status)other.GetComponent(typeof(Status))).OnDamage(totalDamage, currentMystic_id_copy);	//popDamageÇâ∫çÇŸë Üˆíu
+					
+					// The displayed damage never drops below 1, even when OnDamage returns 0 or
+					// less.
+					if(popDamage < 1){		// í«â¡
+						popDamage = 1;
+					}
+					((n_DamagePopup)t.GetComponent(typeof(n_DamagePopup))).damage = popDamage;
+				}
+			}else if(((n_EnemyType)other.GetComponent(typeof(n_EnemyType))).enemyType == ENEMY_TYPE.Boss_1){	// í«â¡
+				dead = ((Status_Boss1)other.GetComponent(typeof(Status_Boss1))).dead;
+				if(!dead){
+					t = (Transform)Instantiate( Popup, other.transform.position, transform.rotation);
+					// 5/30 ñÇñ@éÌï  â¡Ç¶ÇƒÇ›ÇÈ
+					popDamage = ((Status_Boss1)other.GetComponent(typeof(Status_Boss1))).OnDamage(totalDamage, currentMystic_id_copy);	//popDamageÇâ∫çÇŸë Üˆíu
+					
+					if(popDamage < 1){		// í«â¡
+						popDamage = 1;
+					}
+					((n_DamagePopup)t.GetComponent(typeof(n_DamagePopup))).damage = popDamage;
+				}
+			}
+			
+				// The spark spawns 1.3 units ahead along this volume's forward axis. This happens
+				// even when the target is already dead.
+				if(mysticDataBase.mystic_DataBase[currentMystic_id_copy].saberParticle){
+					GameObject	saberParticleObj;													  
+					saberParticleObj = (GameObject)Instantiate( mysticDataBase.mystic_DataBase[currentMystic_id_copy].saberParticle, this.transform.TransformPoint( Vector3.forward * 1.3f) , transform.rotation);
+				}	
+			if(currentMystic_id_copy == 0){
+				SEBattle_AudioSource_cash.PlayOneShot(player_AtkVoice_DB_cash.SE_HitAtk[c_copy - 1]);		// Åö ÉLÉÉÉbÉVÉÖÉTÅ[É`åãâ â∫á¿åÏîh
+			}else{
+				SEBattle_AudioSource_cash.PlayOneShot(player_AtkVoice_DB_cash.SE_HitAtk[c_copy - 1]);		// Åö ÉLÉÉÉbÉVÉÖÉTÅ[É`åãâ â∫á¿åÏîh
+			}
+			
+			if (flinch) {
+				Vector3	d;
+				// The knockback direction points from the hit volume toward the target, at unit
+				// length.
+				d = (other.transform.position - transform.position).normalized;		//Clculate the direction from the player to the target.
+				if(((n_EnemyType)other.GetComponent(typeof(n_EnemyType))).enemyType == ENEMY_TYPE.NormalEnemy_1){	// ó‡ï®Ç¡ÇƒNormal¶NormalEnemy_2èCê≥
+					((AIset)other.GetComponent(typeof(AIset))).Flinch(d);		//Knock the target down.
+				}else if(((n_EnemyType)other.GetComponent(typeof(n_EnemyType))).enemyType == ENEMY_TYPE.Boss_1){	// ó‡
+					((AIset_Boss1)other.GetComponent(typeof(AIset_Boss1))).Flinch(d);			//Knock the target down.
+				}
+			}
+			
+			// Without penetrate, the first enemy hit destroys the volume, so one swing damages one
+			// target. With penetrate, every enemy it enters is hit.
+			if(!penetrate){								// If ther penetrate variable is not enabled 
+				Destroy(gameObject);					//Destroy this prefab when it hits its target.
+			}
+		}
+	}
+	// Åöend
+	
+	public virtual void Main () {}
+}

@@ -1,0 +1,94 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows one floating name label when the player is within th_distance and the spot is in front of
+/// the camera; the label is found again each frame by its tag.
+/// </summary>
+[Serializable]
+public class n_Label_Generate_Return : MonoBehaviour
+{
+    public Camera mCam;
+    public Camera mUICam;
+    private Transform thisTransform;
+    private Transform camTransform;
+
+    public GameObject lifebar;
+    public Vector3   offset = Vector3.up;
+    public GameObject panel;
+    private GameObject     tlife;
+	public string ename = "ミアの行商";
+	public float labelheight = 0.6f;
+	public float th_distance; //表示範囲を示す
+
+
+	public void Start ()
+	{
+		//	保持用変数の配置
+		mCam = Camera.main;
+		mUICam = (Camera)GameObject.FindGameObjectWithTag("NGUI_Camera1").GetComponent(typeof(Camera));
+	}
+	
+	public void Update ()
+	{
+	GameObject thisLabel = GameObject.FindGameObjectWithTag("Label_Return");
+	Vector3 player_pos = GameObject.FindGameObjectWithTag("Player").transform.position;
+	float distance = Vector3.Distance(player_pos,this.transform.position);
+	// Strict comparison, so with th_distance left at 0 the label never appears.
+	if(distance < th_distance){
+	//最初はメインカメラの正面にいるか確認（メインカメラとターゲットへの内積で判定）
+	Vector3 camera_vec = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
+	Vector3 spine_vec  = ((Transform)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(Transform))).position - camera_vec;
+	Vector3 esp_vec    = this.transform.position - camera_vec;
+	//y成分を0にして水平面に文字が出ないようにする
+	spine_vec.y = 0;
+	esp_vec.y = 0;
+	// Positive only when the player and this spot lie on the same side of the camera on the ground
+	// plane; zero counts as behind.
+	float inner_product = Vector3.Dot(spine_vec,esp_vec);
+     if(inner_product > 0){
+			//相手のラベルがない時だけ発生
+			if (!GameObject.FindGameObjectWithTag("Label_Return")) {
+	       		panel = GameObject.FindGameObjectWithTag("NGUI_Panel");
+				thisTransform = this.transform;
+				//親を作る。親のTransformがない場合はエラーになります
+				tlife = (GameObject)Instantiate(lifebar); //テンプレートからオブジェクトを作成
+				tlife.transform.parent = panel.transform;
+	    		tlife.transform.localScale = tlife.transform.localScale = new Vector3(1, 1, 1);
+				// The label is looked up by tag, so the lifebar template must carry the tag
+				// "Label_Return" and a UILabel.
+				UILabel temp_label2 = (UILabel)GameObject.FindGameObjectWithTag("Label_Return").GetComponent("UILabel");
+				temp_label2.text = ename;
+			}
+		 }else{
+			//相手のラベルがある時だけ発生している時は削除(自動で消える前に一回行動すると溜まってしまう現象を防ぐ)
+			if (thisLabel) {
+				((n_Label_ItemShop)thisLabel.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
+			}
+		}
+
+			//位置調整（親の相対位置で指定。原点がずれているので補正を入れています）
+		 	if(tlife){
+		 		// The world point goes to the main camera's viewport, then to the same viewport
+		 		// point in the UI camera, so the label tracks the spot on screen.
+		 		Vector3 temp_pos = mCam.WorldToViewportPoint(thisTransform.position + (offset * labelheight));
+		 		temp_pos = mUICam.ViewportToWorldPoint(temp_pos);
+		 		// The z is flattened to 0 so the label sits on the UI plane.
+		 		temp_pos.z = 0;
+		 		tlife.transform.position = temp_pos;
+		 		}
+	}else{
+		//相手のラベルがある時だけ発生している時は削除(ラベルのスクリプトにより、一定時間で消える)
+		if (thisLabel) {
+			((n_Label_ItemShop)thisLabel.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
+		}
+   	}
+	}
+	
+	public void OnDrawGizmosSelected()	//	選択時に呼ばれる
+	{
+		Gizmos.color = Color.yellow;
+		// Draws the show range in the editor.
+		Gizmos.DrawWireSphere (this.transform.position, th_distance);
+	}
+}
