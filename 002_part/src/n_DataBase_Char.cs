@@ -7,14 +7,6 @@ using UnityEngine;
 public class DataBase_CharInfo
 {
 	[System.Serializable]
-	public enum StyleType
-	{
-		Normal,
-		Armor,
-		Assault}
-	;
-	
-	[System.Serializable]
 	public enum SexType
 	{
 		Female,

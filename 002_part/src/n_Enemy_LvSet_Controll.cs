@@ -242,7 +242,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 			// screen.
 			shopItemTitle_Gr_y = Mathf.SmoothDamp(num, 3, ref verocityHomeMenuTitle.y, 0.3f, 1300);
 			GUI.BeginGroup(new Rect(shopItemTitle_Gr_x, shopItemTitle_Gr_y, shopItemTitle_Gr_width, shopItemTitle_Gr_height));
-			_ = GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
+			GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
 			// lang_Set_No_copy picks the title text. Any value outside 0 to 1 throws an index
 			// error every GUI pass.
 			GUI.Label(new Rect(homeMenu_Title_x, homeMenu_Title_y, homeMenu_Title_width, homeMenu_Title_height), title_Teleport[lang_Set_No_copy], "HomeMenu_Title");
@@ -255,7 +255,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 		{
 			shopItemTitle_Gr_y = Mathf.SmoothDamp(num, -200, ref verocityHomeMenuTitle.y, 0.3f, 1300);
 			GUI.BeginGroup(new Rect(shopItemTitle_Gr_x, shopItemTitle_Gr_y, shopItemTitle_Gr_width, shopItemTitle_Gr_height));
-			_ = GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
+			GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
 			GUI.Label(new Rect(homeMenu_Title_x, homeMenu_Title_y, homeMenu_Title_width, homeMenu_Title_height), title_Teleport[lang_Set_No_copy], "HomeMenu_Title");
 			GUI.EndGroup();
 		}
@@ -282,7 +282,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 				// Clearing the lock here lets the next opening of the menu accept clicks again.
 				btnLock_flg = false;
 			}
-			_ = GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
+			GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
 			// The content area is 100 px narrower than the view and taller by qR_scrollPos_Height.
 			// That extra height is how far the list can scroll vertically, and at 0 there is no
 			// vertical scroll.
@@ -461,7 +461,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 				// The confirmation group is placed relative to the list's bottom-right corner, so
 				// it follows the list as it slides in.
 				GUI.BeginGroup(new Rect(questRequestDisp_x + questRequestDisp_width + TelepoComf_Gr_x, questRequestDisp_y + questRequestDisp_height + TelepoComf_Gr_y, TelepoComf_Gr_width, TelepoComf_Gr_height));
-				_ = GUI.Box(new Rect(TelepoComf_BK_x, TelepoComf_BK_y, TelepoComf_BK_width, TelepoComf_BK_height), string.Empty);
+				GUI.Box(new Rect(TelepoComf_BK_x, TelepoComf_BK_y, TelepoComf_BK_width, TelepoComf_BK_height), string.Empty);
 				if (GUI.Button(new Rect(TelepoComf_Yes_x, TelepoComf_Yes_y, TelepoComf_Yes_width, TelepoComf_Yes_height), "Yes", "TeleportConfirm") && !btnLock_flg)
 				{
 					// The lock is set before the call so that no other menu button acts until
@@ -504,7 +504,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 			// smooth time. That makes it faster than the title's 0.3 s, so the two panels move
 			// independently.
 			questRequestDisp_x = Mathf.SmoothDamp(num2, -600, ref verocity_qRDisp.x, 0.1f, 1300);
-			_ = GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
+			GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
 			questRequest_scrollPosition = GUI.BeginScrollView(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), questRequest_scrollPosition, new Rect(0f, 0f, questRequestDisp_width - 100f, questRequestDisp_height + qR_scrollPos_Height));
 			if (!qR_Select_flg[0])
 			{

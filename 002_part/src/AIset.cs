@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// AI of a normal enemy. Only what other classes use is declared here.
+/// </summary>
+[System.Serializable]
+public class AIset : MonoBehaviour
+{
+	public bool dead_flg_copy;
+
+	public virtual void Flinch(Vector3 direction)
+	{
+	}
+}

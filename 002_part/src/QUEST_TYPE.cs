@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum QUEST_TYPE
+{
+	Battle,
+	Gather}
+;
