@@ -116,8 +116,8 @@ namespace UnityEngine
 		internal static void Report(Exception ex)
 		{
 			string line = ex.GetType().Name + ": " + ex.Message + " " + (ex.StackTrace ?? "").Split('\n').FirstOrDefault(s => s.Contains(" in ") || s.Contains("at "))?.Trim();
+			if (!Errors.Contains(line)) Log("ERROR " + line);
 			Errors.Add(line);
-			Log("ERROR " + line);
 		}
 
 		// ---- coroutines -----------------------------------------------------------------------
