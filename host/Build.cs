@@ -6,28 +6,35 @@ using UnityEngine;
 
 namespace Host
 {
-	/// <summary>Marks a method of Scenes that builds the named scenes, as Unity's scene files would.</summary>
+	/// <summary>
+	/// Marks a method of Scenes that builds the named scenes, as Unity's scene files would. Several
+	/// builders may serve one scene (a shared kind and the scene's own objects): they run by Order.
+	/// </summary>
 	[AttributeUsage(AttributeTargets.Method)]
 	public sealed class SceneAttribute : Attribute
 	{
 		public readonly string[] Names;
+		public int Order;
 		public SceneAttribute(params string[] names) { Names = names; }
 	}
 
 	public static partial class Scenes
 	{
 		public const string FirstScene = "First_LangSetting";
-		static Dictionary<string, MethodInfo> builders;
+		static ILookup<string, MethodInfo> builders;
 
 		public static void Build(string name)
 		{
 			if (builders == null)
 				builders = typeof(Scenes).GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-					.SelectMany(m => (m.GetCustomAttribute<SceneAttribute>()?.Names ?? new string[0]).Select(n => new { n, m }))
-					.ToDictionary(x => x.n, x => x.m);
-			MethodInfo b;
-			if (!builders.TryGetValue(name, out b)) { Debug.Log("(host: no builder for scene " + name + ")"); return; }
-			b.Invoke(null, b.GetParameters().Length == 0 ? null : new object[] { name });
+					.Where(m => m.GetCustomAttribute<SceneAttribute>() != null)
+					.OrderBy(m => m.GetCustomAttribute<SceneAttribute>().Order)
+					.SelectMany(m => m.GetCustomAttribute<SceneAttribute>().Names.Select(n => new { n, m }))
+					.ToLookup(x => x.n, x => x.m);
+			if (!builders.Contains(name)) { Debug.Log("(host: no builder for scene " + name + ")"); return; }
+			foreach (MethodInfo b in builders[name])
+				try { b.Invoke(null, b.GetParameters().Length == 0 ? null : new object[] { name }); }
+				catch (TargetInvocationException ex) { throw ex.InnerException ?? ex; }
 		}
 
 		/// <summary>A new object in the scene with a tag, at a place.</summary>
