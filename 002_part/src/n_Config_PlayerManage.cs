@@ -23,12 +23,6 @@ public class n_Config_PlayerManage : MonoBehaviour {
 	{
 		Cash_Method();
 		
-		// Overwrites the values loaded from PlayerPrefs with the menu's slider fields. Those
-		// fields hold the same numbers only if n_Config_Menu.Start ran first.
-		bgm_SliderValue_copy = config_Menu_cash.bgm_SliderValue;
-		se_SliderValue_copy = config_Menu_cash.se_SliderValue;
-		voice_SliderValue_copy = config_Menu_cash.voice_SliderValue;
-		
 	}
 
 	public virtual void Main () {

@@ -95,10 +95,12 @@ public class n_SaveLoad : MonoBehaviour
 
 	public virtual void SaveData()
 	{
+		lastPosition = player.transform.position;
 	}
 
 	public virtual void LoadData()
 	{
+		player.transform.position = lastPosition;
 	}
 
 	public virtual void Main()

@@ -31,7 +31,16 @@ namespace Host
 			Obj("NewGame_Controll", "NewGame_Controll").Add<n_NewGame_Menu_1st>();
 			Obj("Load_Controll", "Load_Controll").Add<n_DestroyGameObgect>();
 			GameObject config = Obj("Config_Controll", "Config_Controll");
-			config.Add<n_Config_Menu>(c => c.config_Test_Sound_DB_Prefab = TestSounds());
+			config.Add<n_Config_Menu>(c =>
+			{
+				c.config_Test_Sound_DB_Prefab = TestSounds();
+				c.title_config = new[] { "コンフィグ", "Config" };
+				c.backBtn = new[] { "戻る", "Back" };
+				c.langSet_Label = new[] { "言語", "Language" };
+				c.japaneseBtn = new[] { "日本語", "Japanese" };
+				c.englishBtn = new[] { "英語", "English" };
+				c.initSet_Btn = new[] { "初期設定", "Defaults" };
+			});
 			config.Add<n_SystemSave_Controll>();
 			config.Add<n_SystemLoad_Controll>();
 		}
