@@ -98,7 +98,7 @@ namespace Host
 
 		static object Make(Type t, string name)
 		{
-			UnityEngine.Object o = t == typeof(Texture2D) ? new Texture2D(1, 1, TextureFormat.ARGB32, false) : (UnityEngine.Object)Activator.CreateInstance(t == typeof(Texture) ? typeof(Texture2D) : t);
+			UnityEngine.Object o = t == typeof(Texture2D) || t == typeof(Texture) ? new Texture2D(1, 1, TextureFormat.ARGB32, false) : (UnityEngine.Object)Activator.CreateInstance(t);
 			o.name = name;
 			return o;
 		}

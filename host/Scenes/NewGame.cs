@@ -9,12 +9,10 @@ namespace Host
 		[Scene("Title_Scene", "Title_Scene_2nd", Order = 1)]
 		static void NewGameTitle()
 		{
-			GameObject.FindGameObjectWithTag("NewGame_Controll").GetComponent<n_NewGame_Menu_1st>().Set(m =>
-			{
-				m.bgmReady_SceneName = "BGM_Ready_Meluvia";
-				m.init_atk = 10; m.init_def = 8; m.init_matk = 10; m.init_mdef = 8; m.init_HP = 100;
-				m.startToTutorial = new[] { "チュートリアルから始めます", "Start with the tutorial" };
-			});
+			n_NewGame_Menu_1st m = GameObject.FindGameObjectWithTag("NewGame_Controll").GetComponent<n_NewGame_Menu_1st>();
+			m.bgmReady_SceneName = "BGM_Ready_Meluvia";
+			m.init_atk = 10; m.init_def = 8; m.init_matk = 10; m.init_mdef = 8; m.init_HP = 100;
+			m.startToTutorial = new[] { "チュートリアルから始めます", "Start with the tutorial" };
 			Obj("Tutorial_Start", "Tutorial_Start").Add<n_Tutorial_Start_1st>();
 		}
 
@@ -32,12 +30,10 @@ namespace Host
 
 		/// <summary>Tutorial_Scene's own objects: the spawn point and the tutorial marker (the items' return wing is refused while it exists).</summary>
 		[Scene("Tutorial_Scene", Order = 1)]
-		static void Tutorial()
+		static void TutorialScene()
 		{
 			Obj("PlayerPos_0", "Untagged", new Vector3(0, 0, -20)).Add<n_Scene_Field_PlayerPos>();
 			Obj("Tutorial_Detect_1st", "Tutorial_Detect_1st");
 		}
-
-		static T Set<T>(this T c, System.Action<T> init) { init(c); return c; }
 	}
 }

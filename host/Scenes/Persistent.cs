@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -38,10 +39,8 @@ namespace Host
 			pm.Add<n_HealthBar>(c => c.enabled = false);
 			pm.Add<n_StatusWindow>();
 
-			GameObject player = Obj("Player", "Player");
-			player.Add<n_DontDestroy_SceneData>();
-			player.Add<n_Scene_Field_Manage>();
-			player.Add<n_CharInfo>();
+			// The title's player is character 0, its stance button off until a model replaces it.
+			PlayerModel(0).GetComponent<n_ChangePlayerBattleMode>().enabled = false;
 
 			GameObject cam = Obj("Main Camera", "MainCamera");
 			cam.Add<Camera>();
@@ -78,6 +77,7 @@ namespace Host
 		[Scene("Title_Scene_2nd")]
 		static void TitleData()
 		{
+			if (GameObject.FindGameObjectWithTag("CharDB")) return;    // a host start in Title_Scene_2nd comes through Title_Scene
 			Voice("AtkVoice_Prefab");
 			Voice("MgVoice_Prefab");
 			GameObject db = Obj("CharDB", "CharDB");
@@ -87,7 +87,7 @@ namespace Host
 			GameObject saber = Obj("SaberMaterial_DB", "SaberMaterial_DB");
 			saber.Add<n_DontDestroy_SceneData>();
 			saber.Add<n_DestroyGameObgect>();
-			saber.Add<n_SaberMaterial_DB>(c => { c.saberMaterial = new Material[7]; Placeholders.Fill(c); });
+			saber.Add<n_SaberMaterial_DB>();
 		}
 
 		static GameObject Voice(string tag)
@@ -99,13 +99,11 @@ namespace Host
 			return v;
 		}
 
-		static readonly string[] charNames = { "Arwin", "Rifia", "Arwin", "Arwin", "Rifia", "Rifia", "Rifia", "Rifia", "Rifia", "Arwin" };
-
 		static CHAR_DB CharRow(int i)
 		{
 			return new CHAR_DB
 			{
-				id = i, charName = charNames[i], styleName = "Style " + i,
+				id = i, charName = ((CharType)i).ToString(), styleName = "Style " + i, charType = (CharType)i,
 				charModel = Engine.Prefab(() => PlayerModel(i)),
 				coefficientHP = 0.2f, correctMaxMagicPoint = 10,
 				correctDistance_nor = 2.16f, correctHeight_nor = 1.2f, correctDistance_bat = 2.32f, correctHeight_bat = 1.4f,
@@ -115,15 +113,16 @@ namespace Host
 		/// <summary>A character model: the player object with its controllers, as CharDB's prefabs hold it.</summary>
 		static GameObject PlayerModel(int i)
 		{
-			GameObject p = Obj("Player_" + charNames[i] + "_" + i, "Player");
+			GameObject p = Obj("Player_" + (CharType)i, "Player");
 			p.Add<n_DontDestroy_SceneData>();
-			p.Add<n_CharInfo>(c => { c.id = i; c.model_YousoNo = i; c.charName = charNames[i]; });
+			p.Add<n_CharInfo>(c => { c.id = i; c.model_YousoNo = i; c.charName = ((CharType)i).ToString(); c.charType = (CharType)i; });
 			p.Add<n_Scene_Field_Manage>();
 			p.Add<CharacterController>();
 			p.Add<ThirdPersonController>();
 			p.Add<n_ThirdPersonController_normal>();
-			p.Add<n_AttackTrigger>();
+			p.Add<n_AttackTrigger>(c => c.availableMagic_Lv = new int[7]);
 			p.Add<n_ChangePlayerBattleMode>();
+			Obj("Sword", "PlayerSword", default(Vector3), p.transform).Add<SkinnedMeshRenderer>();
 			return p;
 		}
 
@@ -155,7 +154,7 @@ namespace Host
 					d.mystic_DataBase = Enumerable.Range(0, 7).Select(i => new MYSTIC_DATABASE
 					{
 						mysticID = i, mysticName = Names(i, mystics), attribution = (MYSTIC_DATABASE.AttributionType)i,
-						saberName = mystics[i].Length == 0 ? "" : mystics[i][1] + " Saber", mp_LV1 = 5, mp_LV2 = 10, mp_LV3 = 20,
+						saberName = i == 0 ? "" : mystics[i][1] + " Saber", mp_LV1 = 5, mp_LV2 = 10, mp_LV3 = 20,
 					}).ToArray();
 					Placeholders.Fill(d);
 				});
@@ -163,18 +162,19 @@ namespace Host
 			});
 		}
 
-		static readonly string[][] items = { new string[0], new[] { "回復薬", "Potion" }, new[] { "魔力水", "Ether" }, new[] { "解毒草", "Antidote" } };
-		static readonly string[][] equips = { new string[0], new string[0], new[] { "旅人の服", "Traveler's Clothes" } };
-		static readonly string[][] mystics = { new string[0], new[] { "炎の秘石", "Flame Mystic" }, new[] { "水の秘石", "Aqua Mystic" }, new[] { "風の秘石", "Wind Mystic" },
-			new[] { "地の秘石", "Ground Mystic" }, new[] { "聖の秘石", "Holy Mystic" }, new[] { "闇の秘石", "Dark Mystic" } };
+		static readonly Dictionary<int, string[]> items = new Dictionary<int, string[]> {
+			{ 1, new[] { "回復薬", "Potion" } }, { 2, new[] { "魔力水", "Ether" } }, { 3, new[] { "解毒草", "Antidote" } }, { 27, new[] { "帰還の翼", "Return Wing" } } };
+		static readonly Dictionary<int, string[]> equips = new Dictionary<int, string[]> {
+			{ 2, new[] { "旅人の服", "Traveler's Clothes" } }, { 22, new[] { "守りの指輪", "Guard Ring" } } };
+		static readonly Dictionary<int, string[]> mystics = new Dictionary<int, string[]> {
+			{ 1, new[] { "炎の秘石", "Flame Mystic" } }, { 2, new[] { "水の秘石", "Aqua Mystic" } }, { 3, new[] { "風の秘石", "Wind Mystic" } },
+			{ 4, new[] { "地の秘石", "Ground Mystic" } }, { 5, new[] { "聖の秘石", "Holy Mystic" } }, { 6, new[] { "闇の秘石", "Dark Mystic" } } };
 
-		/// <summary>A row's name in both languages: the named rows, blank for id 0, a numbered name for the rest.</summary>
-		static string[] Names(int id, string[][] named)
+		/// <summary>A row's name in both languages: the named rows, blank for id 0 (an empty slot), a numbered name for the rest.</summary>
+		static string[] Names(int id, Dictionary<int, string[]> named)
 		{
-			if (id == 27 && named == items) return new[] { "帰還の翼", "Return Wing" };
-			if (id == 22 && named == equips) return new[] { "守りの指輪", "Guard Ring" };
-			if (id < named.Length && named[id].Length == 2) return named[id];
-			return id == 0 ? new[] { "", "" } : new[] { "No." + id, "No." + id };
+			string[] n;
+			return named.TryGetValue(id, out n) ? n : new[] { id == 0 ? "" : "No." + id, id == 0 ? "" : "No." + id };
 		}
 	}
 }
