@@ -56,11 +56,13 @@ namespace Host
 				case "tap": Input.Tap(arg); Engine.Step(); break;
 				case "hold": Input.Hold(arg); break;
 				case "release": Input.Release(arg); break;
-				case "axis": string[] a = arg.Split(' '); Input.SetAxis(a[0], a.Length > 1 ? Num(a[1], 0) : 0); break;
+				case "axis": int k = arg.LastIndexOf(' '); Input.SetAxis(k < 0 ? arg : arg.Substring(0, k), k < 0 ? 0 : Num(arg.Substring(k + 1), 0)); break;
+				case "mouse": string[] m = arg.Split(' '); Input.mousePosition = new Vector3(Num(m[0], 0), m.Length > 1 ? Num(m[1], 0) : 0, 0); if (m.Length > 2) Input.SetMouseButton(m.Length > 3 ? (int)Num(m[3], 0) : 0, m[2] == "down"); break;
 				case "goto": Goto(arg); break;
+				case "pos": GameObject o = GameObject.FindGameObjectWithTag(arg); print(o ? arg + " at " + o.transform.position : "no " + arg + " here"); break;
 				case "prefs": foreach (var kv in PlayerPrefs.All) print(kv.Key + " = " + kv.Value.Substring(2)); break;
 				case "scene": print(Application.loadedLevelName); break;
-				default: print("commands: wait S | frames N | screen | click TEXT | click #N | slide #N V | key NAME | tap BUTTON | hold BUTTON | release BUTTON | axis NAME V | goto TAG | prefs | scene | quit"); break;
+				default: print("commands: wait S | frames N | screen | click TEXT | click #N | slide #N V | key NAME | tap BUTTON | hold BUTTON | release BUTTON | axis NAME V | mouse X Y [down|up] [BUTTON] | goto TAG | pos TAG | prefs | scene | quit"); break;
 			}
 			return true;
 		}
