@@ -11,4 +11,6 @@ public class AIset : MonoBehaviour
 	public virtual void Flinch(Vector3 direction)
 	{
 	}
+
+	public virtual void Slam(Vector3 direction) { Flinch(direction); }
 }

@@ -196,6 +196,8 @@ public class Status : MonoBehaviour
 	}
 }
 	
+	public virtual void ApplyDamage (float damage) { OnDamage((int)damage, -1); }
+
 	public virtual int OnMagicDamage (int amount, int attributeMagic_id_copyTemp)
 	{
 		if(dead){
