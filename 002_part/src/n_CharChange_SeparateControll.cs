@@ -145,8 +145,8 @@ public class n_CharChange_SeparateControll : MonoBehaviour
 		var n_charContrl_nor = (n_ThirdPersonController_normal) player_cash.GetComponent(typeof(n_ThirdPersonController_normal));
 		n_charContrl_nor.VoiceData_Cash();
 		var field_Manage = (n_Scene_Field_Manage)player_cash.GetComponent(typeof(n_Scene_Field_Manage));
-		// Spawn point 0 is used for the next scene on both load paths.
-		field_Manage.SceneField_PlayerSpawn_No = 0;
+		// The saved spawn point is used for the next scene.
+		field_Manage.SceneField_PlayerSpawn_No = charChange_PlayerManage_cash.L_spawn_No_copy;
 		yield return new WaitForSeconds(0.2f);
 		// The target scene name comes from the player manager, copied there before this scene was
 		// loaded.
