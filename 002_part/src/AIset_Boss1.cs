@@ -158,7 +158,7 @@ public class AIset_Boss1 : MonoBehaviour {
 			{
 				FB_BossVoice_AudioSource_cash = (AudioSource)GameObject.FindGameObjectWithTag("Tutorial_Controll").GetComponent(typeof(AudioSource));
 			}
-			FB_BossVoice_AudioSource_cash = (AudioSource)GameObject.FindGameObjectWithTag("SE_AudioBattleSystem").GetComponent(typeof(AudioSource));
+			else FB_BossVoice_AudioSource_cash = (AudioSource)GameObject.FindGameObjectWithTag("SE_AudioBattleSystem").GetComponent(typeof(AudioSource));
 		}
 		gameObject.tag = "Enemy";
 		if (!followTarget) 

@@ -32,7 +32,7 @@ public class BulletStatus : MonoBehaviour
 			if( attackSE_Gene )SE_EnemyMG_Gene_AudioSource_cash.PlayOneShot(attackSE_Gene);	// 効果音
 		}
 		else{
-			if (hitSE)SEBattle_AudioSource_cash.PlayOneShot(attackSE_Gene);	// 効果音
+			if (attackSE_Gene)SEBattle_AudioSource_cash.PlayOneShot(attackSE_Gene);	// 効果音
 		}
 		// Clamps variance to 1..100. For example, 150 becomes 100 and 0 becomes 1.
 		if (variance>=100)variance=100;

@@ -234,8 +234,8 @@ public class n_Compound_Item_4th : MonoBehaviour
 				}
 				
 				// Storing follows the same sorting step as keeping, so both paths leave the source
-				// tidy.
-				warehouse_ItemLeave_cash.AddItem (compItemID, 1);
+				// tidy. A full warehouse keeps this screen open with the item.
+				if (warehouse_ItemLeave_cash.AddItem (compItemID, 1)) return;
 				
 				compItem_4th_flg = false;
 				

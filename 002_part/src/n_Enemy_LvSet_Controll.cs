@@ -171,6 +171,20 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 		menuMain_copy_flg = menu_Main_cash.menuMain_flg;
 	}
 
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player" && !enter)
+		{
+			enter = true;
+			OnOffMenu_Teleport();
+		}
+	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.gameObject.tag == "Player") enter = false;
+	}
+
 	public virtual void OnOffMenu_Teleport()
 	{
 		GameObject gameObject = GameObject.FindGameObjectWithTag("Player_Manage");

@@ -516,6 +516,18 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		{
 			this.freeBattle_PlayerManage_cash.enemyMonster_Victory_flg[7] = true;
 		}
+		else if (this.boss_No_copy3 == 30)
+		{
+			this.freeBattle_PlayerManage_cash.enemyValudos_Victory_flg = true;
+		}
+		else if (this.boss_No_copy3 == 31)
+		{
+			this.freeBattle_PlayerManage_cash.enemyMito_Victory_flg = true;
+		}
+		else if (this.boss_No_copy3 == 32)
+		{
+			this.freeBattle_PlayerManage_cash.enemyReia_Victory_flg = true;
+		}
 	}
 	
 	public virtual IEnumerator FBAfter_NextButton_2nd()
@@ -660,7 +672,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The loss flow mirrors the win flow but has no fade-in call and no win voice. The enemy is
+	/// The loss flow mirrors the win flow but has no win voice. The enemy is
 	/// destroyed here without a check, so it must still exist.
 	/// </summary>
 	public virtual IEnumerator FreeBattle_Lose_EndAfter_WFade()
@@ -724,6 +736,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		}
 		this.whiteFade_flg = true;
 		this.PlayerPlace_RotateSubCamera_Setting();
+		this.fadeInOut_White_cash.fadeIn_White();
 		// Waits 2 s after the cleanup before showing the loss panel.
 		yield return new WaitForSeconds(2.0f);
 		this.FB_LoseAfter_1st_flg = true;

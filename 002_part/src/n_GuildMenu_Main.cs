@@ -347,12 +347,12 @@ public class n_GuildMenu_Main : MonoBehaviour
 			questInform_flg = true;
 			quest_Inform_cash.questInform_copy_flg = true;
 			shopMenuMain_flg2 = false;
-			( (n_Quest_Accept)( ( Component )this ).GetComponent(typeof( n_Quest_Accept )) ).qR_Select_No = -10;
+			( (n_Quest_Inform)( ( Component )this ).GetComponent(typeof( n_Quest_Inform )) ).qR_Select_No = -10;
 		}
 		else
 		{
 			questInform_flg = false;
-			( (n_Quest_Accept)( ( Component )this ).GetComponent(typeof( n_Quest_Accept )) ).questAccept_copy_flg = true;
+			( (n_Quest_Inform)( ( Component )this ).GetComponent(typeof( n_Quest_Inform )) ).questInform_copy_flg = false;
 			shopMenuMain_flg2 = true;
 		}
 		

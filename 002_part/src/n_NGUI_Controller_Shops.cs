@@ -34,8 +34,8 @@ public class n_NGUI_Controller_Shops : MonoBehaviour
         int lbNamePos_Z;
         lbNamePos_Z = 1;
         Vector3 pos_001;
-        // Only z is forced to 1; x and y keep whatever the label already has.
-        labelNameObj.transform.localPosition = pos_001 = new Vector3(labelNameObj.transform.localPosition.x, labelNameObj.transform.localPosition.y, lbNamePos_Z);
+        // The shop's screen point, with z forced to 1.
+        labelNameObj.transform.localPosition = pos_001 = new Vector3(pos_0.x, pos_0.y, lbNamePos_Z);
 
         //おまけ:1（名前を3DGUIにする。3番目にいろんなものひっかかるので代入したものを取り出してやらないといけない）
         GameObject.FindGameObjectWithTag("NGUI_MiaShopTitle").transform.position = labelNameObj.transform.localPosition;

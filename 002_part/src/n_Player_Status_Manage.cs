@@ -362,8 +362,8 @@ public class n_Player_Status_Manage : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Restores only HP; mp is not used. It returns false and plays a cancel sound when HP is
-	/// already full, and any overflow is clipped to the maximum.
+	/// Restores HP and MP. It returns false and plays a cancel sound when HP is already full, and
+	/// any overflow is clipped to the maximum.
 	/// </summary>
 	public virtual bool Heal(int hp, int mp)
 	{
@@ -372,6 +372,7 @@ public class n_Player_Status_Manage : MonoBehaviour
 		{
 			this.pSE_AudioSource_cash.PlayOneShot(this.pMenu_SE_DB_cash.healSound);
 			this.hitPoint += hp;
+			this.magicPoint = Math.Min(this.magicPoint + mp, this.maxMagicPoint);
 			if (this.hitPoint >= this.maxHitPoint)
 			{
 				this.hitPoint = this.maxHitPoint;

@@ -478,6 +478,19 @@ public class n_Quest_Inform : MonoBehaviour {
 		}
 		
 		
+		//使用したクエスト素材（採取の必要数）を所持品から削除する
+		if(questDataBase.quest_DataBase[questID].questType == QUEST_TYPE.Gather)
+		{
+			int questItem_Slot = inventory_cash.Search_SameItem(questDataBase.quest_DataBase[questID].quest_ItemID);
+			inventory_cash.itemQuantity[questItem_Slot] -= questDataBase.quest_DataBase[questID].questProgress;
+			if(inventory_cash.itemQuantity[questItem_Slot] <= 0)
+			{
+				inventory_cash.itemSlot[questItem_Slot] = 0;
+				inventory_cash.itemQuantity[questItem_Slot] = 0;
+				inventory_cash.AutoSortItem();
+			}
+		}
+		
 		//クエスト報酬（アイテム処理）
 		if(questDataBase.quest_DataBase[questID].questRewardItemID.Length > 0)
 		{
@@ -485,7 +498,6 @@ public class n_Quest_Inform : MonoBehaviour {
 			// Each listed item id gives one unit. A repeated id in the reward list gives one unit
 			// per occurrence. An empty list adds nothing.
 			for(questRewardItem_No=0; questRewardItem_No<questDataBase.quest_DataBase[questID].questRewardItemID.Length; questRewardItem_No++) inventory_cash.AddItem(questDataBase.quest_DataBase[questID].questRewardItemID[questRewardItem_No], 1); //フォーループ
-			//使用したクエスト素材はクエスト依頼ロジック側で削除する
 		}
 		
 		//クエスト報酬（装備処理）
@@ -494,7 +506,6 @@ public class n_Quest_Inform : MonoBehaviour {
 			int questRewardEquip_No=0;
 			// Same rule for equipment: one piece per listed id.
 			for(questRewardEquip_No=0; questRewardEquip_No<questDataBase.quest_DataBase[questID].questRewardEquipID.Length; questRewardEquip_No++) inventory_Equip_cash.AddEquipment(questDataBase.quest_DataBase[questID].questRewardEquipID[questRewardEquip_No], 1); //フォーループ
-			//使用したクエスト素材はクエスト依頼ロジック側で削除する
 		}
 	}
 	
@@ -590,14 +601,18 @@ public class n_Quest_Inform : MonoBehaviour {
 				{
 					//依頼ボタンフラグ
 					if(!qR_Select_flg[0]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
-					// The select SE plays only when the row was not already selected. Row clicks
-					// in slots 1–5 reset flags 0–5; rows 6–10 reset all ten.
+					// The select SE plays only when the row was not already selected. A row click
+					// resets all ten flags.
 					qR_Select_flg[0] = true;
 					qR_Select_flg[1] = false;
 					qR_Select_flg[2] = false;
 					qR_Select_flg[3] = false;
 					qR_Select_flg[4] = false;
 					qR_Select_flg[5] = false;
+					qR_Select_flg[6] = false;
+					qR_Select_flg[7] = false;
+					qR_Select_flg[8] = false;
+					qR_Select_flg[9] = false;
 					// Set together with qR_ExComf_flg, so the detail panel always has a valid slot
 					// index when it draws.
 					qR_Select_No = 0;
@@ -646,6 +661,10 @@ public class n_Quest_Inform : MonoBehaviour {
 					qR_Select_flg[3] = false;
 					qR_Select_flg[4] = false;
 					qR_Select_flg[5] = false;
+					qR_Select_flg[6] = false;
+					qR_Select_flg[7] = false;
+					qR_Select_flg[8] = false;
+					qR_Select_flg[9] = false;
 					qR_Select_No = 1;
 					qR_ExComf_flg = true;
 				}
@@ -685,6 +704,10 @@ public class n_Quest_Inform : MonoBehaviour {
 					qR_Select_flg[3] = false;
 					qR_Select_flg[4] = false;
 					qR_Select_flg[5] = false;
+					qR_Select_flg[6] = false;
+					qR_Select_flg[7] = false;
+					qR_Select_flg[8] = false;
+					qR_Select_flg[9] = false;
 					qR_Select_No = 2;
 					qR_ExComf_flg = true;
 				}
@@ -724,6 +747,10 @@ public class n_Quest_Inform : MonoBehaviour {
 					qR_Select_flg[3] = true;
 					qR_Select_flg[4] = false;
 					qR_Select_flg[5] = false;
+					qR_Select_flg[6] = false;
+					qR_Select_flg[7] = false;
+					qR_Select_flg[8] = false;
+					qR_Select_flg[9] = false;
 					qR_Select_No = 3;
 					qR_ExComf_flg = true;
 				}
@@ -763,6 +790,10 @@ public class n_Quest_Inform : MonoBehaviour {
 					qR_Select_flg[3] = false;
 					qR_Select_flg[4] = true;
 					qR_Select_flg[5] = false;
+					qR_Select_flg[6] = false;
+					qR_Select_flg[7] = false;
+					qR_Select_flg[8] = false;
+					qR_Select_flg[9] = false;
 					qR_Select_No = 4;
 					qR_ExComf_flg = true;
 				}
@@ -802,7 +833,6 @@ public class n_Quest_Inform : MonoBehaviour {
 					qR_Select_flg[3] = false;
 					qR_Select_flg[4] = false;
 					qR_Select_flg[5] = true;
-					// Rows 6–10 clear all ten flags when selected.
 					qR_Select_flg[6] = false;
 					qR_Select_flg[7] = false;
 					qR_Select_flg[8] = false;

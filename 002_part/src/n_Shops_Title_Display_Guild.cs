@@ -71,7 +71,7 @@ public class n_Shops_Title_Display_Guild : MonoBehaviour
     {
 
 
-		labelObject = GameObject.FindWithTag("Label_ShopShop");//ItemShopへの名前表示は行わない。自販機はSHOPという表示になっているので
+		labelObject = GameObject.FindWithTag("Label_GuildShop");
 
 		// Re-read every frame from n_GuildMenu_Main on this same object.
 		guildMenuMain_copy_flg =((n_GuildMenu_Main)GetComponent(typeof(n_GuildMenu_Main))).shopMenuMain_flg;

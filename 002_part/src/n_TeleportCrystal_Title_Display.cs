@@ -69,7 +69,7 @@ public class n_TeleportCrystal_Title_Display : MonoBehaviour
 		GameObject delete_Obj = GameObject.FindGameObjectWithTag("Label_TeleportCrystal");
 
 		//コピーを保存
-		shopMenuMain_copy_flg = GetComponent<n_TeleportMenu_Main>().shopMenuMain_flg;
+		shopMenuMain_copy_flg = GetComponent<n_Crystal_TopMenu>().shopMenuMain_flg;
 		
 		if( shopMenuMain_copy_flg == false )	
 		{	

@@ -6,7 +6,7 @@ public class TUTORI_3_GuildArea
 {
 	public TUTORI_3_GuildArea()
 	{
-		// The guild briefing is four pages, unlike the two-page topics.
+		// The guild briefing is five pages (the count its controller shows); the inspector sizes it.
 		guild_Brief = new Texture2D[4];
 	}
 

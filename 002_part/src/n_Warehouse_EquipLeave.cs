@@ -1237,10 +1237,11 @@ public class n_Warehouse_EquipLeave : MonoBehaviour {
 					StartCoroutine(Voice_SE_YesKeeping() );
 					// The id and count must be read before the two lines below zero them, or the
 					// warehouse would get id 0 with quantity 0.
-					Add_Wh_Equip( inventory_Equip_cash.equipSlot[ select ], inventory_Equip_cash.equipQuantity[ select ] );
+					if( !Add_Wh_Equip( inventory_Equip_cash.equipSlot[ select ], inventory_Equip_cash.equipQuantity[ select ] ) ){
 					
 					inventory_Equip_cash.equipSlot[ select ] = 0; 
 					inventory_Equip_cash.equipQuantity[ select ] = 0;
+					}
 					
 					// The sort can shift the remaining items to other indices, so select and the
 					// per-slot flags no longer point at the same item. That is why the selection

@@ -633,14 +633,15 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
                     // Order matters here. The slot is read and sent to the warehouse before it is
                     // zeroed, and AutoSortItem runs only after that, because sorting shifts slots
-                    // and would leave select pointing at a different item. AddItem's "full" result
-                    // is ignored, so when the warehouse is full the stack is still removed from
-                    // the inventory.
-                    AddItem(inventory_cash.itemSlot[select], inventory_cash.itemQuantity[select]);
+                    // and would leave select pointing at a different item. When the warehouse is
+                    // full, AddItem stores nothing and the stack stays in the inventory.
+                    if (!AddItem(inventory_cash.itemSlot[select], inventory_cash.itemQuantity[select]))
+                    {
                     // Clearing the slot to id 0 and quantity 0 marks it empty. SlotProcess and
                     // AddItem both treat id 0 as "no item".
                     inventory_cash.itemSlot[select] = 0;
                     inventory_cash.itemQuantity[select] = 0;
+                    }
                     inventory_cash.AutoSortItem();
                     // Clearing the selection also hides the confirm box on the next frame.
                     // SlotProcess only sets confirmMaterial_flg while some slot is selected.

@@ -7,7 +7,8 @@ namespace Host
 	public static partial class Scenes
 	{
 		/// <summary>The field scenes' common objects; each scene's own (spawn points, NPCs, shops) come from builders at Order 1.</summary>
-		[Scene("TownArea_1", "Home_Area_1", "Tutorial_Scene", Order = 0)]
+		[Scene("TownArea_1", "Home_Area_1", "GuildArea_1", "Tutorial_Scene", "ForestArea_1", "ForestArea_2", "CaveArea_1", "SnowArea_1", "IceCaveArea_1",
+			"DesertArea_1", "TableLandsArea_1", "PlateauArea_1", "MorisRemainsArea_1", "ReisverguRemainsArea_1", "BossField_Main", "BossField_VanGuard", "BossField_DoomRiot", "FB_Map_Colosseum", "FB_Map_Ruins", Order = 0)]
 		static void Field()
 		{
 			Obj("Ground", "Untagged", new Vector3(0, -0.5f, 0)).Add<BoxCollider>(b => b.size = new Vector3(200, 1, 200));

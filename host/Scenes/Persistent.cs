@@ -20,23 +20,63 @@ namespace Host
 			pm.Add<n_CharChange_Manage>(c => c.charChange_Manage = new bool[10]);
 			pm.Add<n_Scene_Field_Manage>();
 			pm.Add<n_Scene_Field_MusicFadeInOut>();
-			pm.Add<n_Player_Status_Manage>();
-			pm.Add<n_Inventory>(c => c.database = ItemDB());
-			pm.Add<n_Inventory_Equip>();
-			pm.Add<n_MysticSystem>(c => c.mysticDataBase_Prefab = MysticDB());
-			pm.Add<n_DressChangeSystem>(c => c.styleON_flg = new bool[44]);
-			pm.Add<n_QuestManage_Player>(c => c.questDataBase_Prefab = Engine.Prefab(() => { GameObject p = new GameObject("Quest_DataBase"); p.Add<n_Quest_DataBase>(); return p; }));
+			pm.Add<n_Player_Status_Manage>(StatusValues);
+			pm.Add<n_Inventory>(c =>
+			{
+				c.database = ItemDB();
+				c.itemSlot = new int[64]; c.itemQuantity = new int[64];    // four pages of sixteen
+				c.disp_Use = new[] { "使う", "Use" }; c.disp_SellingPrice = new[] { "売値", "Sell" };
+				c.teleportParticle1 = Engine.Prefab(() => new GameObject("Teleport_Particle"));
+				c.Msg_NotHealItem_PopUp_Prefab = Engine.Prefab(() =>
+				{
+					GameObject p = new GameObject("Msg_NotHealItem_PopUp");
+					p.Add<n_Not_HealItem_Message>(m => { m.disp_In_FB = new[] { "フリーバトル中は", "In free battle" }; m.disp_UnUse = new[] { "回復アイテムを使えません", "heal items can't be used" }; });
+					return p;
+				});
+			});
+			pm.Add<n_Inventory_Equip>(c => { c.disp_Set = new[] { "装備する", "Wear" }; c.disp_UnSet = new[] { "外す", "Take off" }; });
+			pm.Add<n_MysticSystem>(c =>
+			{
+				c.mysticDataBase_Prefab = MysticDB();
+				c.disp_Set = new[] { "セット", "Set" }; c.unSet = new[] { "外す", "Unset" };
+				c.mysticLvUp_Prefab = Engine.Prefab(() =>
+				{
+					GameObject p = new GameObject("MysticLvUp_PopUp");
+					p.Add<n_MysticLvUp_popUp>(m => m.LevelUp_Prefab = Engine.Prefab(() => { GameObject l = new GameObject("MysticLvUp_Label"); l.Add<UILabel>(u => u.text = "Mystic Lv Up!"); return l; }));
+					return p;
+				});
+			});
+			pm.Add<n_DressChangeSystem>(c =>
+			{
+				c.styleON_flg = new bool[44];
+				c.school_Normal_Style = new[] { "制服", "School" }; c.school_W1_Style = new[] { "冬服", "Winter" }; c.school_W2_Style = new[] { "コート", "Coat" };
+				c.school_S1_Style = new[] { "夏服", "Summer" }; c.school_S2_Style = new[] { "体操服", "Gym" }; c.resortStyle = new[] { "水着", "Resort" };
+				c.releaseStyle = new[] { "スタイル解放", "Release style" }; c.styleChange = new[] { "着替える", "Change style" };
+				c.ForExchangeFBPoint = new[] { "150 FBポイントで", "For 150 FB points" }; c.ThisStyleReleased = new[] { "このスタイルを解放します", "this style is released" };
+				c.FBPointShortage = new[] { "FBポイントが足りません", "Not enough FB points" };
+				c.effect_StyleChange1 = c.effect_StyleChange2 = c.effect_StyleChange3 = c.effect_StyleChange4 = Engine.Prefab(() => new GameObject("StyleChange_Effect"));
+			});
+			pm.Add<n_QuestManage_Player>(c =>
+			{
+				c.questDataBase_Prefab = QuestDB();
+				c.cuQuestAccept = new int[10]; c.cuQuestProgress = new int[10];    // the list draws ten rows
+				c.th_subQuestExp = new[] { 50, 120, 200, 300, 420, 560, 720, 900 };
+				c.disp_Main = new[] { "メイン", "Main" }; c.disp_Fin = new[] { "達成", "Done" }; c.disp_NotFin = new[] { "未達成", "Not yet" };
+				c.toubatu_Quan = new[] { "討伐数 ", "Defeat " }; c.needed_Quan = new[] { "必要数 ", "Needed " }; c.current_Quan = new[] { "現在 ", "Now " };
+				c.reward = new[] { "報酬 ", "Reward " }; c.disp_ReportReady = new[] { "報告できます", "Ready to report" };
+				for (int i = 1; i <= 10; i++) c.GetType().GetField("questRequest" + i + "_y").SetValue(c, 110f * (i - 1));
+			});
 			pm.Add<n_Warehouse_Item_Data>();
 			pm.Add<n_TeleportAble_PlayerManage>();
 			pm.Add<n_FreeBattle_PlayerManage>();
 			pm.Add<n_FreeBattle_Setting>();
 			pm.Add<n_Tutorial_PlayerManage>();
-			pm.Add<n_Enemy_LvSet_Manage>();
+			pm.Add<n_Enemy_LvSet_Manage>(c => c.Enemy_LvSet_DataBase_Prefab = EnemyLvSetDB());
 			pm.Add<n_SceneMusic_AfterBoss>();
-			pm.Add<n_Player_Death_Normal_ResDisp>();
+			pm.Add<n_Player_Death_Normal_ResDisp>(DeathTexts);
 			// The field HUD and menu stay off in the title; n_BGM_Ready_Controll turns them on.
-			pm.Add<n_Menu_Main>(c => c.enabled = false);
-			pm.Add<n_HealthBar>(c => c.enabled = false);
+			pm.Add<n_Menu_Main>(c => { c.enabled = false; c.menuButton_x = 115; c.width_ = 1000; });
+			pm.Add<n_HealthBar>(c => { c.enabled = false; c.mpFigurePosition = new Vector2(0, 45.6f); });
 			pm.Add<n_StatusWindow>();
 
 			// The title's player is character 0, its stance button off until a model replaces it.
@@ -95,7 +135,7 @@ namespace Host
 			GameObject v = Obj(tag, tag);
 			v.Add<n_DontDestroy_SceneData>();
 			v.Add<n_DestroyGameObgect>();
-			if (tag == "AtkVoice_Prefab") v.Add<n_Player_AtkVoice_DB>(); else v.Add<n_Player_MgVoice_DB>();
+			if (tag == "AtkVoice_Prefab") v.Add<n_Player_AtkVoice_DB>(d => { d.vo_StyleChange = new AudioClip[1]; AtkVoices(d); }); else v.Add<n_Player_MgVoice_DB>();
 			return v;
 		}
 
@@ -105,7 +145,7 @@ namespace Host
 			{
 				id = i, charName = ((CharType)i).ToString(), styleName = "Style " + i, charType = (CharType)i,
 				charModel = Engine.Prefab(() => PlayerModel(i)),
-				coefficientHP = 0.2f, correctMaxMagicPoint = 10,
+				coefficientHP = new[] { 0.3f, 0.5f, 0.1f, 0.2f, 0.15f, 0f, 0.4f, 0.25f, 0.6f, 0.35f }[i], correctMaxMagicPoint = 10,
 				correctDistance_nor = 2.16f, correctHeight_nor = 1.2f, correctDistance_bat = 2.32f, correctHeight_bat = 1.4f,
 			};
 		}
@@ -120,7 +160,7 @@ namespace Host
 			p.Add<CharacterController>();
 			p.Add<ThirdPersonController>();
 			p.Add<n_ThirdPersonController_normal>();
-			p.Add<n_AttackTrigger>(c => c.availableMagic_Lv = new int[7]);
+			p.Add<n_AttackTrigger>(c => { c.availableMagic_Lv = new int[7]; SwordHits(c); });
 			p.Add<n_ChangePlayerBattleMode>();
 			Obj("Sword", "PlayerSword", default(Vector3), p.transform).Add<SkinnedMeshRenderer>();
 			return p;
@@ -135,10 +175,19 @@ namespace Host
 				{
 					d.usableItem = Enumerable.Range(0, 28).Select(i => new Usable { itemID = i, itemName = Names(i, items) }).ToArray();
 					d.usableItem[1].hpRecover = 50;
+					// The home's crafting recipes (n_Compound_Item_1st / n_Compound_Equip_1st slot 0): materials and counts.
+					d.usableItem[4].material_ID = new[] { 1, 3, 0 }; d.usableItem[4].material_ID_NeedQuan = new[] { 2, 1, 0 };
+					d.usableItem[13].hpRecover = 100; d.usableItem[13].mpRecover = 50;
+					foreach (int i in items.Keys) d.usableItem[i].available = true;
 					d.equipment = Enumerable.Range(0, 23).Select(i => new Equip { equipID = i, itemName = Names(i, equips), attack = i == 0 ? 0 : 5 }).ToArray();
+					d.equipment[3].material_ID = new[] { 1, 2, 0 }; d.equipment[3].material_ID_NeedQuan = new[] { 1, 1, 0 };
 					d.equipment[2].EquipmentType = Equip.EqType.Armor;
+					d.equipment[2].defense = 6;
 					d.equipment[22].EquipmentType = Equip.EqType.Accessory;
+					d.equipment[22].magicDefense = 4;
 					Placeholders.Fill(d);
+					foreach (Usable u in d.usableItem) u.icon.name = u.itemName[1];    // icons read as the item's name on the screen
+					foreach (Equip e in d.equipment) e.icon.name = e.itemName[1];
 				});
 				return p;
 			});
@@ -156,6 +205,32 @@ namespace Host
 						mysticID = i, mysticName = Names(i, mystics), attribution = (MYSTIC_DATABASE.AttributionType)i,
 						saberName = i == 0 ? "" : mystics[i][1] + " Saber", mp_LV1 = 5, mp_LV2 = 10, mp_LV3 = 20,
 					}).ToArray();
+					Spells(d);
+					Placeholders.Fill(d);
+					foreach (MYSTIC_DATABASE m in d.mystic_DataBase) m.mystic_Picture.name = m.mysticName[1];
+				});
+				return p;
+			});
+		}
+
+		static GameObject QuestDB()
+		{
+			return Engine.Prefab(() =>
+			{
+				GameObject p = new GameObject("Quest_DataBase");
+				p.Add<n_Quest_DataBase>(d =>
+				{
+					d.quest_DataBase = Enumerable.Range(0, 60).Select(i => new QUEST_DATABASE
+					{
+						questDataBase_No = i, questID = i, questLv = 1 + i / 4, questType = (QUEST_TYPE)(i % 2), quest_MS_Type = QUEST_MS_TYPE.subQ,
+						questTypeName = i % 2 == 0 ? new[] { "討伐", "Hunt" } : new[] { "採取", "Gather" }, questMterialPlace = new[] { "レナート森", "Renart Forest" },
+						questName = i == 0 ? new[] { "", "" } : new[] { "依頼 " + i, "Quest " + i }, questProgress = 3 + i % 5,
+						questRewardCash = 100 * i, questRewardExp = 10 * i, subQuest_Add_Exp = 20, quest_ItemID = 3,
+					}).ToArray();
+					// Each rank's main quest is its area boss (n_Quest_Accept.Register counts them up to id 59); every quest pays a Potion, a main quest a Guard Ring too.
+					d.questMain_Manage = new[] { 9, 18, 25, 34, 43, 53, 59, 0 };
+					foreach (int m in d.questMain_Manage.Where(m => m > 0)) { QUEST_DATABASE q = d.quest_DataBase[m]; q.quest_MS_Type = QUEST_MS_TYPE.mainQ; q.questType = QUEST_TYPE.Battle; q.questTypeName = new[] { "討伐", "Hunt" }; q.questProgress = 1; }
+					foreach (QUEST_DATABASE q in d.quest_DataBase) { q.questRewardItemID = new[] { 1 }; q.questRewardEquipID = q.quest_MS_Type == QUEST_MS_TYPE.mainQ ? new[] { 22 } : new int[0]; }
 					Placeholders.Fill(d);
 				});
 				return p;
@@ -163,9 +238,9 @@ namespace Host
 		}
 
 		static readonly Dictionary<int, string[]> items = new Dictionary<int, string[]> {
-			{ 1, new[] { "回復薬", "Potion" } }, { 2, new[] { "魔力水", "Ether" } }, { 3, new[] { "解毒草", "Antidote" } }, { 27, new[] { "帰還の翼", "Return Wing" } } };
+			{ 1, new[] { "回復薬", "Potion" } }, { 2, new[] { "魔力水", "Ether" } }, { 3, new[] { "解毒草", "Antidote" } }, { 4, new[] { "上回復薬", "Hi-Potion" } }, { 13, new[] { "霊薬", "Elixir" } }, { 27, new[] { "帰還の翼", "Return Wing" } } };
 		static readonly Dictionary<int, string[]> equips = new Dictionary<int, string[]> {
-			{ 2, new[] { "旅人の服", "Traveler's Clothes" } }, { 22, new[] { "守りの指輪", "Guard Ring" } } };
+			{ 2, new[] { "旅人の服", "Traveler's Clothes" } }, { 3, new[] { "鉄の剣", "Iron Sword" } }, { 22, new[] { "守りの指輪", "Guard Ring" } } };
 		static readonly Dictionary<int, string[]> mystics = new Dictionary<int, string[]> {
 			{ 1, new[] { "炎の秘石", "Flame Mystic" } }, { 2, new[] { "水の秘石", "Aqua Mystic" } }, { 3, new[] { "風の秘石", "Wind Mystic" } },
 			{ 4, new[] { "地の秘石", "Ground Mystic" } }, { 5, new[] { "聖の秘石", "Holy Mystic" } }, { 6, new[] { "闇の秘石", "Dark Mystic" } } };

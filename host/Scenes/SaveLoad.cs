@@ -80,13 +80,12 @@ namespace Host
 
 		/// <summary>
 		/// A character's scene: its CharDB, voices and saber materials (what the load menu destroyed
-		/// before it left), then n_CharChange_SeparateControll swaps the model and goes on.
+		/// before it left; built in CharChange.cs), then n_CharChange_SeparateControll swaps the model and goes on.
 		/// </summary>
 		[Scene("CharChange_Rifia", "CharChange_Arwin", "CharChange_Yulia", "CharChange_Yumiru", "CharChange_Shelia",
 			"CharChange_Kairu", "CharChange_Yuifan", "CharChange_Mito", "CharChange_Valdos", "CharChange_Reia")]
 		static void CharChange()
 		{
-			TitleData();
 			Obj("CharChange_Controll").Add<n_CharChange_SeparateControll>();
 		}
 	}

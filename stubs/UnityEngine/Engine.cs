@@ -165,8 +165,9 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = FixedStep * Time.timeScale;
 			time += Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours())
-				if (b.awoken && !b.started && b.enabled && !b.destroyed) { b.started = true; Invoke(b, "Start", null, false); }
+			// Objects made by a Start also start before the physics step, as in Unity.
+			for (MonoBehaviour[] due; (due = Behaviours().Where(b => b.awoken && !b.started && b.enabled).ToArray()).Length > 0; )
+				foreach (MonoBehaviour b in due) if (!b.started && !b.destroyed) { b.started = true; Invoke(b, "Start", null, false); }
 			foreach (MonoBehaviour b in Behaviours()) if (b.enabled && b.started && !b.destroyed) Invoke(b, "FixedUpdate", null, false);
 			Physics.Simulate();
 			foreach (MonoBehaviour b in Behaviours()) if (b.enabled && b.started && !b.destroyed) Invoke(b, "Update", null, false);

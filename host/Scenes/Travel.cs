@@ -1,0 +1,186 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+namespace Host
+{
+	// Field travel as the field scenes' files hold it: gates to the next field, arrival points, the
+	// quest-rank walls, gathering spots, the tutorial scene's steps and the first field's help page.
+	public static partial class Scenes
+	{
+		/// <summary>The fields in travel order after the town (the crystals' scene names), with their music (SceneName_Type); the last leads to the boss fields.</summary>
+		public static readonly string[] Fields = { "ForestArea_1", "ForestArea_2", "CaveArea_1", "SnowArea_1", "IceCaveArea_1",
+			"DesertArea_1", "TableLandsArea_1", "PlateauArea_1", "MorisRemainsArea_1", "ReisverguRemainsArea_1" };
+		static readonly SceneName_Type[] FieldMusic = { SceneName_Type.RenartForest, SceneName_Type.RenartForest, SceneName_Type.ClehaimCave, SceneName_Type.GreeneSnow,
+			SceneName_Type.IceCave, SceneName_Type.RanertDesert, SceneName_Type.KuloorTblLands, SceneName_Type.KirufePlateau, SceneName_Type.MorisRemains, SceneName_Type.ReisverguRemains };
+		public static readonly string[] BossFields = { "BossField_Main", "BossField_VanGuard", "BossField_DoomRiot" };
+
+		static string Music(string scene) { int i = Array.IndexOf(Fields, scene); return i >= 0 ? FieldMusic[i].ToString() : scene == "TownArea_1" ? "Meluvia" : "FB_Select"; }
+
+		/// <summary>A gate: a trigger box tagged for `goto`, with its component.</summary>
+		static T Gate<T>(string tag, Vector3 pos, Action<T> init) where T : Component
+		{
+			GameObject g = Obj(tag, tag, pos);
+			g.Add<BoxCollider>(b => { b.isTrigger = true; b.size = new Vector3(4, 2, 1); });
+			return g.Add(init);
+		}
+
+		/// <summary>A gate to another field: same music area loads it at once, another goes through its BGM_Ready scene.</summary>
+		static void FieldGate(string tag, Vector3 pos, string from, string to, int spawn)
+		{
+			if (Music(from) == Music(to))
+				Gate<n_Scene_Field_Change>(tag, pos, c => { c.next_SceneField_Name = to; c.SceneField_PlayerSpawn_No_Next = spawn; });
+			else
+				Gate<n_Scene_Field_FullChange>(tag, pos, c => { c.next_SceneField_Name = to; c.bgmReady_SceneName = "BGM_Ready_" + Music(to); c.SceneField_PlayerSpawn_No_Next = spawn; });
+		}
+
+		static void Arrival(int no, Vector3 pos) { Obj("PlayerPos_" + no, "PlayerPos_" + no, pos).Add<n_Scene_Field_PlayerPos>(p => p.SceneField_PlayerSpawn_No_local = no); }
+
+		/// <summary>The town's way out to the first field, its arrival from there and the crystal spot the tutorial ends on.</summary>
+		[Scene("TownArea_1", Order = 1)]
+		static void TownTravel()
+		{
+			FieldGate("Gate_Next", new Vector3(0, 0, 60), "TownArea_1", Fields[0], 0);
+			Arrival(1, new Vector3(0, 0, 55));
+			Arrival(-5, new Vector3(10, 0, 6));
+		}
+
+		/// <summary>
+		/// A field: arrival 0 from the way back, 1 from the way on; gates back and on; the rank wall and
+		/// its message before the way on; gathering spots; the first-player spawner; the field's music data.
+		/// </summary>
+		[Scene("ForestArea_1", "ForestArea_2", "CaveArea_1", "SnowArea_1", "IceCaveArea_1",
+			"DesertArea_1", "TableLandsArea_1", "PlateauArea_1", "MorisRemainsArea_1", "ReisverguRemainsArea_1", Order = 1)]
+		static void FieldTravel(string name)
+		{
+			int i = Array.IndexOf(Fields, name);
+			Arrival(0, new Vector3(0, 0, -40));
+			Arrival(1, new Vector3(0, 0, 40));
+			FieldGate("Gate_Back", new Vector3(0, 0, -46), name, i == 0 ? "TownArea_1" : Fields[i - 1], 1);
+			if (i + 1 < Fields.Length) FieldGate("Gate_Next", new Vector3(0, 0, 46), name, Fields[i + 1], 0);
+			else BossGates();
+			Obj("BGM_Data", "BGM_Data").Add<n_BGM_Ready_DB>(d => d.bgm_Data.name = Music(name)).gameObject.Add<n_BGM_Ready_FieldBoss_DB>();
+			Obj("FirstField_Dummy").Add<n_Player_FirstField_Dummy>(d => d.charaDataBase_Prefab = Engine.Prefab(() => { GameObject p = new GameObject("CharaDataBase"); p.Add<n_CorrectStatus_CharChange>(); return p; }));
+			// The way on opens at quest rank i + 2 (a new game has rank 1); its message tells the rank.
+			Obj("RankWall", "RankWall", new Vector3(0, 0, 44)).Add<n_NextRankField_ReleaseWall>(w => w.th_QuestRank = i + 2);
+			Gate<n_NextRankField_Message>("RankMessage", new Vector3(0, 0, 43), m =>
+			{
+				m.th_QuestRank = i + 2; m.DispRank = (i + 2).ToString(); m.th_ms21 = i + 1;
+				m.questRank = new[] { "クエストランク", "Quest rank " }; m.andOver = new[] { "以上で", " and over:" };
+				m.YouCanGo = new[] { "先に進めます", "you can go deeper." };
+				m.ReoprtItInGuild = new[] { "ギルドに報告して", "Report it in the guild." };
+				m.AccomplishingSubQuest = new[] { "サブクエストをこなして", "While accomplishing sub quests," };
+				m.RaiseYourQuestRank = new[] { "ランクを上げましょう", "raise your quest rank." };
+				m.msGr_x = -300; m.msGr_y = 100; m.msGr_width = m.msBK_width = 600; m.msGr_height = m.msBK_height = 120;
+				m.ms11_width = m.ms12_width = m.ms21_width = m.ms22_width = 560; m.ms11_height = m.ms12_height = m.ms21_height = m.ms22_height = 50;
+				m.ms11_x = m.ms12_x = m.ms21_x = m.ms22_x = 20; m.ms11_y = m.ms21_y = 10; m.ms12_y = m.ms22_y = 60;
+			});
+			Gathering();
+			if (i == 0) FirstFieldHelp();
+		}
+
+		/// <summary>The last field's gates to the boss fields: by the main bosses beaten, and by each rival's defeat.</summary>
+		static void BossGates()
+		{
+			Gate<n_Scene_NextBossField_Change>("Gate_Boss", new Vector3(0, 0, 46), g => { g.next_SceneField_Name = BossFields[0]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; g.th_MainBoss_Cnt = 3; });
+			Gate<n_Scene_NextBossField_VanGuard_Change>("Gate_VanGuard", new Vector3(20, 0, 46), g => { g.next_SceneField_Name = BossFields[1]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; });
+			Gate<n_Scene_NextBossField_DoomRiot_Change>("Gate_DoomRiot", new Vector3(-20, 0, 46), g => { g.next_SceneField_Name = BossFields[2]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; });
+			Obj("RankWall_VanGuard_DoomRiot", "RankWall_VanGuard_DoomRiot", new Vector3(0, 0, 50)).Add<n_NextRankField_ReleaseWall_VanGuard_DoomRiot>();
+		}
+
+		/// <summary>A boss field's arrival and its way back to the last field.</summary>
+		[Scene("BossField_Main", "BossField_VanGuard", "BossField_DoomRiot", Order = 1)]
+		static void BossFieldTravel(string name)
+		{
+			Arrival(0, new Vector3(0, 0, -20));
+			FieldGate("Gate_Back", new Vector3(0, 0, -26), name, Fields[Fields.Length - 1], 1);
+		}
+
+		/// <summary>Fifteen gathering spots, of which the controller keeps five; each gives a potion, an ether or an antidote.</summary>
+		static void Gathering()
+		{
+			Obj("ItemGenerateControll_Field", "ItemGenerateControll_Field").Add<n_ItemGenerateControll_Field>(c =>
+			{
+				c.allItemId_Slot = Enumerable.Range(0, 15).ToArray();
+				c.itemGenerateQuan = 5;
+			});
+			for (int s = 0; s < 15; s++)
+			{
+				GameObject spot = Obj("ItemSpot_" + s, "ItemSpot", new Vector3(-30 + 4 * s, 0, 0));
+				spot.Add<n_ItemGenerateCheck>(c => c.spawnPoint_id = s);
+				spot.Add<n_ItemGenerateDistance>(d =>
+				{
+					d.getItem_id = new[] { 1, 2, 3 };
+					d.itemQuantity_max = 5;
+					d.particle = Engine.Prefab(() => new GameObject("ItemSpot_Particle"));
+				});
+			}
+		}
+
+		/// <summary>The page shower and the tutorial count that the help pages and the tutorial's pages share.</summary>
+		static GameObject PageObjects()
+		{
+			Obj("Page_DispChange", "Page_DispChange").Add<n_Page_DispChange>(p => { p.pageDisp_width = 900; p.pageDisp_height = 550; p.nextBtn_x = 760; p.nextBtn_y = 480; p.nextBtn_width = 120; p.nextBtn_height = 50; });
+			GameObject c = Obj("Tutorial_Controll", "Tutorial_Controll");
+			c.Add<n_Tutorial_Controll_Cnt>();
+			c.Add<AudioSource>();
+			return c;
+		}
+
+		/// <summary>The first field's help page: how to gather items, four pages.</summary>
+		static void FirstFieldHelp()
+		{
+			PageObjects().Add<n_Tutorial_Controll_5th>();
+			GameObject db = Obj("Tutorial_Page_5_DB", "Tutorial_Page_5_DB");
+			db.Add<n_DestroyGameObgect>();
+			db.Add<n_Tutorial_5_DataBase>(d => { foreach (TUTORI_5 t in d.tutori5_DB) t.takeItem = new Texture2D[4]; Placeholders.Fill(d); });
+		}
+
+		/// <summary>The guild's help page: the guild brief, five pages, shown on the first visit after the way-to-guild hints.</summary>
+		[Scene("GuildArea_1", Order = 1)]
+		static void GuildHelp()
+		{
+			PageObjects().Add<n_Tutorial_Controll_3rd_GuildArea>();
+			GameObject db = Obj("Tutorial_3_DB_GuildArea", "Tutorial_3_DB_GuildArea");
+			db.Add<n_DestroyGameObgect>();
+			db.Add<n_Tutorial_3_DataBase_GuildArea>(d => { foreach (TUTORI_3_GuildArea t in d.tutori3_DB_GuildArea) t.guild_Brief = new Texture2D[5]; Placeholders.Fill(d); });
+		}
+
+		/// <summary>
+		/// Tutorial_Scene's steps: the wall whose exit shows the battle-mode pages, the controller and
+		/// its count, the spawners with their enemies and the boss, the pages and the boss music.
+		/// </summary>
+		[Scene("Tutorial_Scene", Order = 1)]
+		static void TutorialSteps()
+		{
+			GameObject c = PageObjects();
+			c.Add<n_Tutorial_Controll_1st>();
+			Obj("Tutorial_1st_TouchWall", "Tutorial_1st_TouchWall", new Vector3(0, 0, -20)).Add<BoxCollider>(b => { b.isTrigger = true; b.size = new Vector3(6, 2, 6); })
+				.gameObject.Add<n_Tutorial_1st_TouchWall>();
+			Obj("Tutorial_Page_1_DB", "Tutorial_Page_1_DB").Add<n_Tutorial_1_DataBase>(d =>
+			{
+				foreach (TUTORI_1 t in d.tutori1_DB) { t.page_TargetChange = new Texture2D[1]; t.page_Menu = new Texture2D[4]; }
+				Placeholders.Fill(d);
+			});
+			BattleCommon();
+			GameObject enemy = TutorialEnemy("Tutorial_Enemy", 30), boss = TutorialEnemy("Tutorial_Boss", 100);
+			string[] spawners = { "1", "2", "3_1", "3_2", "3_3", "4" };
+			for (int s = 0; s < spawners.Length; s++)
+			{
+				GameObject prefab = spawners[s] == "4" ? boss : enemy;
+				Obj("Tutorial_EnemySpawn" + spawners[s], "Tutorial_EnemySpawn" + spawners[s], new Vector3(-10 + 4 * s, 0, 10)).Add<n_Tutorial_EnemySpawn>(e => e.enemy_Prefab = prefab);
+			}
+			Obj("BGM_Data", "BGM_Data").Add<n_BGM_Ready_FieldBoss_DB>();
+		}
+
+		/// <summary>A tutorial enemy: the battle's enemy whose death counts the tutorial on (Status.tutorial_flg); the boss is a stronger one.</summary>
+		static GameObject TutorialEnemy(string name, int health)
+		{
+			GameObject e = EnemyPrefab();
+			e.name = name;
+			Status s = e.GetComponent<Status>();
+			s.tutorial_flg = true; s.health = s.maxHealth = health; s.questBattle_ID = 0;
+			return e;
+		}
+	}
+}
