@@ -18,7 +18,7 @@ namespace Tests
 		[Fact]
 		public void AxisMovesThePlayerTheCameraFollowsAndAMenuFlagFreezesIt()
 		{
-			var p = new Play("TownArea_1").Do("frames 2");
+			var p = new Play("TownArea_1").HelpSeen().Do("frames 2");
 			Vector3 start = Player.position;
 			p.Do("axis Vertical 1", "wait 1");
 			Vector3 walked = Player.position - start;
@@ -36,7 +36,7 @@ namespace Tests
 		[Fact]
 		public void StanceButtonTogglesBattleModeAndTheBattleControllerRuns()
 		{
-			var p = ClickStance(new Play("TownArea_1").Do("frames 2"));
+			var p = ClickStance(new Play("TownArea_1").HelpSeen().Do("frames 2"));
 			var stance = Play.Get<n_ChangePlayerBattleMode>("Player");
 			Assert.True(stance.battleModePlayer_flg);
 			Assert.True(Play.Get<SpringFollowCamera>("MainCamera").searchChange_flg);

@@ -31,6 +31,14 @@ namespace Tests
 
 		public Play Do(params string[] commands) { foreach (string c in commands) Session.Execute(c); return this; }
 
+		/// <summary>Every help page marked seen (n_Tutorial_PlayerManage's flags off), as a player past the tutorial has them.</summary>
+		public Play HelpSeen()
+		{
+			n_Tutorial_PlayerManage t = Get<n_Tutorial_PlayerManage>("Player_Manage");
+			foreach (var f in typeof(n_Tutorial_PlayerManage).GetFields()) f.SetValue(t, false);
+			return this;
+		}
+
 		public static T Get<T>(string tag) where T : Component { return GameObject.FindGameObjectWithTag(tag).GetComponent<T>(); }
 
 		public bool Shows(string text) { return GUI.Screen.Any(i => i.Text == text); }

@@ -104,6 +104,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void HomeHelpPagesShowOnceOnTheFirstEntryAndHoldTheControlsUntilTheLast()
+		{
+			var p = Pages(new Play("TownArea_1").Do("wait 1.1"), 1).Do("goto Gate_Home", "wait 1.1", "wait 1.1");    // the town's way-home page first
+			Assert.Equal("Home_Area_1", Application.loadedLevelName);
+			Transform me = GameObject.FindGameObjectWithTag("Player").transform;
+			Vector3 at = me.position;
+			p.Do("axis Vertical 1", "wait 0.5", "axis Vertical 0");
+			Assert.Equal(at, me.position);    // the page holds the player
+			Assert.True(Play.Get<Joystick>("SingleJoystick").shopGuildMenu_copy_flg);
+			Pages(p, 4);
+			Assert.Contains(GUI.Screen, i => i.Kind == "Texture" && i.Text.Contains("homeMneu_Brief[4]"));
+			Pages(p, 1).Do("axis Vertical 1", "wait 0.5", "axis Vertical 0");
+			Assert.DoesNotContain(GUI.Screen, i => i.Owner == "n_Page_DispChange");
+			Assert.NotEqual(at, me.position);
+			Assert.False(Play.Get<Joystick>("SingleJoystick").shopGuildMenu_copy_flg);
+			p.Do("goto Gate_Back", "wait 1.1", "wait 1.1");
+			Assert.Contains(GUI.Screen, i => i.Kind == "Texture" && i.Text.Contains("goto_Guild[0]"));    // the town's next page: the way to the guild
+			Pages(p, 1).Do("goto Gate_Home", "wait 1.1", "wait 1.1");
+			Assert.Equal("Home_Area_1", Application.loadedLevelName);
+			Assert.DoesNotContain(GUI.Screen, i => i.Owner == "n_Page_DispChange");
+			Assert.Empty(Engine.Errors);
+		}
+
+		[Fact]
 		public void GuildBriefShowsItsFivePages()
 		{
 			var p = new Play("GuildArea_1");

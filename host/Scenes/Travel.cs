@@ -5,7 +5,8 @@ using UnityEngine;
 namespace Host
 {
 	// Field travel as the field scenes' files hold it: gates to the next field, arrival points, the
-	// quest-rank walls, gathering spots, the tutorial scene's steps and the first field's help page.
+	// quest-rank walls, gathering spots, the tutorial scene's steps and the help pages of the town, the
+	// home, the guild and the fields.
 	public static partial class Scenes
 	{
 		/// <summary>The fields in travel order after the town (the crystals' scene names), with their music (SceneName_Type); the last leads to the boss fields.</summary>
@@ -15,7 +16,7 @@ namespace Host
 			SceneName_Type.IceCave, SceneName_Type.RanertDesert, SceneName_Type.KuloorTblLands, SceneName_Type.KirufePlateau, SceneName_Type.MorisRemains, SceneName_Type.ReisverguRemains };
 		public static readonly string[] BossFields = { "BossField_Main", "BossField_VanGuard", "BossField_DoomRiot" };
 
-		static string Music(string scene) { int i = Array.IndexOf(Fields, scene); return i >= 0 ? FieldMusic[i].ToString() : scene == "TownArea_1" ? "Meluvia" : "FB_Select"; }
+		static string Music(string scene) { int i = Array.IndexOf(Fields, scene); return i >= 0 ? FieldMusic[i].ToString() : scene == "TownArea_1" || scene == "Home_Area_1" || scene == "GuildArea_1" ? "Meluvia" : "FB_Select"; }
 
 		/// <summary>A gate: a trigger box tagged for `goto`, with its component.</summary>
 		static T Gate<T>(string tag, Vector3 pos, Action<T> init) where T : Component
@@ -36,13 +37,28 @@ namespace Host
 
 		static void Arrival(int no, Vector3 pos) { Obj("PlayerPos_" + no, "PlayerPos_" + no, pos).Add<n_Scene_Field_PlayerPos>(p => p.SceneField_PlayerSpawn_No_local = no); }
 
-		/// <summary>The town's way out to the first field, its arrival from there and the crystal spot the tutorial ends on.</summary>
+		/// <summary>
+		/// The town's way out to the first field and its doors to the home and the guild, their
+		/// arrivals, the crystal spot the tutorial ends on, and the town's help pages.
+		/// </summary>
 		[Scene("TownArea_1", Order = 1)]
 		static void TownTravel()
 		{
 			FieldGate("Gate_Next", new Vector3(0, 0, 60), "TownArea_1", Fields[0], 0);
+			FieldGate("Gate_Home", new Vector3(42, 0, 0), "TownArea_1", "Home_Area_1", 0);
+			FieldGate("Gate_Guild", new Vector3(-42, 0, 0), "TownArea_1", "GuildArea_1", 0);
 			Arrival(1, new Vector3(0, 0, 55));
+			Arrival(2, new Vector3(36, 0, 0));
+			Arrival(3, new Vector3(-36, 0, 0));
 			Arrival(-5, new Vector3(10, 0, 6));
+			TownHelp();
+		}
+
+		/// <summary>The home's and the guild's doors back to the town, beside their arrivals.</summary>
+		[Scene("Home_Area_1", "GuildArea_1", Order = 1)]
+		static void DoorToTown(string name)
+		{
+			FieldGate("Gate_Back", new Vector3(0, 0, name == "GuildArea_1" ? -12 : -6), name, "TownArea_1", name == "GuildArea_1" ? 3 : 2);
 		}
 
 		/// <summary>
@@ -77,6 +93,7 @@ namespace Host
 			});
 			Gathering();
 			if (i == 0) FirstFieldHelp();
+			if (i == 2) CrystalHelp();
 		}
 
 		/// <summary>The last field's gates to the boss fields: by the main bosses beaten, and by each rival's defeat.</summary>
@@ -131,9 +148,52 @@ namespace Host
 		static void FirstFieldHelp()
 		{
 			PageObjects().Add<n_Tutorial_Controll_5th>();
-			GameObject db = Obj("Tutorial_Page_5_DB", "Tutorial_Page_5_DB");
+			PageDB<n_Tutorial_5_DataBase>("Tutorial_Page_5_DB", d => { foreach (TUTORI_5 t in d.tutori5_DB) t.takeItem = new Texture2D[4]; });
+		}
+
+		/// <summary>A page table (n_Tutorial_N_DataBase) as its controller finds it: tagged, removable, its art filled after <paramref name="init"/> sizes the pages.</summary>
+		static void PageDB<T>(string tag, Action<T> init) where T : Component
+		{
+			GameObject db = Obj(tag, tag);
 			db.Add<n_DestroyGameObgect>();
-			db.Add<n_Tutorial_5_DataBase>(d => { foreach (TUTORI_5 t in d.tutori5_DB) t.takeItem = new Texture2D[4]; Placeholders.Fill(d); });
+			db.Add<T>(d => { if (init != null) init(d); Placeholders.Fill(d); });
+		}
+
+		/// <summary>
+		/// The town's help pages, one per entry by the flags: the way home (first entry), the way to the
+		/// guild (after the home), what to do after the guild (six pages), the town revisited after the
+		/// first field (two pages); and the trigger on the way to the guild with its hint.
+		/// </summary>
+		static void TownHelp()
+		{
+			PageObjects().Add<n_Tutorial_Controll_2nd_1_3rd_12_4th>();
+			PageDB<n_Tutorial_2_DataBase>("Tutorial_Page_2_DB", null);
+			PageDB<n_Tutorial_3_DataBase>("Tutorial_Page_3_DB", null);
+			PageDB<n_Tutorial_4_DataBase>("Tutorial_Page_4_DB", d => { foreach (TUTORI_4 t in d.tutori4_DB) t.firstGuild_Exit = new Texture2D[6]; });
+			PageDB<n_Tutorial_7_DataBase>("Tutorial_Page_7_DB", null);
+			Gate<n_Tutorial_Controll_3rd_2>("Tutorial_3rd_2", new Vector3(-20, 0, 0), null);
+		}
+
+		/// <summary>The home's help pages: the home menu on the first entry (five pages), its second part after the town's revisit (three).</summary>
+		[Scene("Home_Area_1", Order = 1)]
+		static void HomeHelp()
+		{
+			PageObjects().Add<n_Tutorial_Controll_2nd_2>();
+			PageDB<n_Tutorial_2_DataBase_HomeArea>("Tutorial_2_DB_HomeArea", d =>
+			{
+				foreach (TUTORI_2_HomeArea t in d.tutori2_DB_HomeArea) { t.homeMneu_Brief = new Texture2D[5]; t.homeMenu_2ndExplain = new Texture2D[3]; }
+			});
+		}
+
+		/// <summary>
+		/// The teleport crystal's help page, on the first entry of the cave, the next crystal's field after
+		/// the forest's: the forest's first entry shows the gathering pages at the same moment, and a
+		/// second page there would replace them.
+		/// </summary>
+		static void CrystalHelp()
+		{
+			PageObjects().Add<n_Tutorial_Controll_6th>();
+			PageDB<n_Tutorial_6_DataBase>("Tutorial_Page_6_DB", null);
 		}
 
 		/// <summary>The guild's help page: the guild brief, five pages, shown on the first visit after the way-to-guild hints.</summary>
@@ -141,9 +201,7 @@ namespace Host
 		static void GuildHelp()
 		{
 			PageObjects().Add<n_Tutorial_Controll_3rd_GuildArea>();
-			GameObject db = Obj("Tutorial_3_DB_GuildArea", "Tutorial_3_DB_GuildArea");
-			db.Add<n_DestroyGameObgect>();
-			db.Add<n_Tutorial_3_DataBase_GuildArea>(d => { foreach (TUTORI_3_GuildArea t in d.tutori3_DB_GuildArea) t.guild_Brief = new Texture2D[5]; Placeholders.Fill(d); });
+			PageDB<n_Tutorial_3_DataBase_GuildArea>("Tutorial_3_DB_GuildArea", d => { foreach (TUTORI_3_GuildArea t in d.tutori3_DB_GuildArea) t.guild_Brief = new Texture2D[5]; });
 		}
 
 		/// <summary>
