@@ -237,5 +237,71 @@ namespace Tests
 			Assert.Equal(75, enemy.atk);
 			Assert.Equal(300, enemy.GetComponent<n_GainEXP>().expGain);
 		}
+
+		[Fact]
+		public void LightningBoltsCurveOutAndHomeOnTheLockedOnEnemy()
+		{
+			var p = Field(out Status enemy);
+			SetMystic(5, 2);    // Holy Lv2: LightningBolt
+			GameObject.FindGameObjectWithTag("Player").transform.position = enemy.transform.position - new Vector3(0, 0, 6);    // out of the bolts' first slant
+			p.Do("tap Attack_MG", "frames 1");
+			Assert.Same(enemy.gameObject, Play.Get<SpringFollowCamera>("MainCamera").enemiesLockOnNo_copy);
+			p.Do("wait 2");
+			Assert.True(enemy == null || enemy.health < enemy.maxHealth);
+			Assert.Empty(Engine.Errors);
+		}
+
+		[Fact]
+		public void RagnaShadesRunnersDropTheShadowsThatHurt()
+		{
+			var p = Field(out Status enemy);
+			SetMystic(6, 2);    // Dark Lv2: RagnaShade
+			p.Do("tap Attack_MG", "frames 1");
+			Assert.Equal(2, Engine.FindAll<n_RagnaShade_Generate_Side>().Count());    // the runners to either side, and one ahead
+			Assert.Single(Engine.FindAll<n_RagnaShade_Generate>());
+			p.Do("wait 0.8");
+			Assert.True(enemy == null || enemy.health < enemy.maxHealth);
+			Assert.Empty(Engine.Errors);
+		}
+
+		/// <summary>The main boss's arena in battle stance, the player a few steps before the boss.</summary>
+		static Play Boss(out Status_Boss1 boss, float distance)
+		{
+			var p = new Play(Scenes.BossField).Do("frames 2");
+			p.Do("click #" + GUI.Screen.First(i => i.Kind == "Button" && i.Owner == "n_ChangePlayerBattleMode").Number);
+			boss = Engine.FindAll<Status_Boss1>().Single();
+			GameObject.FindGameObjectWithTag("Player").transform.position = boss.transform.position - new Vector3(0, 0, distance);
+			return p;
+		}
+
+		[Fact]
+		public void TheBossLifeBarShowsItsNameAndFallsWithItsHealth()
+		{
+			var p = Boss(out Status_Boss1 boss, 1.3f);
+			Play.Get<ThirdPersonController>("Player").moveDirection = Vector3.forward;
+			p.Do("frames 2");
+			Assert.Contains(Engine.FindAll<UILabel>(), l => l.text == "森の主");
+			p.Do("tap Attack_SW", "wait 0.5");
+			UISlider bar = Engine.FindAll<UISlider>().Single();
+			Assert.True(boss.health < boss.maxHealth);
+			Assert.Equal(boss.health / boss.maxHealth, bar.sliderValue, 3);
+			Assert.Empty(Engine.Errors);
+		}
+
+		[Fact]
+		public void TheBossSideVolleyFlanksItAndHurts()
+		{
+			var p = Boss(out Status_Boss1 boss, 5);
+			var ai = boss.GetComponent<AIset_Boss1>();
+			ai.mgAtk1_max = -1; ai.mgAtk2_min = 0; ai.mgAtk2_max = 9;    // only its second magic, the side volley (n_F3_TypeShot_Controll)
+			int hp = Stat.hitPoint;
+			n_F3_TypeShot_Controll volley = null;
+			for (int i = 0; i < 40 && !volley; i++) { p.Do("wait 0.25"); volley = Engine.FindAll<n_F3_TypeShot_Controll>().FirstOrDefault(); }
+			Vector3 at = volley.transform.position, side = volley.N_absoluteDirection;
+			Assert.True(Vector3.Dot(volley.L_Pos - at, side) * Vector3.Dot(volley.R_Pos - at, side) < 0);    // one on each side
+			p.Do("wait 1");
+			Assert.True(Stat.hitPoint < hp);
+			Assert.Empty(Engine.Errors);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -44,7 +45,7 @@ namespace Host
 			Component ctl = kind == 0 ? (Component)c.Add<n_BossField_Controll>(b => b.th_MainBoss_Cnt = 1)
 				: kind == 1 ? c.Add<n_BossField_VanGuard_Controll>() : c.Add<n_BossField_DoomRiot_Controll>();
 			Action<string, object> set = (f, v) => ctl.GetType().GetField(f).SetValue(ctl, v);
-			set("BossEnemy_Prefab", BossPrefab((BOSS_NAME)new[] { 0, 8, 7 }[kind]));
+			set("BossEnemy_Prefab", BossPrefab((BOSS_NAME)new[] { 0, 8, 7 }[kind], kind));
 			set("BossPosition_Prefab", Obj("Boss_Position", "Untagged", new Vector3(0, 0, 10)));
 			set("SceneField_NextChage_Position_Prefab", Obj("Next_Position", "Untagged", new Vector3(0, 0, 30)));
 			set("particle_Next_Position_Prefab", Obj("Next_Particle_Position", "Untagged", new Vector3(0, 2, 30)));
@@ -71,7 +72,7 @@ namespace Host
 		}
 
 		/// <summary>A field boss: Status_Boss1 (its name and the main-boss count it raises), AIset_Boss1 with the enemies' shot, rewards and a drop.</summary>
-		static GameObject BossPrefab(BOSS_NAME boss)
+		static GameObject BossPrefab(BOSS_NAME boss, int kind)
 		{
 			return Engine.Prefab(() =>
 			{
@@ -86,10 +87,11 @@ namespace Host
 				});
 				b.Add<AIset_Boss1>(a =>
 				{
-					a.bulletPrefab_1 = a.bulletPrefab_2 = a.bulletPrefab_3 = EnemyShot().transform;
+					BossShots(a, kind);
 					a.DirectATK_MeleePrefab = EnemyShot();
 					a.longRange_Battle_flg = true;
 				});
+				b.Add<n_Enemy_LifeBar_Name_Boss1>(l => { l.ename = new[] { new[] { "森の主", "ヴァンガード", "ドゥームライオット" }[kind], new[] { "Forest Lord", "VanGuard", "DoomRiot" }[kind] }; l.lifebar = LifeBar(); });
 				b.Add<n_GainEXP_Boss1>(g => { g.expGain = 200; g.exp_PopUp_1st_Prefab = Engine.Prefab(() =>
 				{
 					GameObject p = new GameObject("Exp_PopUp");
@@ -199,34 +201,98 @@ namespace Host
 					new ItemDr { itemPrefab = cash, dropRateMin = 1, dropRateMax = 10 },
 					new ItemDr { itemPrefab = cash, dropRateMin = 1, dropRateMax = 5 },
 					new ItemDr { itemPrefab = potion, dropRateMin = 1, dropRateMax = 100 } });
-				e.Add<n_Enemy_LifeBar_Name>(l =>
-				{
-					l.ename = new[] { "ゴブリン", "Goblin" }; l.th_distance = 15;
-					l.lifebar = Engine.Prefab(() =>
-					{
-						GameObject b = new GameObject("Enemy_LifeBar");
-						b.Add<n_Enemy_LifeBar_Name_Delete>();
-						new GameObject("Label").Add<UILabel>().transform.parent = b.transform;
-						new GameObject("Progress Bar").Add<UISlider>().transform.parent = b.transform;
-						return b;
-					});
-				});
+				e.Add<n_Enemy_LifeBar_Name>(l => { l.ename = new[] { "ゴブリン", "Goblin" }; l.th_distance = 15; l.lifebar = LifeBar(); });
 				return e;
 			});
 		}
 
-		/// <summary>An enemy's shot: flies straight, hurts the player (BulletStatus), a shield stops it.</summary>
-		static GameObject EnemyShot()
+		/// <summary>The NGUI life bar an enemy's name and health show on: its Label and Progress Bar.</summary>
+		static GameObject LifeBar()
+		{
+			return Engine.Prefab(() =>
+			{
+				GameObject b = new GameObject("Enemy_LifeBar");
+				b.Add<n_Enemy_LifeBar_Name_Delete>();
+				new GameObject("Label").Add<UILabel>().transform.parent = b.transform;
+				new GameObject("Progress Bar").Add<UISlider>().transform.parent = b.transform;
+				return b;
+			});
+		}
+
+		/// <summary>An enemy's shot: flies straight (bent to the side by <paramref name="side"/>), hurts the player (BulletStatus), a shield stops it.</summary>
+		static GameObject EnemyShot(float side = 0, Action<GameObject> more = null)
 		{
 			return Engine.Prefab(() =>
 			{
 				GameObject b = new GameObject("Enemy_Shot") { tag = "Enemy_Magic" };
 				b.Add<SphereCollider>(c => { c.isTrigger = true; c.radius = 0.4f; });
 				b.Add<BulletStatus>(s => { s.Popup = DamagePopup().transform; s.flinch = true; });
-				b.Add<n_BulletShotl_MultiWays_Enemy>(m => { m.Speed = 8; m.duration = 2; m.distance = 0; });
+				b.Add<n_BulletShotl_MultiWays_Enemy>(m => { m.Speed = 8; m.duration = 2; m.distance = side; });
 				b.Add<BulletShotl>();
+				if (more != null) more(b);
 				return b;
 			});
+		}
+
+		/// <summary>
+		/// A boss's magic (AIset_Boss1.bulletPrefab_1..3): a BulletStatus that carries the boss's attack
+		/// to the shots its pattern (an n_*_TypeShot_* or n_3waysShots controller) fires, then fades.
+		/// </summary>
+		static Transform BossShot<T>(string name, Action<T> pattern) where T : Component
+		{
+			return Engine.Prefab(() =>
+			{
+				GameObject g = new GameObject(name);
+				g.Add<BulletStatus>(s => s.Popup = DamagePopup().transform);
+				g.Add<T>(pattern);
+				g.Add<n_DestroyTimeDuration>(x => x.duration = 3);
+				return g;
+			}).transform;
+		}
+
+		/// <summary>Each boss's three magic patterns: the three-way shot, then its own two.</summary>
+		static void BossShots(AIset_Boss1 a, int kind)
+		{
+			a.bulletPrefab_1 = BossShot<n_3waysShots_Controll>("3waysShots", c => { c.magic1_Prefab = EnemyShot(-0.4f); c.magic2_Prefab = EnemyShot(); c.magic3_Prefab = EnemyShot(0.4f); });
+			a.mgAtk1_max = 3; a.mgAtk2_min = 4; a.mgAtk2_max = 6; a.mgAtk3_min = 7; a.mgAtk3_max = 9;
+			if (kind == 0)
+			{
+				a.bulletPrefab_2 = BossShot<n_F3_TypeShot_Controll>("F3_TypeShot", c => { c.HolyBall_Prefab = EnemyShot(); c.quantityHolyBall = 3; c.distance_L = 1; c.distance_R = -1; });    // distance_R typed negative, as FlameBlazer's
+				a.bulletPrefab_3 = BossShot<n_W3_Type_Trace_WaterShield_Conttoll>("W3_TypeShot", c => c.HolyBall_Prefab = Engine.Prefab(() =>
+				{
+					GameObject b = new GameObject("W3_Trace_WaterShield") { tag = "Enemy_Magic" };
+					b.Add<SphereCollider>(x => { x.isTrigger = true; x.radius = 0.5f; });
+					b.Add<BulletStatus>(s => { s.Popup = DamagePopup().transform; s.AttackType = AtkType.Magic; });
+					b.Add<n_W3_Type_Trace_WaterShield>();
+					return b;
+				}));
+			}
+			else if (kind == 1)
+			{
+				a.bulletPrefab_2 = BossShot<n_H1_TypeShot_Controll>("H1_TypeShot", c => { c.magic1_Prefab = EnemyShot(-0.6f); c.magic2_Prefab = EnemyShot(-0.3f); c.magic3_Prefab = EnemyShot(); c.magic4_Prefab = EnemyShot(0.3f); c.magic5_Prefab = EnemyShot(0.6f); });
+				a.bulletPrefab_3 = BossShot<n_I1_TypeShot_Controll>("I1_TypeShot", c =>
+				{
+					c.mgBulletPos_Slot = new[] { 0, 1, 2, 3 }; c.MgBullet_GeneratePos_DB_Prefab = GeneratePos();
+					c.FreezeShot_Prefab = EnemyShot(0, b => b.Add<n_BulletShotl_IcecleBlaze>(x => { x.magicEffect = Effect("Icecle_Effect"); x.duration = 2; }));
+				});
+			}
+			else
+			{
+				// three runners ahead and to the sides, each dropping a shadow that stays (n_D2_TypeShot)
+				GameObject shade = Engine.Prefab(() =>
+				{
+					GameObject b = new GameObject("D2_TypeShot") { tag = "Enemy_Magic" };
+					b.Add<SphereCollider>(x => { x.isTrigger = true; x.radius = 0.8f; });
+					b.Add<BulletStatus>(s => { s.Popup = DamagePopup().transform; s.AttackType = AtkType.Magic; });
+					b.Add<n_D2_TypeShot>(x => { x.magicPrefab = Effect("D2_Shade_Effect", 1.5f); x.duration = 1.5f; });
+					return b;
+				});
+				a.bulletPrefab_2 = BossShot<n_D2_TypeShot_Controll>("D2_TypeShot_Controll", c => c.magicPrefab = new[] {
+					Engine.Prefab(() => { GameObject g = new GameObject("D2_Generate"); g.Add<BulletStatus>(); g.Add<n_D2_TypeShot_Generate>(x => { x.Speed = 12; x.magicPrefab = shade; }); return g; }),
+					Engine.Prefab(() => { GameObject g = new GameObject("D2_Generate_L"); g.Add<BulletStatus>(); g.Add<n_D2_TypeShot_Generate_Side>(x => { x.Speed = 10; x.distance = 1; x.magicPrefab = shade; }); return g; }),
+					Engine.Prefab(() => { GameObject g = new GameObject("D2_Generate_R"); g.Add<BulletStatus>(); g.Add<n_D2_TypeShot_Generate_Side>(x => { x.Speed = 10; x.distance = -1; x.magicPrefab = shade; }); return g; }) });
+				a.bulletPrefab_3 = BossShot<n_I3_TypeShot_Controll>("I3_TypeShot", c => { c.HolyBall_Prefab = EnemyShot(); c.quantityHolyBall = 5; });
+			}
 		}
 
 		static GameObject Cash()
@@ -288,9 +354,11 @@ namespace Host
 		}
 
 		/// <summary>
-		/// Each mystic's spells (Magic_LV1..3 with their controllers, by attribute) and their cast and
-		/// hit sounds: Flame FlameBlazer, FireRing, MeteorFall; Wind AiroBomb, TornadeWall; Ground
-		/// GroundWave, GroundShield, GranStream; Holy HolySpread, LightningBolt; ForceShot for the rest.
+		/// Each mystic's spells (Magic_LV1..3 with their controllers, by the attribute the controller's
+		/// name tells) and their cast and hit sounds: Flame FlameBlazer, FireRing, MeteorFall; Aqua
+		/// FreezeShot, GranStream; Wind AiroBomb, TornadeWall; Ground GroundWave, GroundShield, GranStream
+		/// (New); Holy HolySpread, LightningBolt; Dark RagnaShade, RagnaBlust; ForceShot, the plain
+		/// volley, in the slots left.
 		/// </summary>
 		static void Spells(n_Mystic_DataBase d)
 		{
@@ -298,49 +366,121 @@ namespace Host
 			{
 				m.SE_Mg_Gene = new AudioClip[3]; m.SE_Mg_Hit = new AudioClip[3];
 				int id = m.mysticID;
-				var lv = new Func<GameObject>[3];
+				Func<int, Func<GameObject>> force = l => () => Spell<n_ForceShot_Controll>("ForceShot", c =>
+				{
+					GameObject[] b = new[] { -1f, -0.5f, 0f, 0.5f, 1f }.Select(x => MagicBullet(id, l, Straight(x))).ToArray();
+					c.magic1_Prefab = b[0]; c.magic2_Prefab = b[1]; c.magic3_Prefab = b[2]; c.magic4_Prefab = b[3]; c.magic5_Prefab = b[4];
+				});
+				Func<GameObject>[] lv;
 				switch (m.attribution)
 				{
-					case MYSTIC_DATABASE.AttributionType.Flame:
-						lv[0] = () => Spell<n_FlameBlazer_Controll>("FlameBlazer", c =>
+					case MYSTIC_DATABASE.AttributionType.Flame: lv = new Func<GameObject>[] {
+						() => Spell<n_FlameBlazer_Controll>("FlameBlazer", c =>
 						{
 							c.HolyBall_Prefab = MagicBullet(id, 0); c.quantityHolyBall = 3; c.distance_L = 1; c.distance_R = -1;    // distance_R is typed negative
-						});
-						lv[1] = () => Spell<n_FireRing_D3_Controll_New>("FireRing", c => c.magic1_Prefab = MagicBullet(id, 1));
-						lv[2] = () => Spell<n_MeteorFall_Controll>("MeteorFall", c =>
+						}),
+						() => Spell<n_FireRing_D3_Controll_New>("FireRing", c => c.magic1_Prefab = MagicBullet(id, 1)),
+						() => Spell<n_MeteorFall_Controll>("MeteorFall", c =>
 						{
-							c.magicGaObject = MagicBullet(id, 2, true); c.magicQuantity = 20;    // the fifth wave writes 16-19
-							c.MgBullet_GeneratePos_DB_Prefab = Engine.Prefab(() =>
-							{
-								GameObject p = new GameObject("MeteorFall_GeneratePos_DB");
-								p.Add<n_Bullet_GeneratePosition_DB>(b => b.bullet_Generate_DB_xz = Enumerable.Range(0, 20)
-									.Select(i => new BULLET_GNERATE_PO_DB_XZ { x_min = -1.5f, x_max = 1.5f, z_min = -1.5f, z_max = 1.5f }).ToArray());
-								return p;
-							});
-						});
-						break;
-					case MYSTIC_DATABASE.AttributionType.Wind:
-						lv[0] = () => Spell<n_AiroBomb_Controll>("AiroBomb", c => { c.ragnaBlust = Enumerable.Repeat(MagicBullet(id, 0), 5).ToArray(); c.effectGenerate = Engine.Prefab(() => new GameObject("AiroBomb_Effect")); });
-						lv[1] = () => Spell<n_TornadeWall_Controll>("TornadeWall", c => c.magic1_Prefab = c.magic2_Prefab = c.magic3_Prefab = MagicBullet(id, 1));
-						break;
-					case MYSTIC_DATABASE.AttributionType.Ground:
-						lv[0] = () => Spell<n_GroundWave_Controll>("GroundWave", c => { c.GroundWave_Prefab = Engine.Prefab(() => new GameObject("GroundWave_Effect")); c.GroundWave_Collider_Prefab = MagicBullet(id, 0); });
-						lv[1] = () => Spell<n_GroundShield_Controll>("GroundShield", c => { c.GroundShield1_Prefab = Shield("GroundShield1", false); c.GroundShield2_Prefab = Shield("GroundShield2", true); });
-						lv[2] = () => Spell<n_GranStream_Controll_New>("GranStream", c => c.GranStream1_Prefab = MagicBullet(id, 2));
-						break;
-					case MYSTIC_DATABASE.AttributionType.Holy:
-						lv[0] = () => Spell<n_HolySpread_Controll>("HolySpread", c => { c.HolyBall_Prefab = MagicBullet(id, 0); c.quantityHolyBall = 5; });
-						lv[1] = () => Spell<n_LightningBolt_Controll>("LightningBolt", c =>
+							// the meteors fall from the ceiling point (3 right, 6 ahead, 4 up) on a slant to the left onto the ground ahead
+							c.magicGaObject = MagicBullet(id, 2, b => b.Add<n_BulletShotl_MeteorFall>(x => { x.relativeDirection = Vector3.back; x.rightDistance = 0.3f; x.downDistance = 0.4f; x.duration = 2; x.MgLV_No = 2; }));
+							c.magicQuantity = 20;    // the fifth wave writes 16-19
+							c.MgLV_No = 2; c.SE_flg = true;
+							c.MgBullet_GeneratePos_DB_Prefab = GeneratePos();
+						}) }; break;
+					case MYSTIC_DATABASE.AttributionType.Aqua: lv = new Func<GameObject>[] {
+						() => Spell<n_FreezeShot_Controll>("FreezeShot", c =>
 						{
-							c.magicPrefab = Enumerable.Repeat(MagicBullet(id, 1), 8).ToArray();
-							c.magicCircle1 = c.magicCircle3 = Engine.Prefab(() => new GameObject("LightningBolt_Circle"));
-						});
-						break;
+							c.mgBulletPos_Slot = new[] { 0, 1, 2, 3 }; c.MgBullet_GeneratePos_DB_Prefab = GeneratePos();
+							c.FreezeShot_Prefab = MagicBullet(id, 0, b => { b.Add<n_BulletShotl_IcecleBlaze>(x => { x.magicEffect = Effect("Icecle_Effect"); x.duration = 1.5f; }); Straight(0)(b); });
+						}),
+						() => Spell<n_GranStream_Controll>("GranStream", c =>
+						{
+							c.GranStream1_Prefab = MagicBullet(id, 1, b => b.Add<n_BulletShotl_LightningBolt>(x => x.distance = 1));
+							c.GranStream2_Prefab = MagicBullet(id, 1, b => b.Add<n_BulletShotl_LightningBolt>(x => x.distance = -1));
+						}),
+						force(2) }; break;
+					case MYSTIC_DATABASE.AttributionType.Wind: lv = new Func<GameObject>[] {
+						() => Spell<n_AiroBomb_Controll>("AiroBomb", c => { c.ragnaBlust = new[] { -1f, -0.5f, 0f, 0.5f, 1f }.Select(x => MagicBullet(id, 0, Straight(x))).ToArray(); c.effectGenerate = Effect("AiroBomb_Effect"); }),
+						() => Spell<n_TornadeWall_Controll>("TornadeWall", c => c.magic1_Prefab = c.magic2_Prefab = c.magic3_Prefab = MagicBullet(id, 1)),
+						force(2) }; break;
+					case MYSTIC_DATABASE.AttributionType.Ground: lv = new Func<GameObject>[] {
+						() => Spell<n_GroundWave_Controll>("GroundWave", c =>
+						{
+							c.GroundWave_Prefab = Effect("GroundWave_Effect");
+							// the wave's hit volume stays where it rose, around the player, a moment
+							c.GroundWave_Collider_Prefab = MagicBullet(id, 0, b => { b.GetComponent<SphereCollider>().radius = 2.5f; b.GetComponent<n_BulletStatus>().penetrate_flg = true; b.Add<n_BulletShotl_WallJudge>(); b.Add<n_DestroyTimeDuration>(x => x.duration = 0.3f); });
+						}),
+						() => Spell<n_GroundShield_Controll>("GroundShield", c => { c.GroundShield1_Prefab = Shield("GroundShield1", false); c.GroundShield2_Prefab = Shield("GroundShield2", true); }),
+						() => Spell<n_GranStream_Controll_New>("GranStream", c => c.GranStream1_Prefab = MagicBullet(id, 2, b => b.Add<n_BulletShotl_LightningBolt_GranStream_New>())) }; break;
+					case MYSTIC_DATABASE.AttributionType.Holy: lv = new Func<GameObject>[] {
+						() => Spell<n_HolySpread_Controll>("HolySpread", c => { c.HolyBall_Prefab = MagicBullet(id, 0); c.quantityHolyBall = 5; }),
+						() => Spell<n_LightningBolt_Controll>("LightningBolt", c =>
+						{
+							// four bolts curving out left and right, then homing on the camera's lock-on target
+							c.magicPrefab = new[] { 1f, -1f, 0.5f, -0.5f, 1f, -1f, 0.5f, -0.5f }.Select(x => MagicBullet(id, 1, b => b.Add<n_BulletShotl_LightningBolt>(y => { y.distance = x; y.turnRate = 3; }))).ToArray();
+							c.magicCircle1 = c.magicCircle3 = Effect("LightningBolt_Circle");
+						}),
+						force(2) }; break;
+					default: lv = new Func<GameObject>[] {    // Darkness
+						force(0),
+						() => Spell<n_RagnaShade_Controll>("RagnaShade", c =>
+						{
+							// three emitters running ahead and to either side, each dropping two shadows that stay a moment
+							GameObject shade = MagicBullet(id, 1, b => b.Add<n_BulletShotl_RagnaShade>(x => { x.magicPrefab = Effect("RagnaShade_Effect", 1.5f); x.duration = 1.5f; x.imidiateDelete_flg = true; }));
+							c.magicPrefab = new[] {
+								Engine.Prefab(() => { GameObject g = new GameObject("RagnaShade_Generate"); g.Add<n_RagnaShade_Generate>(x => { x.Speed = 5; x.magicPrefab = shade; }); return g; }),
+								Engine.Prefab(() => { GameObject g = new GameObject("RagnaShade_Generate_L"); g.Add<n_RagnaShade_Generate_Side>(x => { x.Speed = 4; x.distance = 1; x.magicPrefab = shade; }); return g; }),
+								Engine.Prefab(() => { GameObject g = new GameObject("RagnaShade_Generate_R"); g.Add<n_RagnaShade_Generate_Side>(x => { x.Speed = 4; x.distance = -1; x.magicPrefab = shade; }); return g; }) };
+						}),
+						() => Spell<n_RagnaBlust_Controll>("RagnaBlust", c =>
+						{
+							c.ragnaBlust = new[] { -0.3f, 0f, 0.3f }.Select(x => MagicBullet(id, 2, Straight(x))).ToArray();
+							c.mgBulletPos_Slot = new[] { 0, 1, 2, 3 }; c.MgBullet_GeneratePos_DB_Prefab = GeneratePos(); c.effectGenerate = Effect("RagnaBlust_Effect");
+						}) }; break;
 				}
-				for (int l = 0; l < 3; l++)
-					if (lv[l] == null) { int k = l; lv[l] = () => Spell<n_ForceShot_Controll>("ForceShot", c => c.magic1_Prefab = c.magic2_Prefab = c.magic3_Prefab = c.magic4_Prefab = c.magic5_Prefab = MagicBullet(id, k)); }
 				m.Magic_LV1 = Engine.Prefab(lv[0]); m.Magic_LV2 = Engine.Prefab(lv[1]); m.Magic_LV3 = Engine.Prefab(lv[2]);
+				m.magicName_LV1 = SpellName(m.Magic_LV1); m.magicName_LV2 = SpellName(m.Magic_LV2); m.magicName_LV3 = SpellName(m.Magic_LV3);
 			}
+		}
+
+		static readonly Dictionary<string, string> spellNames = new Dictionary<string, string> {
+			{ "FlameBlazer", "フレイムブレイザー" }, { "FireRing", "ファイアリング" }, { "MeteorFall", "メテオフォール" }, { "FreezeShot", "フリーズショット" },
+			{ "GranStream", "グランストリーム" }, { "ForceShot", "フォースショット" }, { "AiroBomb", "エアロボム" }, { "TornadeWall", "トルネードウォール" },
+			{ "GroundWave", "グランドウェーブ" }, { "GroundShield", "グランドシールド" }, { "HolySpread", "ホーリースプレッド" }, { "LightningBolt", "ライトニングボルト" },
+			{ "RagnaShade", "ラグナシェイド" }, { "RagnaBlust", "ラグナブラスト" } };
+
+		/// <summary>A spell's name in the mystic menu, in both languages: its prefab's, spaced ("LightningBolt": "Lightning Bolt").</summary>
+		static string[] SpellName(GameObject spell)
+		{
+			return new[] { spellNames[spell.name], System.Text.RegularExpressions.Regex.Replace(spell.name, "(?<=[a-z])(?=[A-Z])", " ") };
+		}
+
+		/// <summary>The spawn areas a volley spreads over (n_Bullet_GeneratePosition_DB): four areas around the caster, in x-y and in x-z.</summary>
+		static GameObject GeneratePos()
+		{
+			return Engine.Prefab(() =>
+			{
+				GameObject p = new GameObject("MgBullet_GeneratePos_DB");
+				p.Add<n_Bullet_GeneratePosition_DB>(b =>
+				{
+					b.bullet_Generate_DB = Enumerable.Range(0, 4).Select(i => new BULLET_GNERATE_PO_DB { x_min = i % 2 == 0 ? -0.8f : 0, x_max = i % 2 == 0 ? 0 : 0.8f, y_min = i < 2 ? 0 : 0.4f, y_max = i < 2 ? 0.4f : 0.8f }).ToArray();
+					b.bullet_Generate_DB_xz = Enumerable.Range(0, 4).Select(i => new BULLET_GNERATE_PO_DB_XZ { x_min = -1.5f, x_max = 1.5f, z_min = -1.5f, z_max = 1.5f }).ToArray();
+				});
+				return p;
+			});
+		}
+
+		/// <summary>A look without a hit (a circle, a burst): it fades after a while.</summary>
+		static GameObject Effect(string name, float life = 1f)
+		{
+			return Engine.Prefab(() => { GameObject e = new GameObject(name); e.Add<n_DestroyTimeDuration>(x => x.duration = life); return e; });
+		}
+
+		/// <summary>A bullet's flight straight ahead, bent to the side by <paramref name="side"/> (n_BulletShotl_MultiWays).</summary>
+		static Action<GameObject> Straight(float side)
+		{
+			return b => b.Add<n_BulletShotl_MultiWays>(m => { m.Speed = 10; m.duration = 1.5f; m.distance = side; });
 		}
 
 		/// <summary>GroundShield's pieces around the player: the shield that takes enemy shots (tag shield), and the one that cancels them (n_Cancel_EnemyMagic).</summary>
@@ -364,15 +504,15 @@ namespace Host
 			return s;
 		}
 
-		/// <summary>A spell's bullet: flies straight ahead and deals magic damage of the mystic's attribute (n_BulletStatus).</summary>
-		static GameObject MagicBullet(int mystic, int lv, bool falling = false)
+		/// <summary>A spell's bullet: deals magic damage of the mystic's attribute (n_BulletStatus) and flies as <paramref name="flight"/> makes it, straight ahead by default.</summary>
+		static GameObject MagicBullet(int mystic, int lv, Action<GameObject> flight = null)
 		{
 			return Engine.Prefab(() =>
 			{
 				GameObject b = new GameObject("MagicBullet_" + mystic + "_" + (lv + 1));
 				b.Add<SphereCollider>(c => { c.isTrigger = true; c.radius = 0.5f; });
 				b.Add<n_BulletStatus>(s => { s.Popup = DamagePopup().transform; s.attributeMagic_id = mystic; s.MgLV_No = lv; s.SE_flg = true; s.damage = 10 * (lv + 1); });
-				b.Add<n_BulletShotl_MultiWays>(m => { m.Speed = 10; m.duration = 1.5f; m.distance = 0; if (falling) m.relativeDirection = Vector3.down; });
+				(flight ?? Straight(0))(b);
 				return b;
 			});
 		}

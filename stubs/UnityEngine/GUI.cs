@@ -73,7 +73,7 @@ namespace UnityEngine
 			building.Add(item);
 			return item;
 		}
-		static string Name(Texture t) { return t ? "[" + t.name + "]" : ""; }
+		static string Name(Texture t) { return t && !string.IsNullOrEmpty(t.name) ? "[" + t.name + "]" : ""; }
 
 		public static void Box(Rect position, string text) { Add("Box", position, text); }
 		public static void Box(Rect position, string text, GUIStyle style) { Add("Box", position, text); }
