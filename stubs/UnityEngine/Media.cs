@@ -22,7 +22,7 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
 	}
 
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Once = 1, Loop = 2 }
 	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 
 	public class TrackedReference
@@ -82,7 +82,6 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60f;
 		public float orthographicSize = 5f;
-		public float nearClipPlane = 0.3f;
 
 		public static Camera main
 		{

@@ -56,17 +56,15 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+	public enum ForceMode { Force = 0, VelocityChange = 2 }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1f;
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			float dt = Time.deltaTime > 0 ? Time.deltaTime : Engine.FixedStep;
-			velocity += mode == ForceMode.VelocityChange ? force : mode == ForceMode.Impulse ? force / mass
-				: mode == ForceMode.Acceleration ? force * dt : force * dt / mass;
+			velocity += mode == ForceMode.VelocityChange ? force : force * dt;
 		}
 	}
 

@@ -27,8 +27,7 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1136, height = 640;
-		public static bool fullScreen;
-		public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; fullScreen = fullscreen; }
+		public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
 	}
 
 	public static class Debug
@@ -117,7 +116,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Set(key, "i:" + value.ToString(CultureInfo.InvariantCulture)); }
 		public static void SetFloat(string key, float value) { Set(key, "f:" + value.ToString("R", CultureInfo.InvariantCulture)); }
 		public static void SetString(string key, string value) { Set(key, "s:" + value); }
-		public static void DeleteAll() { store = new Dictionary<string, string>(); if (File.Exists(path)) File.Delete(path); }
 
 		static string Get(string key, char type)
 		{
