@@ -240,17 +240,17 @@ namespace UnityEngine
 			GameObject src = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
 			if (src == null) return original;
 			var map = new Dictionary<object, object>();
-			var made = new List<Component>();
+			var made = new List<KeyValuePair<Component, Component>>();
 			GameObject copy = CloneTree(src, null, map, made);
 			copy.name = src.name + "(Clone)";
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
-			foreach (Component c in made) CopyFields(c, map);
-			foreach (Component c in made) Created(c);
+			foreach (var pair in made) CopyFields(pair.Key, pair.Value, map);
+			foreach (var pair in made) Created(pair.Value);
 			return original is Component ? (Object)map[original] : copy;
 		}
 
-		static GameObject CloneTree(GameObject src, Transform parent, Dictionary<object, object> map, List<Component> made)
+		static GameObject CloneTree(GameObject src, Transform parent, Dictionary<object, object> map, List<KeyValuePair<Component, Component>> made)
 		{
 			GameObject g = new GameObject(src.name, false);
 			g.tag = src.tag; g.layer = src.layer;
@@ -268,7 +268,7 @@ namespace UnityEngine
 				if (n is MonoBehaviour) { MonoBehaviour m = (MonoBehaviour)n; m.awoken = m.started = false; }
 				map[c] = n;
 				g.components.Add(n);
-				made.Add(n);
+				made.Add(new KeyValuePair<Component, Component>(c, n));
 			}
 			foreach (Transform child in src.transform.children.ToList())
 				if (!child.go.destroyed) CloneTree(child.go, g.transform, map, made);
@@ -277,24 +277,23 @@ namespace UnityEngine
 
 		// Unity copies what it serializes: the public fields (and [SerializeField] ones); references
 		// into the copied hierarchy point at the copies, arrays, lists and [Serializable] rows are copied.
-		static void CopyFields(Component c, Dictionary<object, object> map)
+		static void CopyFields(Component src, Component c, Dictionary<object, object> map)
 		{
-			object src = map.First(kv => kv.Value == (object)c).Key;
 			if (c.GetType().Assembly == typeof(Engine).Assembly)
 			{
 				if (c is IClonedComponent) ((IClonedComponent)c).Fixup(map);
-				RemapFields(c, c, map);
+				RemapFields(c, map);
 				return;
 			}
 			foreach (FieldInfo f in SerializedFields(c.GetType())) f.SetValue(c, CopyValue(f.GetValue(src), map, 0));
 		}
 
-		static void RemapFields(object target, object src, Dictionary<object, object> map)
+		static void RemapFields(object target, Dictionary<object, object> map)
 		{
 			for (Type t = target.GetType(); t != null && t != typeof(Object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					object v = f.GetValue(src), m;
+					object v = f.GetValue(target), m;
 					if (v != null && !(v is GameObject && f.Name == "go") && map.TryGetValue(v, out m)) f.SetValue(target, m);
 				}
 		}
