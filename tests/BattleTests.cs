@@ -299,7 +299,7 @@ namespace Tests
 			for (int i = 0; i < 40 && !volley; i++) { p.Do("wait 0.25"); volley = Engine.FindAll<n_F3_TypeShot_Controll>().FirstOrDefault(); }
 			Vector3 at = volley.transform.position, side = volley.N_absoluteDirection;
 			Assert.True(Vector3.Dot(volley.L_Pos - at, side) * Vector3.Dot(volley.R_Pos - at, side) < 0);    // one on each side
-			p.Do("wait 1");
+			p.Do("wait 4");
 			Assert.True(Stat.hitPoint < hp);
 			Assert.Empty(Engine.Errors);
 		}

@@ -144,15 +144,18 @@ namespace Tests
 		public void RankWallStaysAndItsMessageTellsTheRankUntilItIsReached()
 		{
 			var p = Pages(new Play("ForestArea_1").Do("frames 2"), 4);
-			Assert.NotNull(GameObject.FindGameObjectWithTag("RankWall"));
-			p.Do("goto RankMessage", "frames 1");
+			p.Do("goto PlayerPos_1", "axis Vertical 1", "wait 2");
+			Assert.Equal("ForestArea_1", Application.loadedLevelName);
+			Assert.InRange(GameObject.FindGameObjectWithTag("Player").transform.position.z, 42f, 43.5f);
 			Assert.True(p.Shows("クエストランク2以上で"));
 			p.Do("wait 3.1");
 			Assert.True(p.Shows("サブクエストをこなして"));
 			Play.Get<n_QuestManage_Player>("Player_Manage").quest_RankLv = 2;
-			p.Do("goto Gate_Next", "wait 1.1", "goto Gate_Back", "wait 1.1", "wait 1.5");
+			p.Do("axis Vertical 0", "goto Gate_Next", "wait 1.1", "goto Gate_Back", "wait 1.1", "wait 1.5");
 			Assert.Equal("ForestArea_1", Application.loadedLevelName);
 			Assert.Null(GameObject.FindGameObjectWithTag("RankWall"));
+			p.Do("axis Vertical 1", "wait 3.5");
+			Assert.Equal("ForestArea_2", Application.loadedLevelName);
 		}
 
 		[Fact]

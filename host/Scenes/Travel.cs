@@ -77,11 +77,12 @@ namespace Host
 			else BossGates();
 			Obj("BGM_Data", "BGM_Data").Add<n_BGM_Ready_DB>(d => d.bgm_Data.name = Music(name)).gameObject.Add<n_BGM_Ready_FieldBoss_DB>();
 			Obj("FirstField_Dummy").Add<n_Player_FirstField_Dummy>(d => d.charaDataBase_Prefab = Engine.Prefab(() => { GameObject p = new GameObject("CharaDataBase"); p.Add<n_CorrectStatus_CharChange>(); return p; }));
-			// The way on opens at quest rank i + 2 (a new game has rank 1); its message tells the rank.
-			Obj("RankWall", "RankWall", new Vector3(0, 0, 44)).Add<n_NextRankField_ReleaseWall>(w => w.th_QuestRank = i + 2);
+			// The way on opens at quest rank i + 2 (a new game has rank 1), at most the ceiling 8; its message tells the rank.
+			int rank = Math.Min(i + 2, 8);
+			Wall("RankWall", 44).Add<n_NextRankField_ReleaseWall>(w => w.th_QuestRank = rank);
 			Gate<n_NextRankField_Message>("RankMessage", new Vector3(0, 0, 43), m =>
 			{
-				m.th_QuestRank = i + 2; m.DispRank = (i + 2).ToString(); m.th_ms21 = i + 1;
+				m.th_QuestRank = rank; m.DispRank = rank.ToString(); m.th_ms21 = i + 1;
 				m.questRank = new[] { "クエストランク", "Quest rank " }; m.andOver = new[] { "以上で", " and over:" };
 				m.YouCanGo = new[] { "先に進めます", "you can go deeper." };
 				m.ReoprtItInGuild = new[] { "ギルドに報告して", "Report it in the guild." };
@@ -96,13 +97,21 @@ namespace Host
 			if (i == 2) CrystalHelp();
 		}
 
-		/// <summary>The last field's gates to the boss fields: by the main bosses beaten, and by each rival's defeat.</summary>
+		/// <summary>A solid wall across the way, tagged for `goto`.</summary>
+		static GameObject Wall(string tag, float z)
+		{
+			GameObject w = Obj(tag, tag, new Vector3(0, 0, z));
+			w.Add<BoxCollider>(b => b.size = new Vector3(200, 4, 1));
+			return w;
+		}
+
+		/// <summary>The last field's gates to the boss fields: each rival's, and behind the wall that the two rivals' defeats remove, the main boss's.</summary>
 		static void BossGates()
 		{
-			Gate<n_Scene_NextBossField_Change>("Gate_Boss", new Vector3(0, 0, 46), g => { g.next_SceneField_Name = BossFields[0]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; g.th_MainBoss_Cnt = 3; });
+			Gate<n_Scene_NextBossField_Change>("Gate_Boss", new Vector3(0, 0, 52), g => { g.next_SceneField_Name = BossFields[0]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; g.th_MainBoss_Cnt = 3; });
 			Gate<n_Scene_NextBossField_VanGuard_Change>("Gate_VanGuard", new Vector3(20, 0, 46), g => { g.next_SceneField_Name = BossFields[1]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; });
 			Gate<n_Scene_NextBossField_DoomRiot_Change>("Gate_DoomRiot", new Vector3(-20, 0, 46), g => { g.next_SceneField_Name = BossFields[2]; g.bgmReady_SceneName = "BGM_Ready_FB_Select"; });
-			Obj("RankWall_VanGuard_DoomRiot", "RankWall_VanGuard_DoomRiot", new Vector3(0, 0, 50)).Add<n_NextRankField_ReleaseWall_VanGuard_DoomRiot>();
+			Wall("RankWall_VanGuard_DoomRiot", 50).Add<n_NextRankField_ReleaseWall_VanGuard_DoomRiot>();
 		}
 
 		/// <summary>A boss field's arrival and its way back to the last field.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine), which is not available here: plain physics.
 // Trigger enter/exit from the overlap of collider bounds each frame, CharacterController.Move
-// moving the transform, Raycast against box colliders, Rigidbody.AddForce moving the body.
+// moving the transform up to solid colliders, Raycast against box colliders, Rigidbody.AddForce moving the body.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,10 +49,23 @@ namespace UnityEngine
 		{
 			get { float r = radius * MaxScale(transform); return Box(transform.TransformPoint(center), new Vector3(r, Math.Max(r, height * 0.5f * MaxScale(transform)), r)); }
 		}
+		/// <summary>Moves by each axis of <paramref name="motion"/> in turn, dropping an axis that would enter a solid (non-trigger) collider, so the controller stops at it and slides along it.</summary>
 		public CollisionFlags Move(Vector3 motion)
 		{
-			transform.position += motion;
-			return CollisionFlags.None;
+			Collider[] solid = Engine.FindAll<Collider>().Where(c => c.enabled && !c.isTrigger && c.transform.root != transform.root).ToArray();
+			CollisionFlags flags = CollisionFlags.None;
+			for (int k = 0; k < 3; k++)
+			{
+				Vector3 step = new Vector3(k == 0 ? motion.x : 0, k == 1 ? motion.y : 0, k == 2 ? motion.z : 0);
+				if (step == Vector3.zero) continue;
+				Bounds from = bounds;
+				transform.position += step;
+				Bounds to = bounds;
+				if (!solid.Any(c => c.bounds.Intersects(to) && !c.bounds.Intersects(from))) continue;
+				transform.position -= step;
+				flags |= k != 1 ? CollisionFlags.Sides : step.y < 0 ? CollisionFlags.Below : CollisionFlags.Above;
+			}
+			return flags;
 		}
 	}
 
