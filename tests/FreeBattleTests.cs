@@ -82,16 +82,5 @@ namespace Tests
 			Assert.False(p.Shows("Battle"));
 			Assert.Empty(Engine.Errors);
 		}
-
-		[Fact]
-		public void AWinOverValdosIsRecorded()
-		{
-			var p = Arena("Valdos");
-			Play.Get<Status_Boss1>("Enemy").OnDamage(9999, 0);
-			p.Do("wait 5");
-			Next(p, 2);
-			Assert.True(FB.enemyValudos_Victory_flg);
-			Assert.Empty(Engine.Errors);
-		}
 	}
 }

@@ -238,7 +238,8 @@ public class n_Compound_Equip_4th : MonoBehaviour
 						warehouse_EquipTakeOut_cash.AutoSortItem();
 					}
 					
-					// The crafted item is added to the warehouse with a count of 1; a full warehouse keeps this screen open.
+					// The crafted item is added to the warehouse with a count of 1; a full warehouse
+					// keeps this screen open.
 					if( warehouse_EquipLeave_cash.Add_Wh_Equip( compItemID, 1 ) ) return;
 					
 					compItem_4th_flg = false;

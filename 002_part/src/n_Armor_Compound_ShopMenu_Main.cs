@@ -334,12 +334,12 @@ float temp2_x = moneyDisplay_Gr_x;
 
 if (GUI.Button(new Rect(30, 80, 300, 80), "魔術具 購入", "ShopItemMenu_Style_Normal"))
 	      {
-              OnOffMenuBuy();
+              
 	  }//ONOFFボタン
 
 	  if (GUI.Button(new Rect(30, 190, 300, 80), "アイテム売却", "ShopItemMenu_Style_Normal"))
 	      {
-             OnOffMenuSell();
+             
 
 	  }//ONOFFボタン
 

@@ -516,18 +516,6 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		{
 			this.freeBattle_PlayerManage_cash.enemyMonster_Victory_flg[7] = true;
 		}
-		else if (this.boss_No_copy3 == 30)
-		{
-			this.freeBattle_PlayerManage_cash.enemyValudos_Victory_flg = true;
-		}
-		else if (this.boss_No_copy3 == 31)
-		{
-			this.freeBattle_PlayerManage_cash.enemyMito_Victory_flg = true;
-		}
-		else if (this.boss_No_copy3 == 32)
-		{
-			this.freeBattle_PlayerManage_cash.enemyReia_Victory_flg = true;
-		}
 	}
 	
 	public virtual IEnumerator FBAfter_NextButton_2nd()

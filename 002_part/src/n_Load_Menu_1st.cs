@@ -442,7 +442,8 @@ public class n_Load_Menu_1st : MonoBehaviour {
 		// The scene name is also copied onto n_CharChange_PlayerManage.
 		charChange_PlayerManage_cash.L_sceneChange_Name_copy = L_sceneChange_Name;
 		// Spawn_No
-		L_spawn_No = charChange_PlayerManage_cash.L_spawn_No_copy = PlayerPrefs.GetInt("spawn_No" + DataSlot_No);
+		L_spawn_No = PlayerPrefs.GetInt("spawn_No" + DataSlot_No);
+		charChange_PlayerManage_cash.L_spawn_No_copy = (int)L_spawn_No;
 		// MusicScene_No
 		int musicScene_No_Tmp = PlayerPrefs.GetInt("MusicScene_No" + DataSlot_No);
 		// MusicScene_No values 2 to 11 pick both the music scene type and the BGM preparation

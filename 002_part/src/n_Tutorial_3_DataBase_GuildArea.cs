@@ -6,8 +6,8 @@ public class TUTORI_3_GuildArea
 {
 	public TUTORI_3_GuildArea()
 	{
-		// The guild briefing is five pages (the count its controller shows); the inspector sizes it.
-		guild_Brief = new Texture2D[4];
+		// The guild briefing is five pages, the count its controller shows.
+		guild_Brief = new Texture2D[5];
 	}
 
 	public Texture2D[] guild_Brief;

@@ -1239,8 +1239,8 @@ public class n_Warehouse_EquipLeave : MonoBehaviour {
 					// warehouse would get id 0 with quantity 0.
 					if( !Add_Wh_Equip( inventory_Equip_cash.equipSlot[ select ], inventory_Equip_cash.equipQuantity[ select ] ) ){
 					
-					inventory_Equip_cash.equipSlot[ select ] = 0; 
-					inventory_Equip_cash.equipQuantity[ select ] = 0;
+						inventory_Equip_cash.equipSlot[ select ] = 0; 
+						inventory_Equip_cash.equipQuantity[ select ] = 0;
 					}
 					
 					// The sort can shift the remaining items to other indices, so select and the

@@ -637,10 +637,10 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
                     // full, AddItem stores nothing and the stack stays in the inventory.
                     if (!AddItem(inventory_cash.itemSlot[select], inventory_cash.itemQuantity[select]))
                     {
-                    // Clearing the slot to id 0 and quantity 0 marks it empty. SlotProcess and
-                    // AddItem both treat id 0 as "no item".
-                    inventory_cash.itemSlot[select] = 0;
-                    inventory_cash.itemQuantity[select] = 0;
+                        // Clearing the slot to id 0 and quantity 0 marks it empty. SlotProcess and
+                        // AddItem both treat id 0 as "no item".
+                        inventory_cash.itemSlot[select] = 0;
+                        inventory_cash.itemQuantity[select] = 0;
                     }
                     inventory_cash.AutoSortItem();
                     // Clearing the selection also hides the confirm box on the next frame.

@@ -210,7 +210,7 @@ namespace Host
 		static void GuildHelp()
 		{
 			PageObjects().Add<n_Tutorial_Controll_3rd_GuildArea>();
-			PageDB<n_Tutorial_3_DataBase_GuildArea>("Tutorial_3_DB_GuildArea", d => { foreach (TUTORI_3_GuildArea t in d.tutori3_DB_GuildArea) t.guild_Brief = new Texture2D[5]; });
+			PageDB<n_Tutorial_3_DataBase_GuildArea>("Tutorial_3_DB_GuildArea", null);
 		}
 
 		/// <summary>
