@@ -87,6 +87,7 @@ namespace Host
 			print("-- " + Application.loadedLevelName + " t=" + Time.time.ToString("F1", CultureInfo.InvariantCulture));
 			foreach (GuiItem i in GUI.Screen) if (i.Kind != "Texture" || i.Text != "") print(i.ToString());
 			foreach (UILabel l in Engine.FindAll<UILabel>().Where(l => l.enabled && l.text != "")) print("label " + l.text);
+			foreach (KGFMapSystem m in Engine.FindAll<KGFMapSystem>().Where(m => m.enabled && m.Target)) print("map " + m.Target.name + " at " + m.Target.transform.position);
 		}
 	}
 }

@@ -34,6 +34,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheOnScreenJoystickMovesThePlayerInAFieldReachedThroughAGate()
+		{
+			var p = new Play("TownArea_1").HelpSeen().Do("frames 2", "goto Gate_Next", "wait 3.1");    // the music scene between shows the stick
+			Vector3 start = Player.position;
+			p.Do("mouse 120 120 down", "mouse 120 190", "wait 1", "mouse 120 190 up");
+			Assert.InRange(Player.position.z - start.z, 2f, 3f);    // walkSpeed 3 at seven eighths of the stick
+		}
+
+		[Fact]
 		public void StanceButtonTogglesBattleModeAndTheBattleControllerRuns()
 		{
 			var p = ClickStance(new Play("TownArea_1").HelpSeen().Do("frames 2"));

@@ -33,6 +33,7 @@ namespace Host
 				m.disp_TakeOn = new[] { "依頼を受ける", "Take on a quest" };
 				m.disp_Report = new[] { "依頼の報告", "Report a quest" };
 				m.disp_Exit = new[] { "出る", "Exit" };
+				m.cash_Grx = 316;    // the money box 316 from the right edge, where the shops show it
 			});
 			clerk.Add<n_Quest_Accept>(a =>
 			{

@@ -94,7 +94,7 @@ namespace Host
 			GameObject stick = Obj("SingleJoystick", "SingleJoystick");
 			stick.Add<n_DontDestroy_SceneData>();
 			stick.Add<n_DestroyGameObgect>();
-			stick.Add<GUITexture>(c => c.enabled = false);
+			stick.Add<GUITexture>(c => { c.enabled = false; c.pixelRect = new Rect(40, 40, 160, 160); });
 			stick.Add<Joystick>();
 			GameObject res = Obj("SET_Resolution_Display", "SET_Resolution_Display");
 			res.Add<n_DontDestroy_SceneData>();
