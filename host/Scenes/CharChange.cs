@@ -103,6 +103,7 @@ namespace Host
 					if (i < 5) m.GetType().GetField("char" + i + "_y").SetValue(m, m.char5_y - 83 * (5 - i));
 				}
 			});
+			MenuSpawn();    // after the menu, whose Start reads the open flag that the spawn point clears
 		}
 
 		/// <summary>A display model (tag CharShow_Model): the character's dress with its pose player and turntable.</summary>

@@ -60,14 +60,16 @@ namespace Host
 			}
 		}
 
+		/// <summary>A menu scene's spawn point (n_Scene_Field_PlayerPos_FBSelect): at the menus' number it switches on the scene's camera and clears the flag that chose it.</summary>
+		static void MenuSpawn(int no = -10) { Obj("PlayerPos_" + no, "Untagged", new Vector3(0, 0, -5)).Add<n_Scene_Field_PlayerPos_FBSelect>(s => s.SceneField_PlayerSpawn_No_local = no); }
+
 		/// <summary>FB_Select: the opponent list and set-up menus on one object, their camera, the spawn points.</summary>
 		[Scene("FB_Select")]
 		static void FBSelect()
 		{
 			FieldPlayer();
 			Obj("FB_Select_Camera", "FB_Select_Camera").Add<Camera>(c => c.enabled = false);
-			foreach (int no in new[] { -10, 0 })
-				Obj("PlayerPos_" + no, "Untagged", new Vector3(0, 0, -5)).Add<n_Scene_Field_PlayerPos_FBSelect>(s => s.SceneField_PlayerSpawn_No_local = no);
+			MenuSpawn(-10); MenuSpawn(0);
 			GameObject enemies = Engine.Prefab(() =>
 			{
 				GameObject p = new GameObject("FreeBattle_EnemyDataBase");

@@ -19,6 +19,7 @@ namespace Host
 		static void ManualTop()
 		{
 			Obj("Camera_SaveScene", "Camera_SaveScene").Add<Camera>(c => c.enabled = false);
+			MenuSpawn();
 			Obj("BGM_Data", "BGM_Data").Add<n_BGM_Ready_DB>();
 			Obj("Manual_Controll", "Manual_Controll").Add<n_ManualMenu_Top>(m =>
 			{
@@ -54,6 +55,7 @@ namespace Host
 		{
 			int n = name[7] - '1', lang = name.EndsWith("_Ja") ? 0 : 1;
 			Obj("Camera_SaveScene", "Camera_SaveScene").Add<Camera>(c => c.enabled = false);
+			MenuSpawn();
 			Obj("ManualPage_DB", "ManualPage_DB").Add<n_ManualPage_DataBase>(d =>
 			{
 				d.manualPage_DB = new Texture2D[manualPageCounts[n]];

@@ -65,6 +65,7 @@ namespace Host
 			n_CharChange_PlayerManage c = GameObject.FindGameObjectWithTag("Player_Manage").GetComponent<n_CharChange_PlayerManage>();
 			if (!c.Home_To_Save_flg && !c.Crystal_To_Save_flg) HomeToSave();    // a host start here comes from the home menu
 			Obj("Camera_SaveScene", "Camera_SaveScene").Add<Camera>(cam => cam.enabled = false);
+			MenuSpawn();
 			Char2DTexDB();
 			Obj("Save_Controll", "Save_Controll").Add<n_Save_Menu_1st>(m => { SlotTexts(m); m.sceneMusicName_Title = SceneName_Type.Title; });
 		}
@@ -73,6 +74,7 @@ namespace Host
 		static void LoadScene()
 		{
 			Obj("Camera_LoadScene", "Camera_LoadScene").Add<Camera>(cam => cam.enabled = false);
+			MenuSpawn();
 			Char2DTexDB();
 			// bgmReady_SceneName: the BGM_Ready scene a save outside the listed music areas (MusicScene_No 0) goes through.
 			Obj("Load_Controll", "Load_Controll").Add<n_Load_Menu_1st>(m => { SlotTexts(m); m.bgmReady_SceneName = "BGM_Ready_Meluvia"; });
