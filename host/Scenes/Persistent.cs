@@ -51,6 +51,10 @@ namespace Host
 				c.styleON_flg = new bool[44];
 				c.school_Normal_Style = new[] { "制服", "School" }; c.school_W1_Style = new[] { "冬服", "Winter" }; c.school_W2_Style = new[] { "コート", "Coat" };
 				c.school_S1_Style = new[] { "夏服", "Summer" }; c.school_S2_Style = new[] { "体操服", "Gym" }; c.resortStyle = new[] { "水着", "Resort" };
+				c.normalStyle = new[] { "ノーマル", "Normal" }; c.armerStyle = new[] { "アーマー", "Armor" }; c.assaultStyle = new[] { "アサルト", "Assault" };
+				c.lightStyle = new[] { "ライト", "Light" }; c.berserkStyle = new[] { "バーサーク", "Berserk" }; c.casualStyle = new[] { "私服", "Casual" };
+				c.flameStyle = new[] { "炎", "Flame" }; c.iceStyle = new[] { "氷", "Ice" }; c.windStyle = new[] { "風", "Wind" };
+				c.groundStyle = new[] { "地", "Ground" }; c.holyStyle = new[] { "聖", "Holy" }; c.darknessStyle = new[] { "闇", "Darkness" };
 				c.releaseStyle = new[] { "スタイル解放", "Release style" }; c.styleChange = new[] { "着替える", "Change style" };
 				c.ForExchangeFBPoint = new[] { "150 FBポイントで", "For 150 FB points" }; c.ThisStyleReleased = new[] { "このスタイルを解放します", "this style is released" };
 				c.FBPointShortage = new[] { "FBポイントが足りません", "Not enough FB points" };
