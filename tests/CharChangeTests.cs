@@ -92,7 +92,7 @@ namespace Tests
 			var p = Menu().Do("click X", "wait 4");
 			Assert.Equal("Home_Area_1", Application.loadedLevelName);
 			Assert.True(p.Shows("Warehouse"));
-			Assert.Equal(CharType.Awien, Play.Get<n_CharInfo>("Player").charType);
+			Assert.Equal(CharType.Rifia, Play.Get<n_CharInfo>("Player").charType);
 			p.Do("wait 2", "click Free Battle", "wait 8");
 			Assert.Equal("FB_Select", Application.loadedLevelName);
 			Assert.False(Play.Get<Camera>("MainCamera").enabled);    // FB_Select's spawn point switched to its camera

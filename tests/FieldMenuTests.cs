@@ -166,15 +166,15 @@ namespace Tests
 		[Fact]
 		public void LockedStyleIsRefusedBelow150PointsAndReleasedFor150()
 		{
-			var p = Menu().Do("click 冬服", "click YES");
+			var p = Menu().Do("click バーサーク", "click YES");
 			var dress = Play.Get<n_DressChangeSystem>("Player_Manage");
 			p.Do(Nth("YES", -1), "frames 1");
 			Assert.True(p.Shows("FBポイントが足りません"));
-			Assert.False(dress.styleON_flg[18]);
+			Assert.False(dress.styleON_flg[4]);
 			p.Do(Nth("", -1));    // the shortage dialog's OK
 			Status.battlePoint = 200;
 			p.Do("click YES").Do(Nth("YES", -1), "frames 1");
-			Assert.True(dress.styleON_flg[18]);
+			Assert.True(dress.styleON_flg[4]);
 			Assert.Equal(50, Status.battlePoint);
 			Assert.True(p.Shows("着替える"));
 			Assert.Empty(Engine.Errors);
@@ -184,17 +184,18 @@ namespace Tests
 		public void StyleChangeSwapsTheModelTheCamerasAndRescalesHp()
 		{
 			var p = Menu();
-			Play.Get<n_DressChangeSystem>("Player_Manage").styleON_flg[18] = true;
+			Play.Get<n_DressChangeSystem>("Player_Manage").styleON_flg[4] = true;
 			GameObject old = GameObject.FindGameObjectWithTag("Player");
 			Status.hitPoint = 60;
-			p.Do("click 冬服", "click YES", "wait 1");
+			p.Do("click バーサーク", "click YES", "wait 1");
 			GameObject now = GameObject.FindGameObjectWithTag("Player");
 			Assert.NotSame(old, now);
-			Assert.Equal(1, now.GetComponent<n_CharInfo>().model_YousoNo);
+			Assert.Equal(new[] { 4, 5 }, new[] { now.GetComponent<n_CharInfo>().id, now.GetComponent<n_CharInfo>().model_YousoNo });
+			Assert.Equal(CharType.Rifia, now.GetComponent<n_CharInfo>().charType);    // the same character in another style
 			Assert.Same(now.transform, Play.Get<SpringFollowCamera>("MainCamera").target);
 			Assert.Same(now.transform, Play.Get<n_SpringFollowCamera_normal>("MainCamera").target);
-			Assert.Equal(150, Status.maxHitPoint);    // base 100 with the winter style's 0.5
-			Assert.Equal(75, Status.hitPoint);    // half of it, as before
+			Assert.Equal(120, Status.maxHitPoint);    // base 100 with Rifia's 0.2, stripped and put back
+			Assert.Equal(60, Status.hitPoint);    // half of it, as before
 			Assert.Equal("saberMaterial[1]", GameObject.FindGameObjectWithTag("PlayerSword").renderer.material.name);    // the sword style wears the new game's flame quartz
 			Assert.False(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.Equal("vo_StyleChange[0]", Play.Get<AudioSource>("VoiceSystem_Player").clip.name);

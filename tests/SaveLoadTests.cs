@@ -18,6 +18,7 @@ namespace Tests
 			string file = PlayerPrefs.FilePath;
 			Play.Get<n_Inventory>("Player_Manage").cash = 1234;
 			Play.Get<n_Player_Status_Manage>("Player_Manage").level = 5;
+			int maxHp = Play.Get<n_Player_Status_Manage>("Player_Manage").maxHitPoint;
 			Scenes.HomeToSave();    // as the home menu's save button does before it loads the save scene
 			Application.LoadLevel("Save_Scene_Title");
 			p.Do("wait 1", "click Slot 2", "frames 5");
@@ -33,12 +34,12 @@ namespace Tests
 			Assert.True(p.Shows("1234") && p.Shows("Home"));
 			p.Do("click Yes", "wait 6");
 			Assert.Contains("[scene] BGM_Ready_Meluvia", p.Output);
-			Assert.Contains("[scene] CharChange_Arwin", p.Output);
+			Assert.Contains("[scene] CharChange_Rifia", p.Output);    // the new game's style id 6 is Rifia's
 			Assert.Equal("Home_Area_1", Application.loadedLevelName);
 			Assert.Equal(1234, Play.Get<n_Inventory>("Player_Manage").cash);
 			Assert.Equal(5, Play.Get<n_Player_Status_Manage>("Player_Manage").level);
 			Assert.Equal(new[] { 1, 2, 3, 27 }, Play.Get<n_Inventory>("Player_Manage").itemSlot[..4]);
-			Assert.Equal(120, Play.Get<n_Player_Status_Manage>("Player_Manage").maxHitPoint);
+			Assert.Equal(maxHp, Play.Get<n_Player_Status_Manage>("Player_Manage").maxHitPoint);    // the title's rows and Rifia's scene agree
 			Assert.Equal(3, Play.Get<n_CharInfo>("Player").model_YousoNo);
 			Assert.Equal(1, Play.Get<n_Scene_Field_Manage>("Player").SceneField_PlayerSpawn_No);    // the home's save spot, not spawn 0
 			Assert.Empty(Engine.Errors);

@@ -11,7 +11,7 @@ namespace Host
 	// before they load it.
 	public static partial class Scenes
 	{
-		/// <summary>One character: scene name, CharType, style ids (n_CharInfo.id), HP coefficient, texts, display class, pose clips.</summary>
+		/// <summary>One character: scene name, CharType, style ids (n_CharInfo.id, in n_DressChangeSystem's model order), HP coefficient, texts, display class, pose clips.</summary>
 		sealed class Chara
 		{
 			public string Name, Ja; public CharType Type; public int[] Ids; public float HP; public Action<GameObject> Show; public string Poses;
@@ -20,9 +20,9 @@ namespace Host
 		// In char_No order (n_Guild_CharChange_New: 3 Yumiru, 6 Mito, 7 Valdos, 8 Reia, 9 Yuifan).
 		static readonly Chara[] charas =
 		{
-			new Chara { Name = "Rifia", Ja = "リフィア", Type = CharType.Rifia, Ids = new[] { 1, 4, 5, 6, 7, 8 }, HP = 0.3f, Show = g => g.Add<n_ShowAnimation1_Rifia>(),
+			new Chara { Name = "Rifia", Ja = "リフィア", Type = CharType.Rifia, Ids = new[] { 1, 7, 5, 6, 8, 4 }, HP = 0.2f, Show = g => g.Add<n_ShowAnimation1_Rifia>(),
 				Poses = "BG_Idle BG_Attack00 BG_Attack01 BG_ComboAttack BG_RunAttack BG_AttackStandy BG_Run BG_Run00" },
-			new Chara { Name = "Arwin", Ja = "アーウィン", Type = CharType.Awien, Ids = new[] { 0, 2, 3, 9, 10 }, HP = 0.2f, Show = g => g.Add<n_ShowAnimation2_Awin>(),
+			new Chara { Name = "Arwin", Ja = "アーウィン", Type = CharType.Awien, Ids = new[] { 2, 0, 3, 9, 10 }, HP = 0.3f, Show = g => g.Add<n_ShowAnimation2_Awin>(),
 				Poses = "BW_Idle BW_Attack01 BW_Attack02 BW_Combo1 BW_RunAttack BW_Attack_standy BW_Run BW_Run00" },
 			new Chara { Name = "Yulia", Ja = "ユリア", Type = CharType.Aoi, Ids = new[] { 11, 12, 13, 14, 15, 16 }, HP = 0.1f, Show = g => g.Add<n_ShowAnimation3_Yuria>(),
 				Poses = "f02_idle_00 f02_pose_00 f02_pose_02 f02_salute_01 f02_kick_24 f02_sit_02 f02_sit_03 f02_sit_04" },
@@ -106,6 +106,23 @@ namespace Host
 			MenuSpawn();    // after the menu, whose Start reads the open flag that the spawn point clears
 		}
 
+		/// <summary>A character's CharDB, as its scene and the title hold it: row k is style k, as n_DressChangeSystem reads model_YousoNo.</summary>
+		static void CharDB(Chara c)
+		{
+			GameObject db = Obj("CharDB", "CharDB");
+			db.Add<n_DontDestroy_SceneData>();
+			db.Add<n_DestroyGameObgect>();
+			db.Add<n_CharDB>(d => d.char_DB = Enumerable.Range(0, 6).Select(k => new CHAR_DB
+			{
+				id = StyleId(c, k), selectStyle_flgNo = k, charName = c.Name, styleName = c.Name + " style " + k, charType = c.Type,
+				charModel = Engine.Prefab(() => PlayerModel(c, k)), coefficientHP = c.HP, correctMaxMagicPoint = 10,
+				correctDistance_nor = 2.16f, correctHeight_nor = 1.2f, correctDistance_bat = 2.32f, correctHeight_bat = 1.4f,
+			}).ToArray());
+		}
+
+		/// <summary>Style k's id (n_CharInfo.id, an index of styleON_flg); a character with fewer styles repeats its last.</summary>
+		static int StyleId(Chara c, int k) { return c.Ids[Math.Min(k, c.Ids.Length - 1)]; }
+
 		/// <summary>A display model (tag CharShow_Model): the character's dress with its pose player and turntable.</summary>
 		static GameObject ShowModel(Chara c, int dress)
 		{
@@ -132,26 +149,7 @@ namespace Host
 			Chara c = charas.First(x => "CharChange_" + x.Name == name);
 			Voice("AtkVoice_Prefab").name = c.Name + "_AtkVoice";
 			Voice("MgVoice_Prefab").name = c.Name + "_MgVoice";
-			GameObject db = Obj("CharDB", "CharDB");
-			db.Add<n_DontDestroy_SceneData>();
-			db.Add<n_DestroyGameObgect>();
-			db.Add<n_CharDB>(d => d.char_DB = Enumerable.Range(0, 6).Select(k =>
-			{
-				int id = c.Ids[Math.Min(k, c.Ids.Length - 1)];
-				return new CHAR_DB
-				{
-					id = id, selectStyle_flgNo = k, charName = c.Name, styleName = c.Name + " style " + k, charType = c.Type,
-					charModel = Engine.Prefab(() =>
-					{
-						GameObject p = PlayerModel((int)c.Type);
-						n_CharInfo info = p.GetComponent<n_CharInfo>();
-						info.id = id; info.guild_id = id; info.model_YousoNo = k; info.charName = c.Name;
-						return p;
-					}),
-					coefficientHP = c.HP, correctMaxMagicPoint = 10,
-					correctDistance_nor = 2.16f, correctHeight_nor = 1.2f, correctDistance_bat = 2.32f, correctHeight_bat = 1.4f,
-				};
-			}).ToArray());
+			CharDB(c);
 			GameObject saber = Obj("SaberMaterial_DB", "SaberMaterial_DB");
 			saber.Add<n_DontDestroy_SceneData>();
 			saber.Add<n_DestroyGameObgect>();

@@ -83,8 +83,8 @@ namespace Host
 			pm.Add<n_HealthBar>(c => { c.enabled = false; c.mpFigurePosition = new Vector2(0, 45.6f); });
 			pm.Add<n_StatusWindow>();
 
-			// The title's player is character 0, its stance button off until a model replaces it.
-			PlayerModel(0).GetComponent<n_ChangePlayerBattleMode>().enabled = false;
+			// The title's player is Rifia's first style (the title CharDB's row 0), its stance button off until a model replaces it.
+			PlayerModel(charas[0], 0).GetComponent<n_ChangePlayerBattleMode>().enabled = false;
 
 			GameObject cam = Obj("Main Camera", "MainCamera");
 			cam.Add<Camera>();
@@ -124,10 +124,7 @@ namespace Host
 			if (GameObject.FindGameObjectWithTag("CharDB")) return;    // a host start in Title_Scene_2nd comes through Title_Scene
 			Voice("AtkVoice_Prefab");
 			Voice("MgVoice_Prefab");
-			GameObject db = Obj("CharDB", "CharDB");
-			db.Add<n_DontDestroy_SceneData>();
-			db.Add<n_DestroyGameObgect>();
-			db.Add<n_CharDB>(c => c.char_DB = Enumerable.Range(0, 10).Select(CharRow).ToArray());
+			CharDB(charas[0]);    // Rifia's styles: the new game's row 3 is style id 6, which n_NewGame_Menu_1st releases
 			GameObject saber = Obj("SaberMaterial_DB", "SaberMaterial_DB");
 			saber.Add<n_DontDestroy_SceneData>();
 			saber.Add<n_DestroyGameObgect>();
@@ -143,23 +140,12 @@ namespace Host
 			return v;
 		}
 
-		static CHAR_DB CharRow(int i)
+		/// <summary>A character model in style k: the player object with its controllers, as CharDB's prefabs hold it.</summary>
+		static GameObject PlayerModel(Chara c, int k)
 		{
-			return new CHAR_DB
-			{
-				id = i, charName = ((CharType)i).ToString(), styleName = "Style " + i, charType = (CharType)i,
-				charModel = Engine.Prefab(() => PlayerModel(i)),
-				coefficientHP = new[] { 0.3f, 0.5f, 0.1f, 0.2f, 0.15f, 0f, 0.4f, 0.25f, 0.6f, 0.35f }[i], correctMaxMagicPoint = 10,
-				correctDistance_nor = 2.16f, correctHeight_nor = 1.2f, correctDistance_bat = 2.32f, correctHeight_bat = 1.4f,
-			};
-		}
-
-		/// <summary>A character model: the player object with its controllers, as CharDB's prefabs hold it.</summary>
-		static GameObject PlayerModel(int i)
-		{
-			GameObject p = Obj("Player_" + (CharType)i, "Player");
+			GameObject p = Obj("Player_" + c.Type, "Player");
 			p.Add<n_DontDestroy_SceneData>();
-			p.Add<n_CharInfo>(c => { c.id = i; c.model_YousoNo = i; c.charName = ((CharType)i).ToString(); c.charType = (CharType)i; });
+			p.Add<n_CharInfo>(i => { i.id = i.guild_id = StyleId(c, k); i.model_YousoNo = i.selectStyle_flgNo = k; i.charName = c.Name; i.charType = c.Type; });
 			p.Add<n_Scene_Field_Manage>();
 			p.Add<CharacterController>();
 			p.Add<ThirdPersonController>();
