@@ -183,7 +183,7 @@ namespace Tests
 			var p = new Play("TownArea_1").Do("frames 2", "goto Gate_Next", "wait 3.1", "screen");
 			Assert.Equal("ForestArea_1", Application.loadedLevelName);
 			Assert.Same(GameObject.FindGameObjectWithTag("Player"), Play.Get<n_KGF_Map_itsTarget_Set_Again>("KGFMap_System").target);
-			Assert.Equal("map Player_Awien at (0.0, 0.0, -40.0)", p.Output.Last());    // the arrival point
+			Assert.Equal("map " + GameObject.FindGameObjectWithTag("Player").name + " at (0.0, 0.0, -40.0)", p.Output.Last());    // the arrival point
 		}
 	}
 }
