@@ -52,7 +52,7 @@ namespace Tests
 		{
 			var p = Field(out Status enemy);
 			var quests = Play.Get<n_QuestManage_Player>("Player_Manage");
-			quests.cuQuestAccept[0] = enemy.questBattle_ID;    // its defeat quest taken at the guild
+			quests.cuQuestAccept[0] = 6;    // the forest's hunt on the guild's rank-1 board, taken there
 			var inv = Play.Get<n_Inventory>("Player_Manage");
 			int cash = inv.cash, exp = Stat.exp;
 			Kill(p, enemy);
@@ -182,7 +182,7 @@ namespace Tests
 			p.Do("click #" + GUI.Screen.First(i => i.Kind == "Button" && i.Owner == "n_ChangePlayerBattleMode").Number);
 			var boss = Engine.FindAll<Status_Boss1>().Single();
 			var quests = Play.Get<n_QuestManage_Player>("Player_Manage");
-			quests.cuQuestAccept[0] = boss.questBattle_ID;
+			quests.cuQuestAccept[0] = 9;    // rank 1's main quest, which heads the guild's board
 			Assert.Null(GameObject.Find("Exit_Next(Clone)"));
 			int exp = Stat.exp;
 			Transform me = GameObject.FindGameObjectWithTag("Player").transform;

@@ -82,7 +82,7 @@ namespace Host
 				b.Add<n_EnemyType>(t => t.enemyType = ENEMY_TYPE.Boss_1);
 				b.Add<Status_Boss1>(s =>
 				{
-					s.bossName = boss; s.mainBoss_AdditionCnt = new[] { 1, 2, 3, 4, 5, 6, 7 }; s.questBattle_ID = 2;
+					s.bossName = boss; s.mainBoss_AdditionCnt = new[] { 1, 2, 3, 4, 5, 6, 7 }; s.questBattle_ID = kind == 0 ? 9 : 0;    // the main boss counts for rank 1's main quest, the rivals for none
 					s.maxHealth = s.health = 600; s.atk = 25; s.def = 0; s.matk = 25; s.mdef = 5; s.weak_attribute = 5; s.resist_attribute = 6;
 				});
 				b.Add<AIset_Boss1>(a =>
@@ -187,7 +187,7 @@ namespace Host
 				e.Add<SphereCollider>(c => c.radius = 0.6f);
 				e.Add<Animation>()["dieAnimation"].length = 1f;
 				e.Add<n_EnemyType>(t => t.enemyType = ENEMY_TYPE.NormalEnemy_1);
-				e.Add<Status>(s => { s.maxHealth = s.health = 300; s.atk = 30; s.def = 0; s.matk = 30; s.mdef = 2; s.weak_attribute = 1; s.resist_attribute = 2; s.questBattle_ID = 1; });
+				e.Add<Status>(s => { s.maxHealth = s.health = 300; s.atk = 30; s.def = 0; s.matk = 30; s.mdef = 2; s.weak_attribute = 1; s.resist_attribute = 2; s.questBattle_ID = 6; });    // counts for hunt quest 6 of rank 1's board
 				e.Add<AIset>(a => { a.bulletPrefab = EnemyShot(); a.attackInterval = 3; });
 				e.Add<n_GainEXP>(g => g.exp_PopUp_1st_Prefab = Engine.Prefab(() =>
 				{
