@@ -70,6 +70,8 @@ namespace Tests
 			Assert.InRange(inv.cash - cash, money.baseCash + money.cashMin, money.baseCash + money.cashMax);
 			Assert.Contains(1, inv.itemSlot);
 			Assert.NotNull(Engine.FindAll<n_Disp_AddItem>().FirstOrDefault());
+			p.Do("wait 1");
+			Assert.DoesNotContain(Engine.FindAll<UILabel>(), l => l.text.Contains("Exp"));    // the popup's label goes
 			Assert.Empty(Engine.Errors);
 		}
 

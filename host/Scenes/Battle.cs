@@ -173,9 +173,10 @@ namespace Host
 			});
 		}
 
+		/// <summary>A popup's NGUI label: it goes after a second (n_DestroyTimeDuration).</summary>
 		static GameObject Label(string name)
 		{
-			return Engine.Prefab(() => { GameObject l = new GameObject(name); l.Add<UILabel>(); return l; });
+			return Engine.Prefab(() => { GameObject l = new GameObject(name); l.Add<UILabel>(); l.Add<n_DestroyTimeDuration>(); return l; });
 		}
 
 		/// <summary>A normal enemy: stats, AI and its shot, rewards, drops and the NGUI name and life bar.</summary>
