@@ -44,6 +44,8 @@ namespace Tests
 			p.Do("click [Potion]", "click 使う", "click [Potion]", "click 使う");
 			Assert.Equal(120, Status.hitPoint);
 			Assert.Equal(8, Items.itemQuantity[0]);
+			p.Do("click [Ether]");
+			Assert.False(p.Shows("使う"));    // an item n_Inventory.UseItem has no use for
 			p.Do("click Page4", "frames 1");    // the fourth page reads slots 48 to 63
 			Assert.True(Items.itemPage4_flg);
 			Assert.Empty(Engine.Errors);
@@ -52,11 +54,11 @@ namespace Tests
 		[Fact]
 		public void HealItemRestoresMpToo()
 		{
-			var p = Menu();
-			Items.AddItem(13, 1);    // an elixir, as a shop sells it
+			var p = new Play("TownArea_1").HelpSeen().Do("frames 2", "goto Merchant_ShopItem", "click Talk", "wait 1", "click アイテム購入", "wait 1");
+			p.Do("click [Elixir]", "click 買う", "wait 1", "click X", "wait 1.5", "click 店を出る", "wait 3");    // the item shop's MP item
 			Status.hitPoint = 60; Status.magicPoint = 20;
-			p.Do("click Item", "wait 1", "click [Elixir]", "click 使う");
-			Assert.Equal(120, Status.hitPoint);
+			p.Do("goto Gate_Next", "wait 8", "click Menu", "wait 1", "click Item", "wait 1", "click [Elixir]", "click 使う");    // the field menu, in the forest
+			Assert.Equal(Status.maxHitPoint, Status.hitPoint);
 			Assert.Equal(70, Status.magicPoint);
 			Assert.Equal(-100, Items.Search_SameItem(13));    // the only one is used up
 		}

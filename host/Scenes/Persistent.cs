@@ -178,7 +178,7 @@ namespace Host
 					// The home's crafting recipes (n_Compound_Item_1st / n_Compound_Equip_1st slot 0): materials and counts.
 					d.usableItem[4].material_ID = new[] { 1, 3, 0 }; d.usableItem[4].material_ID_NeedQuan = new[] { 2, 1, 0 };
 					d.usableItem[13].hpRecover = 100; d.usableItem[13].mpRecover = 50;
-					foreach (int i in items.Keys) d.usableItem[i].available = true;
+					foreach (int i in new[] { 1, 13, 27 }) d.usableItem[i].available = true;    // the ids n_Inventory.UseItem heals with or sends home on
 					d.equipment = Enumerable.Range(0, 23).Select(i => new Equip { equipID = i, itemName = Names(i, equips), attack = i == 0 ? 0 : 5 }).ToArray();
 					d.equipment[3].material_ID = new[] { 1, 2, 0 }; d.equipment[3].material_ID_NeedQuan = new[] { 1, 1, 0 };
 					d.equipment[2].EquipmentType = Equip.EqType.Armor;

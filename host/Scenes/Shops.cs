@@ -22,7 +22,7 @@ namespace Host
 			// The item shop (Mia's): 64 cells, four pages of the 16 a page reads; the quest rank trims them.
 			GameObject item = Trigger("Merchant_ShopItem", "Merchant_ShopItem", new Vector3(20, 0, 20));
 			item.Add<n_ShopMenu_Main>(m => Menu(m, "アイテム屋", "Item Shop", "アイテム購入", "Buy Items", "アイテム売却", "Sell Items", "店を出る", "Exit Shop"));
-			item.Add<n_Shop>(s => { ShopTexts(s); s.itemShopSlot = Stock(27); });
+			item.Add<n_Shop>(s => { ShopTexts(s); s.itemShopSlot = Stock(27, 1, 13, 3, 27); });    // rank 1's four: Potion, Elixir (HP and MP), Antidote, Return Wing
 			Obj("NGUI_MiaShopTitle", "NGUI_MiaShopTitle", default(Vector3), ui);
 			item.Add<n_NGUI_Controller_Shops>(n => { n.shopName = "SHOP"; n.label_Pfb = LabelPrefab("Label_MiaShop", "SHOP", typeof(n_Label_Controller_Shops)); });
 
@@ -102,8 +102,8 @@ namespace Host
 
 		static void Set(Component c, string field, params string[] texts) { c.GetType().GetField(field).SetValue(c, texts); }
 
-		/// <summary>The goods on sale: ids 1..last in release order, then empty cells up to four pages.</summary>
-		static int[] Stock(int last) { return Enumerable.Range(1, 64).Select(i => i <= last ? i : 0).ToArray(); }
+		/// <summary>The goods on sale in release order: <paramref name="first"/>, then the other ids up to <paramref name="last"/>, then empty cells up to four pages.</summary>
+		static int[] Stock(int last, params int[] first) { return first.Concat(Enumerable.Range(1, 64).Except(first).Select(i => i <= last ? i : 0)).ToArray(); }
 
 		/// <summary>A label prefab: an NGUI label tagged as its script looks it up, removable by n_Label_ItemShop.</summary>
 		static GameObject LabelPrefab(string tag, string text = "", System.Type extra = null)
