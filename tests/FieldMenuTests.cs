@@ -156,7 +156,7 @@ namespace Tests
 			quests.subQuestClear_Exp = 25;
 			p.Do("click Quest", "wait 1");
 			Assert.All(Enumerable.Range(1, 10), i => Assert.True(p.Shows("依頼 " + i)));
-			Assert.True(p.Shows("Exp : 25/50"));
+			Assert.True(p.Shows("Exp : 25/50") && p.Shows("4個") && p.Shows("5回"));    // a gather's pieces, a hunt's defeats
 			Assert.False(p.Shows("Level"));    // the quest list replaces the status panel
 			p.Do("click #" + GUI.Screen.Where(i => i.Owner == "n_QuestManage_Player" && i.Kind == "Button").ElementAt(2).Number);
 			Assert.Equal(2, quests.qR_Select_No);

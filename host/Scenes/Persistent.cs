@@ -61,6 +61,7 @@ namespace Host
 				c.questDataBase_Prefab = QuestDB();
 				c.cuQuestAccept = new int[10]; c.cuQuestProgress = new int[10];    // the list draws ten rows
 				c.th_subQuestExp = new[] { 50, 120, 200, 300, 420, 560, 720, 900 };
+				c.disp_QuanTai = new[] { "回", " times" }; c.dicp_QuanKo = new[] { "個", " pcs" };    // a row's count: a hunt's defeats, a gather's pieces
 				c.disp_Main = new[] { "メイン", "Main" }; c.disp_Fin = new[] { "達成", "Done" }; c.disp_NotFin = new[] { "未達成", "Not yet" };
 				c.toubatu_Quan = new[] { "討伐数 ", "Defeat " }; c.needed_Quan = new[] { "必要数 ", "Needed " }; c.current_Quan = new[] { "現在 ", "Now " };
 				c.reward = new[] { "報酬 ", "Reward " }; c.disp_ReportReady = new[] { "報告できます", "Ready to report" };
