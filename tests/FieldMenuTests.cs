@@ -24,12 +24,12 @@ namespace Tests
 			Assert.True(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.False(Play.Get<KGFMapSystem>("KGFMap_System").enabled);
 			Assert.True(p.Shows("Level") && p.Shows("0 Mid"));
-			Assert.Equal(79, (int)Label("Hp : 120/120").Rect.y);    // the HUD moves down under the menu bar
+			Assert.Equal(79, (int)Label("Hp : 480/480").Rect.y);    // the HUD moves down under the menu bar
 			p.Do("click X", "wait 1.5");
 			Assert.False(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.True(Play.Get<KGFMapSystem>("KGFMap_System").enabled);
 			Assert.False(p.Shows("Level"));
-			Assert.Equal(1, (int)Label("Hp : 120/120").Rect.y);
+			Assert.Equal(1, (int)Label("Hp : 480/480").Rect.y);
 			Assert.Empty(Engine.Errors);
 		}
 
@@ -37,12 +37,12 @@ namespace Tests
 		public void PotionHealsAndIsUsedUpButAFullHpRefusesIt()
 		{
 			var p = Menu().Do("click Item", "wait 1");
-			Status.hitPoint = 40;
+			Status.hitPoint = 400;
 			p.Do("click [Potion]", "click 使う");
-			Assert.Equal(90, Status.hitPoint);
+			Assert.Equal(450, Status.hitPoint);
 			Assert.Equal(9, Items.itemQuantity[0]);
 			p.Do("click [Potion]", "click 使う", "click [Potion]", "click 使う");
-			Assert.Equal(120, Status.hitPoint);
+			Assert.Equal(480, Status.hitPoint);
 			Assert.Equal(8, Items.itemQuantity[0]);
 			p.Do("click [Ether]");
 			Assert.False(p.Shows("使う"));    // an item n_Inventory.UseItem has no use for
@@ -188,15 +188,15 @@ namespace Tests
 			var p = Menu();
 			Play.Get<n_DressChangeSystem>("Player_Manage").styleON_flg[18] = true;
 			GameObject old = GameObject.FindGameObjectWithTag("Player");
-			Status.hitPoint = 60;
+			Status.hitPoint = 240;
 			p.Do("click 冬服", "click YES", "wait 1");
 			GameObject now = GameObject.FindGameObjectWithTag("Player");
 			Assert.NotSame(old, now);
 			Assert.Equal(1, now.GetComponent<n_CharInfo>().model_YousoNo);
 			Assert.Same(now.transform, Play.Get<SpringFollowCamera>("MainCamera").target);
 			Assert.Same(now.transform, Play.Get<n_SpringFollowCamera_normal>("MainCamera").target);
-			Assert.Equal(150, Status.maxHitPoint);    // base 100 with the winter style's 0.5
-			Assert.Equal(75, Status.hitPoint);    // half of it, as before
+			Assert.Equal(600, Status.maxHitPoint);    // base 400 with the winter style's 0.5
+			Assert.Equal(300, Status.hitPoint);    // half of it, as before
 			Assert.Equal("saberMaterial[1]", GameObject.FindGameObjectWithTag("PlayerSword").renderer.material.name);    // the sword style wears the new game's flame quartz
 			Assert.False(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.Equal("vo_StyleChange[0]", Play.Get<AudioSource>("VoiceSystem_Player").clip.name);

@@ -19,8 +19,8 @@ namespace Tests
 			Assert.True(Play.Get<n_DressChangeSystem>("Player_Manage").styleON_flg[43]);
 			Assert.Equal(new[] { true, true, true, false }, Play.Get<n_CharChange_Manage>("Player_Manage").charChange_Manage.Take(4));
 			var status = Play.Get<n_Player_Status_Manage>("Player_Manage");
-			Assert.Equal(120, status.maxHitPoint);
-			Assert.Equal(120, status.hitPoint);
+			Assert.Equal(480, status.maxHitPoint);
+			Assert.Equal(480, status.hitPoint);
 			// The player is CharDB's model 3, placed at the tutorial's spawn point.
 			Assert.Equal(3, Play.Get<n_CharInfo>("Player").model_YousoNo);
 			Assert.Equal(new Vector3(0, 0, -20), GameObject.FindGameObjectWithTag("Player").transform.position);

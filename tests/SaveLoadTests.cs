@@ -38,7 +38,7 @@ namespace Tests
 			Assert.Equal(1234, Play.Get<n_Inventory>("Player_Manage").cash);
 			Assert.Equal(5, Play.Get<n_Player_Status_Manage>("Player_Manage").level);
 			Assert.Equal(new[] { 1, 2, 3, 27 }, Play.Get<n_Inventory>("Player_Manage").itemSlot[..4]);
-			Assert.Equal(120, Play.Get<n_Player_Status_Manage>("Player_Manage").maxHitPoint);
+			Assert.Equal(480, Play.Get<n_Player_Status_Manage>("Player_Manage").maxHitPoint);
 			Assert.Equal(3, Play.Get<n_CharInfo>("Player").model_YousoNo);
 			Assert.Equal(1, Play.Get<n_Scene_Field_Manage>("Player").SceneField_PlayerSpawn_No);    // the home's save spot, not spawn 0
 			Assert.Empty(Engine.Errors);

@@ -11,7 +11,7 @@ namespace Host
 		{
 			n_NewGame_Menu_1st m = GameObject.FindGameObjectWithTag("NewGame_Controll").GetComponent<n_NewGame_Menu_1st>();
 			m.bgmReady_SceneName = "BGM_Ready_Meluvia";
-			m.init_atk = 10; m.init_def = 8; m.init_matk = 10; m.init_mdef = 8; m.init_HP = 100;
+			m.init_atk = 10; m.init_def = 8; m.init_matk = 10; m.init_mdef = 8; m.init_HP = 400;    // the tutorial (model 3, HP x1.2) keeps HP at 200 or more: its maximum is 480
 			m.startToTutorial = new[] { "チュートリアルから始めます", "Start with the tutorial" };
 			Obj("Tutorial_Start", "Tutorial_Start").Add<n_Tutorial_Start_1st>();
 		}
