@@ -52,7 +52,7 @@ namespace Tests
 		{
 			var p = Field(out Status enemy);
 			var quests = Play.Get<n_QuestManage_Player>("Player_Manage");
-			quests.cuQuestAccept[0] = enemy.questBattle_ID;    // its defeat quest taken at the guild
+			quests.cuQuestAccept[0] = 6;    // the forest's hunt on the guild's rank-1 board, taken there
 			var inv = Play.Get<n_Inventory>("Player_Manage");
 			int cash = inv.cash, exp = Stat.exp;
 			Kill(p, enemy);
@@ -70,6 +70,8 @@ namespace Tests
 			Assert.InRange(inv.cash - cash, money.baseCash + money.cashMin, money.baseCash + money.cashMax);
 			Assert.Contains(1, inv.itemSlot);
 			Assert.NotNull(Engine.FindAll<n_Disp_AddItem>().FirstOrDefault());
+			p.Do("wait 1");
+			Assert.DoesNotContain(Engine.FindAll<UILabel>(), l => l.text.Contains("Exp"));    // the popup's label goes
 			Assert.Empty(Engine.Errors);
 		}
 
@@ -182,7 +184,7 @@ namespace Tests
 			p.Do("click #" + GUI.Screen.First(i => i.Kind == "Button" && i.Owner == "n_ChangePlayerBattleMode").Number);
 			var boss = Engine.FindAll<Status_Boss1>().Single();
 			var quests = Play.Get<n_QuestManage_Player>("Player_Manage");
-			quests.cuQuestAccept[0] = boss.questBattle_ID;
+			quests.cuQuestAccept[0] = 9;    // rank 1's main quest, which heads the guild's board
 			Assert.Null(GameObject.Find("Exit_Next(Clone)"));
 			int exp = Stat.exp;
 			Transform me = GameObject.FindGameObjectWithTag("Player").transform;

@@ -24,12 +24,12 @@ namespace Tests
 			Assert.True(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.False(Play.Get<KGFMapSystem>("KGFMap_System").enabled);
 			Assert.True(p.Shows("Level") && p.Shows("0 Mid"));
-			Assert.Equal(79, (int)Label("Hp : 120/120").Rect.y);    // the HUD moves down under the menu bar
+			Assert.Equal(79, (int)Label("Hp : 480/480").Rect.y);    // the HUD moves down under the menu bar
 			p.Do("click X", "wait 1.5");
 			Assert.False(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.True(Play.Get<KGFMapSystem>("KGFMap_System").enabled);
 			Assert.False(p.Shows("Level"));
-			Assert.Equal(1, (int)Label("Hp : 120/120").Rect.y);
+			Assert.Equal(1, (int)Label("Hp : 480/480").Rect.y);
 			Assert.Empty(Engine.Errors);
 		}
 
@@ -37,13 +37,15 @@ namespace Tests
 		public void PotionHealsAndIsUsedUpButAFullHpRefusesIt()
 		{
 			var p = Menu().Do("click Item", "wait 1");
-			Status.hitPoint = 40;
+			Status.hitPoint = 400;
 			p.Do("click [Potion]", "click 使う");
-			Assert.Equal(90, Status.hitPoint);
+			Assert.Equal(450, Status.hitPoint);
 			Assert.Equal(9, Items.itemQuantity[0]);
 			p.Do("click [Potion]", "click 使う", "click [Potion]", "click 使う");
-			Assert.Equal(120, Status.hitPoint);
+			Assert.Equal(480, Status.hitPoint);
 			Assert.Equal(8, Items.itemQuantity[0]);
+			p.Do("click [Ether]");
+			Assert.False(p.Shows("使う"));    // an item n_Inventory.UseItem has no use for
 			p.Do("click Page4", "frames 1");    // the fourth page reads slots 48 to 63
 			Assert.True(Items.itemPage4_flg);
 			Assert.Empty(Engine.Errors);
@@ -52,11 +54,11 @@ namespace Tests
 		[Fact]
 		public void HealItemRestoresMpToo()
 		{
-			var p = Menu();
-			Items.AddItem(13, 1);    // an elixir, as a shop sells it
+			var p = new Play("TownArea_1").HelpSeen().Do("frames 2", "goto Merchant_ShopItem", "click Talk", "wait 1", "click アイテム購入", "wait 1");
+			p.Do("click [Elixir]", "click 買う", "wait 1", "click X", "wait 1.5", "click 店を出る", "wait 3");    // the item shop's MP item
 			Status.hitPoint = 60; Status.magicPoint = 20;
-			p.Do("click Item", "wait 1", "click [Elixir]", "click 使う");
-			Assert.Equal(120, Status.hitPoint);
+			p.Do("goto Gate_Next", "wait 8", "click Menu", "wait 1", "click Item", "wait 1", "click [Elixir]", "click 使う");    // the field menu, in the forest
+			Assert.Equal(Status.maxHitPoint, Status.hitPoint);
 			Assert.Equal(70, Status.magicPoint);
 			Assert.Equal(-100, Items.Search_SameItem(13));    // the only one is used up
 		}
@@ -154,7 +156,7 @@ namespace Tests
 			quests.subQuestClear_Exp = 25;
 			p.Do("click Quest", "wait 1");
 			Assert.All(Enumerable.Range(1, 10), i => Assert.True(p.Shows("依頼 " + i)));
-			Assert.True(p.Shows("Exp : 25/50"));
+			Assert.True(p.Shows("Exp : 25/50") && p.Shows("4個") && p.Shows("5回"));    // a gather's pieces, a hunt's defeats
 			Assert.False(p.Shows("Level"));    // the quest list replaces the status panel
 			p.Do("click #" + GUI.Screen.Where(i => i.Owner == "n_QuestManage_Player" && i.Kind == "Button").ElementAt(2).Number);
 			Assert.Equal(2, quests.qR_Select_No);
@@ -186,7 +188,7 @@ namespace Tests
 			var p = Menu();
 			Play.Get<n_DressChangeSystem>("Player_Manage").styleON_flg[4] = true;
 			GameObject old = GameObject.FindGameObjectWithTag("Player");
-			Status.hitPoint = 60;
+			Status.hitPoint = 240;
 			p.Do("click バーサーク", "click YES", "wait 1");
 			GameObject now = GameObject.FindGameObjectWithTag("Player");
 			Assert.NotSame(old, now);
@@ -194,8 +196,8 @@ namespace Tests
 			Assert.Equal(CharType.Rifia, now.GetComponent<n_CharInfo>().charType);    // the same character in another style
 			Assert.Same(now.transform, Play.Get<SpringFollowCamera>("MainCamera").target);
 			Assert.Same(now.transform, Play.Get<n_SpringFollowCamera_normal>("MainCamera").target);
-			Assert.Equal(120, Status.maxHitPoint);    // base 100 with Rifia's 0.2, stripped and put back
-			Assert.Equal(60, Status.hitPoint);    // half of it, as before
+			Assert.Equal(480, Status.maxHitPoint);    // base 400 with Rifia's 0.2, stripped and put back
+			Assert.Equal(240, Status.hitPoint);    // half of it, as before
 			Assert.Equal("saberMaterial[1]", GameObject.FindGameObjectWithTag("PlayerSword").renderer.material.name);    // the sword style wears the new game's flame quartz
 			Assert.False(Play.Get<n_Menu_Main>("Player_Manage").menuMain_flg);
 			Assert.Equal("vo_StyleChange[0]", Play.Get<AudioSource>("VoiceSystem_Player").clip.name);

@@ -65,6 +65,7 @@ namespace Host
 				c.questDataBase_Prefab = QuestDB();
 				c.cuQuestAccept = new int[10]; c.cuQuestProgress = new int[10];    // the list draws ten rows
 				c.th_subQuestExp = new[] { 50, 120, 200, 300, 420, 560, 720, 900 };
+				c.disp_QuanTai = new[] { "回", " times" }; c.dicp_QuanKo = new[] { "個", " pcs" };    // a row's count: a hunt's defeats, a gather's pieces
 				c.disp_Main = new[] { "メイン", "Main" }; c.disp_Fin = new[] { "達成", "Done" }; c.disp_NotFin = new[] { "未達成", "Not yet" };
 				c.toubatu_Quan = new[] { "討伐数 ", "Defeat " }; c.needed_Quan = new[] { "必要数 ", "Needed " }; c.current_Quan = new[] { "現在 ", "Now " };
 				c.reward = new[] { "報酬 ", "Reward " }; c.disp_ReportReady = new[] { "報告できます", "Ready to report" };
@@ -168,7 +169,7 @@ namespace Host
 					// The home's crafting recipes (n_Compound_Item_1st / n_Compound_Equip_1st slot 0): materials and counts.
 					d.usableItem[4].material_ID = new[] { 1, 3, 0 }; d.usableItem[4].material_ID_NeedQuan = new[] { 2, 1, 0 };
 					d.usableItem[13].hpRecover = 100; d.usableItem[13].mpRecover = 50;
-					foreach (int i in items.Keys) d.usableItem[i].available = true;
+					foreach (int i in new[] { 1, 13, 27 }) d.usableItem[i].available = true;    // the ids n_Inventory.UseItem heals with or sends home on
 					d.equipment = Enumerable.Range(0, 23).Select(i => new Equip { equipID = i, itemName = Names(i, equips), attack = i == 0 ? 0 : 5 }).ToArray();
 					d.equipment[3].material_ID = new[] { 1, 2, 0 }; d.equipment[3].material_ID_NeedQuan = new[] { 1, 1, 0 };
 					d.equipment[2].EquipmentType = Equip.EqType.Armor;
