@@ -111,6 +111,8 @@ namespace Tests
 			Assert.Equal(atk + 2, Stat.atk);
 			Assert.True(Stat.maxHitPoint > maxHp);
 			Assert.Contains(Engine.FindAll<UILabel>(), l => l.text == "Level Up!");
+			p.Do("wait 2");
+			Assert.DoesNotContain(Engine.FindAll<UILabel>(), l => l.text == "Level Up!");    // the popup goes while play goes on
 			Assert.Empty(Engine.Errors);
 		}
 

@@ -162,6 +162,7 @@ namespace Tests
 			Assert.Equal(2, quests.qR_Select_No);
 			Assert.Equal(2, GUI.Screen.Count(i => i.Text == "依頼 3"));    // the row and the detail title
 			Assert.True(p.Shows("報酬 300") && p.Shows("報告できます"));    // 6 of the 6 needed
+			Assert.True(p.Shows("採取場所: レナート森"));    // a gather quest's place line
 			Assert.Empty(Engine.Errors);
 		}
 

@@ -322,13 +322,14 @@ namespace Host
 			return i;
 		}
 
-		/// <summary>Player_Manage's status values as its prefab holds them: the level-up popup, the first level's exp step, MP regeneration.</summary>
+		/// <summary>Player_Manage's status values as its prefab holds them: the level-up popup (gone after 1.5 s), the first level's exp step, MP regeneration.</summary>
 		static void StatusValues(n_Player_Status_Manage s)
 		{
 			s.LevelUp_PopUp_Prefab = Engine.Prefab(() =>
 			{
 				GameObject p = new GameObject("LevelUp_PopUp");
-				p.Add<n_LevelUp_PopUp>(l => { l.LevelUp_Prefab = Engine.Prefab(() => { GameObject x = new GameObject("LevelUp_Label"); x.Add<UILabel>(u => u.text = "Level Up!"); return x; }); l.offset = Vector3.up; });
+				p.Add<n_LevelUp_PopUp>(l => { l.LevelUp_Prefab = Engine.Prefab(() => { GameObject x = new GameObject("LevelUp_Label"); x.Add<UILabel>(u => u.text = "Level Up!"); x.Add<n_DestroyTimeDuration>(d => d.duration = 1.5f); return x; }); l.offset = Vector3.up; });
+				p.Add<n_DestroyTimeDuration>(d => d.duration = 1.5f);    // the popup and its label go together
 				return p;
 			});
 			s.th_Needed_Exp = 100;

@@ -69,6 +69,7 @@ namespace Host
 				c.disp_Main = new[] { "メイン", "Main" }; c.disp_Fin = new[] { "達成", "Done" }; c.disp_NotFin = new[] { "未達成", "Not yet" };
 				c.toubatu_Quan = new[] { "討伐数 ", "Defeat " }; c.needed_Quan = new[] { "必要数 ", "Needed " }; c.current_Quan = new[] { "現在 ", "Now " };
 				c.reward = new[] { "報酬 ", "Reward " }; c.disp_ReportReady = new[] { "報告できます", "Ready to report" };
+				c.place = new[] { "採取場所: ", "Found at: " }; c.place_Appear = new[] { "出現エリア: ", "Appears in: " };    // the details' place line: a gather's, a hunt's
 				for (int i = 1; i <= 10; i++) c.GetType().GetField("questRequest" + i + "_y").SetValue(c, 110f * (i - 1));
 			});
 			pm.Add<n_Warehouse_Item_Data>();
