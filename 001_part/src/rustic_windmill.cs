@@ -30,14 +30,14 @@ private float RudderRangeCompare2;
         RudderRangeCompare2 = Rudder.localEulerAngles.z;
 	    if (RudderRangeCompare2 > RudderRangeCompare1 + RudderRotationWidth)
 	    {
-	        // Past the upper bound, reverse direction and step back within the same frame.
-	        RudderRotationSpeed = -RudderRotationSpeed;
+	        // Past the upper bound, turn back down and step back within the same frame.
+	        RudderRotationSpeed = -Mathf.Abs(RudderRotationSpeed);
             Rudder.Rotate(0, 0, RudderRotationSpeed * Time.deltaTime);
         }
 
         else if (RudderRangeCompare2 < RudderRangeCompare1)
         {
-            RudderRotationSpeed = -RudderRotationSpeed;
+            RudderRotationSpeed = Mathf.Abs(RudderRotationSpeed);
             Rudder.Rotate(0,0, RudderRotationSpeed * Time.deltaTime);
         }
         else
