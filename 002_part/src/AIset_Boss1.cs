@@ -637,6 +637,8 @@ public class AIset_Boss1 : MonoBehaviour {
 								if (awayFirst_flg)
 								{
 									awayFirst_flg = false;
+									toTarget = followTarget.position - transform.position;
+									direction_Act = -1 * toTarget.normalized;
 									// Rolls 1 to Max_Rate minus 1. The behaveRate entries split
 									// that range between rushing again, going straight back to
 									// Moving, or retreating diagonally; a roll in none of them
@@ -645,6 +647,7 @@ public class AIset_Boss1 : MonoBehaviour {
 									if (behaveRate[0].behaveRate_Min <= behaveRoll && behaveRoll <= behaveRate[0].behaveRate_Max)
 									{
 										followState_Boss1 = AIState_Boss1.DirectAttackking;
+										d1_Atk_RemainingTime = Time.time;
 									}
 									else if (behaveRate[1].behaveRate_Min <= behaveRoll && behaveRoll <= behaveRate[1].behaveRate_Max)
 									{
