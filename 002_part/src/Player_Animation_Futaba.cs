@@ -54,7 +54,7 @@ public class Player_Animation_Futaba : MonoBehaviour {
 	public virtual void  Main () {}
 
 	public virtual void PlayerIdle () { animation.CrossFade ("f01_idle_11", 0.2f); }
-	public virtual void PlayerDamaged () { animation.CrossFade ("f01_damage_21", 0.2f); }
+	public virtual void PlayerDamaged () { animation.CrossFade ("f02_damage_21", 0.2f); }
 	/// <summary>
 	/// No fade time is given, so the library's default crossfade length applies.
 	/// </summary>
