@@ -23,7 +23,9 @@ namespace Tests
 			var p = new Play("Prototype").Do("hold Attack_SW", "wait 0.4");
 			Status enemy = Engine.FindAll<Status>().Single();
 			Assert.InRange(enemy.health, 688, 710);
-			p.Do("wait 2", "release Attack_SW", "frames 1");
+			p.Do("wait 0.4");
+			Assert.InRange(enemy.health, 590, 625);    // step two's hit alone: no step one starts beside it
+			p.Do("wait 3.1", "release Attack_SW", "frames 1");
 			Assert.False(enemy);
 			Assert.Equal(30, Play.Get<n_Player_Status_Manage>("Player_Manage").exp);
 			Assert.Contains(Engine.FindAll<UILabel>(), l => l.text.StartsWith("30 Exp"));

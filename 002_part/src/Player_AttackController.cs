@@ -106,9 +106,9 @@ using System.Collections;
  
  public void Update() {
 
-  // Step one only starts when neither combo flag is set, so a press inside the 0.8 second window
-  // after step one or two goes to the next step instead of restarting.
-  if(!busy_SW1 && Input.GetButton("Attack_SW") && !flag_SeriesOfAttack_1 && !flag_SeriesOfAttack_2)
+  // Step one only starts when no step runs and neither combo flag is set, so a press inside the
+  // 0.8 second window after step one or two goes to the next step instead of restarting.
+  if(!busy_SW1 && !busy_SW2 && !busy_SW3 && Input.GetButton("Attack_SW") && !flag_SeriesOfAttack_1 && !flag_SeriesOfAttack_2)
   {
    StartCoroutine(DidAttack_SW1());
    busy_SW1 = true;
