@@ -35,7 +35,7 @@ public class n_F3_TypeShot_Controll : MonoBehaviour
         	N_absoluteDirection = N_absoluteDirection.normalized;
         	
 			L_Pos = transform.position + N_absoluteDirection * distance_L;
-			R_Pos = transform.position + N_absoluteDirection * distance_R;
+			R_Pos = transform.position - N_absoluteDirection * distance_R;
 	}
 	
 

@@ -258,7 +258,7 @@ namespace Host
 			a.mgAtk1_max = 3; a.mgAtk2_min = 4; a.mgAtk2_max = 6; a.mgAtk3_min = 7; a.mgAtk3_max = 9;
 			if (kind == 0)
 			{
-				a.bulletPrefab_2 = BossShot<n_F3_TypeShot_Controll>("F3_TypeShot", c => { c.HolyBall_Prefab = EnemyShot(); c.quantityHolyBall = 3; c.distance_L = 1; c.distance_R = -1; });    // distance_R typed negative, as FlameBlazer's
+				a.bulletPrefab_2 = BossShot<n_F3_TypeShot_Controll>("F3_TypeShot", c => { c.HolyBall_Prefab = EnemyShot(); c.quantityHolyBall = 3; });
 				a.bulletPrefab_3 = BossShot<n_W3_Type_Trace_WaterShield_Conttoll>("W3_TypeShot", c => c.HolyBall_Prefab = Engine.Prefab(() =>
 				{
 					GameObject b = new GameObject("W3_Trace_WaterShield") { tag = "Enemy_Magic" };
