@@ -28,8 +28,8 @@ public class n_Inventory : MonoBehaviour {
 		/// in itemSlot marks an empty slot and is still drawn through usableItem[0], so that entry
 		/// must exist. Both arrays are always changed together at the same index.
 		/// </summary>
-		public int[] itemSlot = new int[16];
-		public int[] itemQuantity = new int[16];
+		public int[] itemSlot = new int[64];
+		public int[] itemQuantity = new int[64];
 		
 		public GameObject player;
 		public GameObject database;

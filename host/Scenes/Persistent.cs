@@ -24,7 +24,6 @@ namespace Host
 			pm.Add<n_Inventory>(c =>
 			{
 				c.database = ItemDB();
-				c.itemSlot = new int[64]; c.itemQuantity = new int[64];    // four pages of sixteen
 				c.disp_Use = new[] { "使う", "Use" }; c.disp_SellingPrice = new[] { "売値", "Sell" };
 				c.teleportParticle1 = Engine.Prefab(() => new GameObject("Teleport_Particle"));
 				c.Msg_NotHealItem_PopUp_Prefab = Engine.Prefab(() =>
