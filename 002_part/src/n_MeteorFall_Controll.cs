@@ -108,12 +108,12 @@ public class n_MeteorFall_Controll : MonoBehaviour
 		// is (3, 4, 6).
 		var MeteorCelingPos = transform.position + rightDistance*rightVector + frontDistance * frontVector + ceilingHeight * upVector;
 		
-		Vector3[] magicPosition = new Vector3[magicQuantity]; //攻撃発生位置格納配列
+		Vector3[] magicPosition = new Vector3[Mathf.Max(magicQuantity, 20)]; //攻撃発生位置格納配列
 		// Every slot starts at the same ceiling point. Each projectile's random jitter is added to
-		// its own copy, so one slot's offset never moves another. Every slot index used below must
-		// be less than magicQuantity, which sets the array length.
+		// its own copy, so one slot's offset never moves another. The arrays hold at least the
+		// twenty slots that the five waves below use, or magicQuantity slots if that is larger.
 		for(int i = 0; i < magicPosition.Length; i++) {magicPosition[i] = MeteorCelingPos;}
-		GameObject[] bulletShootout = new GameObject[magicQuantity];
+		GameObject[] bulletShootout = new GameObject[magicPosition.Length];
 		
 	//1wave目 4発//---▽
 	//magicPosition[0]のx軸をランダムに補正

@@ -386,7 +386,6 @@ namespace Host
 						{
 							// the meteors fall from the ceiling point (3 right, 6 ahead, 4 up) on a slant to the left onto the ground ahead
 							c.magicGaObject = MagicBullet(id, 2, b => b.Add<n_BulletShotl_MeteorFall>(x => { x.relativeDirection = Vector3.back; x.rightDistance = 0.3f; x.downDistance = 0.4f; x.duration = 2; x.MgLV_No = 2; }));
-							c.magicQuantity = 20;    // the fifth wave writes 16-19
 							c.MgLV_No = 2; c.SE_flg = true;
 							c.MgBullet_GeneratePos_DB_Prefab = GeneratePos();
 						}) }; break;

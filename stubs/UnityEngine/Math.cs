@@ -152,6 +152,7 @@ namespace UnityEngine
 		public const float Deg2Rad = PI / 180f;
 		public const float Rad2Deg = 180f / PI;
 		public static float Abs(float f) { return Math.Abs(f); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 		public static float Sign(float f) { return f >= 0 ? 1f : -1f; }
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
