@@ -61,13 +61,13 @@ public class n_QuestManage_Player : UnityEngine.MonoBehaviour
     /// draws a slot only when its ID is above 0. Each ID is also an index into
     /// questDataBase.quest_DataBase.
     /// </summary>
-    public int[] cuQuestAccept = new int[8];
+    public int[] cuQuestAccept = new int[10];
 
     /// <summary>
     /// Current progress per slot, kept parallel to cuQuestAccept. Index i here always belongs to
     /// the quest in cuQuestAccept[i], so both arrays must be shifted together.
     /// </summary>
-    public int[] cuQuestProgress = new int[8];
+    public int[] cuQuestProgress = new int[10];
 
     public bool menuQuest_copy_flg = false;
 

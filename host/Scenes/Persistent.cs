@@ -62,7 +62,6 @@ namespace Host
 			pm.Add<n_QuestManage_Player>(c =>
 			{
 				c.questDataBase_Prefab = QuestDB();
-				c.cuQuestAccept = new int[10]; c.cuQuestProgress = new int[10];    // the list draws ten rows
 				c.th_subQuestExp = new[] { 50, 120, 200, 300, 420, 560, 720, 900 };
 				c.disp_QuanTai = new[] { "回", " times" }; c.dicp_QuanKo = new[] { "個", " pcs" };    // a row's count: a hunt's defeats, a gather's pieces
 				c.disp_Main = new[] { "メイン", "Main" }; c.disp_Fin = new[] { "達成", "Done" }; c.disp_NotFin = new[] { "未達成", "Not yet" };
