@@ -103,6 +103,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ARankTwoBoardWithEveryRankTwoQuestTakenFillsFromRankOne()
+		{
+			var p = AtDesk(new[] { 9, 1 }.Concat(Enumerable.Range(10, 8).SelectMany(id => new[] { id, 0 })).ToArray());
+			Quests.subQuestClear_Exp = 60;
+			p.Do("click Report a quest", "wait 1");
+			Row(p, "n_Quest_Inform", 0).Do("click Report", "frames 1");
+			int[] board = Play.Get<n_Quest_Accept>("Guild_female").questRequest_Enumeration_Slot;
+			Assert.Equal(18, board[0]);
+			Assert.All(board.Skip(1).Take(7), id => Assert.InRange(id, 1, 8));    // rank 1's eight, less the one under the main quest
+			Assert.Equal(new[] { 0, 0 }, board.Skip(8));
+			Assert.Empty(Engine.Errors);
+		}
+
+		[Fact]
 		public void GivingUpClearsTheSlotAndARowClickClearsEveryOtherRow()
 		{
 			var p = AtDesk(Enumerable.Range(11, 7).SelectMany(id => new[] { id, 0 }).ToArray()).Do("click Report a quest", "wait 1");

@@ -39,7 +39,7 @@ public class n_Quest_Accept : MonoBehaviour
 	/// This is the list the board actually shows. It has ten entries, one per drawn row
 	/// questRequest1..questRequest10. A quest's index here is what qR_Select_No refers to.
 	/// </summary>
-	public int[] questRequest_Enumeration_Slot = new int[4];
+	public int[] questRequest_Enumeration_Slot = new int[10];
 	/// <summary>
 	/// Scratch buffer for the current rank's quests. It is cleared and refilled on every call to
 	/// Except_cuQA. Its length of 10 caps how many IDs a rank list may hold.
@@ -467,8 +467,8 @@ public class n_Quest_Accept : MonoBehaviour
 	/// <summary>
 	/// The first part of the board takes at most 5 quests from the current rank, stopping at the
 	/// first 0. The rest, up to 10 entries, comes from the lower-rank pool. Example: if ary[3] is
-	/// 0, slots 0 to 2 take ary[0..2] and slots 3 to 9 take ltRank_ary[0..6]. ltRank_ary must
-	/// therefore hold at least 10 minus endOfEntry entries.
+	/// 0, slots 0 to 2 take ary[0..2] and slots 3 to 9 take ltRank_ary[0..6]. Slots past the end
+	/// of ltRank_ary are set to 0.
 	/// </summary>
 	public virtual void  Set_EnumSlot (int[] ary, int[] ltRank_ary)
 	{
@@ -504,7 +504,7 @@ public class n_Quest_Accept : MonoBehaviour
 		i = endOfEntry;
 		while (i < 10)
 		{
-			questRequest_Enumeration_Slot[i] = ltRank_ary[count];
+			questRequest_Enumeration_Slot[i] = count < ltRank_ary.Length ? ltRank_ary[count] : 0;
 			++count;
 			++i;
 		}

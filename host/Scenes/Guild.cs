@@ -40,18 +40,16 @@ namespace Host
 				QuestTexts(a);
 				a.takeOn = new[] { "受ける", "Take on" };
 				a.cancel = new[] { "やめる", "Cancel" };
-				a.questRequest_Enumeration_Slot = new int[10];
 				a.questRequest_Lv1_All = Ids(1, 8); a.questRequest_Lv2_All = Ids(10, 17); a.questRequest_Lv3_All = Ids(19, 24);
 				a.questRequest_Lv4_All = Ids(26, 33); a.questRequest_Lv5_All = Ids(35, 42); a.questRequest_Lv6_All = Ids(44, 52);
 				a.questRequest_Lv7_All = Ids(54, 58); a.questRequest_Lv8_All = Ids(54, 58);
-				// Each pool holds the sub quests of the ranks below, with room for the ten board rows.
-				a.lt1_RankQuest = Pool(10, a.questRequest_Lv1_All);
+				// Each pool holds the sub quests of the ranks below.
+				a.lt1_RankQuest = Pool(8, a.questRequest_Lv1_All);
 				a.lt2_RankQuest = Pool(16, a.lt1_RankQuest, a.questRequest_Lv2_All);
 				a.lt3_RankQuest = Pool(24, a.lt2_RankQuest, a.questRequest_Lv3_All);
 				a.lt4_RankQuest = Pool(32, a.lt3_RankQuest, a.questRequest_Lv4_All);
 				a.lt5_RankQuest = Pool(40, a.lt4_RankQuest, a.questRequest_Lv5_All);
 				a.lt6_RankQuest = Pool(48, a.lt5_RankQuest, a.questRequest_Lv6_All);
-				a.lt1_RankQuest_copy = new int[10];
 				a.AttentionText_Prefab = Engine.Prefab(() =>
 				{
 					GameObject p = new GameObject("Quest_MaxQuantity_PopUp");
