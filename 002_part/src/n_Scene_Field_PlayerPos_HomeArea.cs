@@ -213,7 +213,7 @@ public class n_Scene_Field_PlayerPos_HomeArea : MonoBehaviour
 			}
 			
 			//フェードインアウト待機処理 白フェードの場合は全て戻った後に0.3秒待機、白フェードの場合はすぐに出現演出
-			if(scene_Field_Manage_cash.whiteFade_flg == trueSE_is)
+			if(scene_Field_Manage_cash.whiteFade_flg == trueSE_is && playerSpawn_No == SceneField_PlayerSpawn_No_local)
 			{
 				/////////////////////////////////////////////////////////////
 				//ワイワイジングル出現SE
