@@ -51,6 +51,10 @@ namespace Tests
 			Assert.Equal(5, Bag.cash);
 			Assert.Equal(0, Bag.itemSlot[0]);
 			Assert.Equal(0, Bag.itemQuantity[0]);
+			Cell(p, "n_Shop", "X").Do("frames 1");
+			p.Do("click #" + GUI.Screen.First(i => i.Kind == "Button" && i.Owner == "n_Shop" && i.Text == "").Number);    // an empty cell, as the panel leaves
+			p.Do("wait 1.5", "click アイテム売却", "frames 1", "click アイテム", "wait 1");    // it kept no sale open
+			Assert.True(Engine.FindAll<n_Shop>().Single().itemInvenItem_flg);
 			Cell(p, "n_Shop", "X").Do("wait 1.5", "click 店を出る", "wait 3");
 			Assert.False(Play.Get<n_ThirdPersonController_normal>("Player").shopItemMenu_copy_flg);
 			Assert.True(Play.Get<Camera>("MainCamera").enabled);

@@ -1033,7 +1033,8 @@ public class n_Shop : MonoBehaviour
 					GUI.Button(new Rect(this.p_tabs_x + 300f, this.p_tabs_y, 80f, 64f), "Page4", this.pageTabStyle_ON);
 				}
 				// Only the item page flags are checked here. An equipment page has no cells drawn
-				// during the exit slide.
+				// during the exit slide, and they take no clicks.
+				GUI.enabled = false;
 				if (this.p_itemPage1_flg)
 				{
 					this.ItemButton_Set16_SellItem(0, nItemData, itemQuantity, equipQuantity, cash, itemSlot, equipSlot);
@@ -1050,6 +1051,7 @@ public class n_Shop : MonoBehaviour
 				{
 					this.ItemButton_Set16_SellItem(48, nItemData, itemQuantity, equipQuantity, cash, itemSlot, equipSlot);
 				}
+				GUI.enabled = true;
 				GUI.EndGroup();
 				if (GUI.Button(new Rect(this.p_itemSellCloseButton_x, this.p_itemSellCloseButton_y, this.p_itemSellCloseButton_width, this.p_itemSellCloseButton_height), "X", "CloseButton_Style"))
 				{

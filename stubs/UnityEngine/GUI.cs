@@ -31,6 +31,7 @@ namespace UnityEngine
 
 		public static GUISkin skin;
 		public static int depth;
+		public static bool enabled = true;
 		public static Color color = Color.white;
 		public static string tooltip = "";
 
@@ -62,7 +63,7 @@ namespace UnityEngine
 			return true;
 		}
 
-		internal static void Reset() { building = new List<GuiItem>(); last = new List<GuiItem>(); clickText = null; clickIndex = slideIndex = -1; skin = null; depth = 0; }
+		internal static void Reset() { building = new List<GuiItem>(); last = new List<GuiItem>(); clickText = null; clickIndex = slideIndex = -1; skin = null; depth = 0; enabled = true; }
 		internal static void BeginFrame() { building = new List<GuiItem>(); seen.Clear(); sliders = 0; offsets.Clear(); offset = Vector2.zero; tooltip = ""; }
 		internal static void BeginBehaviour(string owner) { offsets.Clear(); offset = Vector2.zero; currentOwner = owner; }
 		internal static void EndFrame() { last = building; clickText = null; clickIndex = slideIndex = -1; }
@@ -98,7 +99,7 @@ namespace UnityEngine
 			int n;
 			seen.TryGetValue(b.Text, out n);
 			seen[b.Text] = n + 1;
-			if (clickText == null || b.Text != clickText || n != clickIndex) return false;
+			if (!enabled || clickText == null || b.Text != clickText || n != clickIndex) return false;
 			clickText = null;
 			return true;
 		}
