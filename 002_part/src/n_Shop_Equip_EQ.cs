@@ -114,11 +114,18 @@ public class n_Shop_Equip_EQ : MonoBehaviour
 			
 			//-- button
 			if (GUI.Button(new Rect(Screen.width/2-100, 245, 80, 30), "Buy"))
+			{
 				shopMain = false;
-			// Like Buy, this only leaves the main screen; nothing here sets equipInven or
-			// shopEquip.
+				shopEquip = true;
+			}
+			// Like Buy, this leaves the main screen; it also opens the equipment inventory for
+			// selling.
 			if (GUI.Button(new Rect(Screen.width/2+35, 245, 80, 30), "Sell"))
+			{
 				shopMain = false;
+				shopEquip = true;
+				equipInven = true;
+			}
 			if (GUI.Button(new Rect(Screen.width/2+90, 200, 30, 30), "X"))
 				OnOffMenu();
 			
@@ -233,7 +240,7 @@ public class n_Shop_Equip_EQ : MonoBehaviour
 		}
 		
 		//-- equipment shop
-		if (menu && shopEquip && !buywindow && !buyerror)
+		if (menu && shopEquip && !equipInven && !buywindow && !buyerror)
 		{
 			// The grid hides while the buy dialog or the error message is open, so only one of
 			// them takes clicks at a time.
