@@ -93,6 +93,9 @@ namespace Tests
 			p.Do("click Warehouse", "wait 1", "click Items", "click Withdraw", "wait 1.2", "click <", "click [Potion]", "click Take it out");
 			Assert.Contains(1, Bag.itemSlot);
 			Assert.Equal(0, Store.wh_itemSlot[120]);
+			Store.wh_equipSlot[120] = 2; Store.wh_equipQuantity[120] = 1;
+			p.Do("click X", "wait 1", "click Equipment", "click Withdraw", "wait 1.2", "click <", "click [Traveler's Clothes]", "click Take it out");
+			Assert.Equal(0, Store.wh_equipSlot[120]);
 			Assert.Empty(Engine.Errors);
 		}
 

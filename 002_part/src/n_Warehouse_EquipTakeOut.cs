@@ -157,6 +157,7 @@ public class n_Warehouse_EquipTakeOut : MonoBehaviour
 		
 		player_Manage_cash = GameObject.FindGameObjectWithTag("Player_Manage");
 		warehouse_Item_Data_cash = (n_Warehouse_Item_Data)player_Manage_cash.GetComponent(typeof(n_Warehouse_Item_Data));
+		selectShopItem_flg = new bool[warehouse_Item_Data_cash.wh_equipSlot.Length];
 		warehouse_ItemMenu_1st_cash = (n_Warehouse_ItemMenu_1st)GetComponent(typeof(n_Warehouse_ItemMenu_1st));
 		
 		inventory_cash = (n_Inventory_Equip)player_Manage_cash.GetComponent(typeof(n_Inventory_Equip));

@@ -60,7 +60,7 @@ namespace Host
 			// Withdrawing shows 8 pages of 16 of the warehouse's 128 slots.
 			home.Add<n_Warehouse_ItemTakeOut>(w => w.selectShopItem_flg = new bool[128]);
 			home.Add<n_Warehouse_EquipLeave>();
-			home.Add<n_Warehouse_EquipTakeOut>(w => w.selectShopItem_flg = new bool[128]);
+			home.Add<n_Warehouse_EquipTakeOut>();
 			n_RestHome_1st rest = home.Add<n_RestHome_1st>();
 			// Recipes: the item and equipment rows whose material_ID the crafting screens read.
 			home.Add<n_Compound_Item_1st>(c => { c.itemShopSlot = new int[64]; c.itemShopSlot[0] = 4; });
