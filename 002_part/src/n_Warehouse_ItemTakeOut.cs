@@ -223,6 +223,8 @@ private int lang_Set_No_copy;
 		// キャッシュ作成
 		player_Manage_cash = GameObject.FindGameObjectWithTag("Player_Manage");
 		warehouse_Item_Data_cash = player_Manage_cash.GetComponent<n_Warehouse_Item_Data>();		// 倉庫のデーターベースキャッシク
+		if(selectShopItem_flg.Length < warehouse_Item_Data_cash.wh_itemSlot.Length)
+			selectShopItem_flg = new bool[warehouse_Item_Data_cash.wh_itemSlot.Length];
 		warehouse_ItemMenu_1st_cash = GetComponent<n_Warehouse_ItemMenu_1st>();		// 倉庫の１段目メニューキャッシク
 		inventory_cash = player_Manage_cash.GetComponent<n_Inventory>();				// インベントリーデーターベースキャッシク
 		dataItem = GameObject.FindGameObjectWithTag("Player_Manage").GetComponent<n_Inventory>().database.GetComponent<n_ItemData>();

@@ -57,8 +57,7 @@ namespace Host
 			home.Add<n_CompoundSel_Menu>();
 			home.Add<n_Warehouse_ItemMenu_1st>();
 			home.Add<n_Warehouse_ItemLeave>();
-			// Withdrawing shows 8 pages of 16 of the warehouse's 128 slots.
-			home.Add<n_Warehouse_ItemTakeOut>(w => w.selectShopItem_flg = new bool[128]);
+			home.Add<n_Warehouse_ItemTakeOut>();
 			home.Add<n_Warehouse_EquipLeave>();
 			home.Add<n_Warehouse_EquipTakeOut>();
 			n_RestHome_1st rest = home.Add<n_RestHome_1st>();
