@@ -92,7 +92,7 @@ using System.Collections;
 
   // MG attacks need mpBace above zero and no active MP auto-heal. Since 10 is subtracted per
   // attack with no floor, a value of 5 still allows one more attack and ends at -5.
-  if(!busy_MG1 && Input.GetButton("Attack_MG") && !flag_SeriesOfAttack_1_MG && playerStatus.mpBace > 0 && playerStatus.mpAutoHeal_Flag == false)
+  if(!busy_MG1 && !busy_MG2 && Input.GetButton("Attack_MG") && !flag_SeriesOfAttack_1_MG && playerStatus.mpBace > 0 && playerStatus.mpAutoHeal_Flag == false)
   {
    StartCoroutine(DidAttack_MG1());
    busy_MG1 = true;
