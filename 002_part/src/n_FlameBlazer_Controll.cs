@@ -46,9 +46,7 @@ public class n_FlameBlazer_Controll : MonoBehaviour {
 		N_absoluteDirection = Vector3.Cross(N_vector, absoluteDirection);
 		N_absoluteDirection = N_absoluteDirection.normalized;
 		L_Pos = transform.position + N_absoluteDirection * distance_L;
-		// Both offsets use the same side vector, so a negative distance_R is needed for R_Pos to
-		// sit opposite L_Pos; with both at 1.0 the two side bullets spawn at the same point.
-		R_Pos = transform.position + N_absoluteDirection * distance_R;
+		R_Pos = transform.position - N_absoluteDirection * distance_R;
 	}
 	
 

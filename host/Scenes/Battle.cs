@@ -379,7 +379,7 @@ namespace Host
 					case MYSTIC_DATABASE.AttributionType.Flame: lv = new Func<GameObject>[] {
 						() => Spell<n_FlameBlazer_Controll>("FlameBlazer", c =>
 						{
-							c.HolyBall_Prefab = MagicBullet(id, 0); c.quantityHolyBall = 3; c.distance_L = 1; c.distance_R = -1;    // distance_R is typed negative
+							c.HolyBall_Prefab = MagicBullet(id, 0); c.quantityHolyBall = 3;
 						}),
 						() => Spell<n_FireRing_D3_Controll_New>("FireRing", c => c.magic1_Prefab = MagicBullet(id, 1)),
 						() => Spell<n_MeteorFall_Controll>("MeteorFall", c =>
