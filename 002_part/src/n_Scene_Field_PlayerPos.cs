@@ -71,7 +71,7 @@ public class n_Scene_Field_PlayerPos : MonoBehaviour
 			var scene_Field_Manage_cash = (n_Scene_Field_Manage)currentPlayer_cash.GetComponent(typeof(n_Scene_Field_Manage));
 			
 			// Only the spawn point whose number matches the stored one moves the player. Other
-			// spawn points in the scene do nothing, apart from the white fade branch.
+			// spawn points in the scene do nothing.
 			if(playerSpawn_No == SceneField_PlayerSpawn_No_local){
 				
 				//セーブ地点が始まりの村以外の場合、ロード直後からセーブ地点で再生する
@@ -140,7 +140,7 @@ public class n_Scene_Field_PlayerPos : MonoBehaviour
 			}
 			
 			//・キャラがシーン切り替わりで登場する時に使う白フェード
-			if(scene_Field_Manage_cash.whiteFade_flg == yes_bool){
+			if(scene_Field_Manage_cash.whiteFade_flg == yes_bool && playerSpawn_No == SceneField_PlayerSpawn_No_local){
 				
 				// These flags are cleared so the menus, controls and camera respond again after
 				// the teleport arrival.
