@@ -63,11 +63,11 @@ public class n_Disp_AddCash : MonoBehaviour
 		// The slide keeps moving while the main menu is open. Only the drawing is skipped, so the
 		// notice can reappear already in place.
 		menuMain_flg_copy = menu_Main_cash.menuMain_flg;
-		float a_153 = getItemText_Gr_y;
+		float startY = getItemText_Gr_y;
 		// Eases toward 151.7, which puts the group 151.7 px above the bottom edge. It takes about
 		// 0.3 s, at no more than 1300 px/s. The velocity is kept in verocityTextWindow.x between
 		// calls.
-		getItemText_Gr_y = Mathf.SmoothDamp(a_153, 151.7f, ref verocityTextWindow.x, 0.3f, (float)1300);
+		getItemText_Gr_y = Mathf.SmoothDamp(startY, 151.7f, ref verocityTextWindow.x, 0.3f, 1300f);
 		if (!menuMain_flg_copy)
 		{
 			GUI.BeginGroup(new Rect((Screen.width - getItemText_Gr_x), (Screen.height - getItemText_Gr_y), getItemText_Gr_width, getItemText_Gr_height));
