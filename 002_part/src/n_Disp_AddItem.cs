@@ -72,9 +72,9 @@ public class n_Disp_AddItem : MonoBehaviour
 			GUI.skin = guiSkin_Self;
 		}
 		menuMain_flg_copy = menu_Main_cash.menuMain_flg;
-		float a_153 = getItemText_Gr_y;
+		float startY = getItemText_Gr_y;
 		// Eases toward 151.7 px above the bottom edge over about 0.3 s, capped at 1300 px/s.
-		getItemText_Gr_y = Mathf.SmoothDamp(a_153, 151.7f, ref verocityTextWindow.x, 0.3f, (float)1300);
+		getItemText_Gr_y = Mathf.SmoothDamp(startY, 151.7f, ref verocityTextWindow.x, 0.3f, 1300f);
 		if (!menuMain_flg_copy)
 		{
 			GUI.BeginGroup(new Rect((Screen.width - getItemText_Gr_x), (Screen.height - getItemText_Gr_y), getItemText_Gr_width, getItemText_Gr_height));
