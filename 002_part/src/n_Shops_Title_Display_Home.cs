@@ -69,12 +69,12 @@ public class n_Shops_Title_Display_Home : MonoBehaviour
                 if (!(distance >= this.th_distance))
                 {
                     Vector3 cameraPosition = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
-                    Vector3 toPlayer = ((Transform)((Transform)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(Transform))).transform).position - cameraPosition;
-                    Vector3 toHomeChar = ((Transform)((Transform)GameObject.FindGameObjectWithTag("Home_char").GetComponent(typeof(Transform))).transform).position - cameraPosition;
+                    Vector3 toPlayer = ((Transform)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(Transform))).transform.position - cameraPosition;
+                    Vector3 toHomeChar = ((Transform)GameObject.FindGameObjectWithTag("Home_char").GetComponent(typeof(Transform))).transform.position - cameraPosition;
                     // Heights are flattened so the dot test compares only horizontal directions
                     // from the camera.
-                    toPlayer.y = (float)0;
-                    toHomeChar.y = (float)0;
+                    toPlayer.y = 0f;
+                    toHomeChar.y = 0f;
                     float dot = Vector3.Dot(toPlayer, toHomeChar);
                     // A positive dot product means the player and the home character are on the
                     // same side of the camera, so the label is only made when both face the view.
@@ -124,7 +124,7 @@ public class n_Shops_Title_Display_Home : MonoBehaviour
                         // plane.
                         labelPosition = this.mCam.WorldToViewportPoint(this.thisTransform.position + this.offset * this.labelheight);
                         labelPosition = this.mUICam.ViewportToWorldPoint(labelPosition);
-                        labelPosition.z = (float)0;
+                        labelPosition.z = 0f;
                         this.tlife.transform.position = labelPosition;
                     }
                 }
