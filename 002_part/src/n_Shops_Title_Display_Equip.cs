@@ -54,29 +54,29 @@ public class n_Shops_Title_Display_Equip : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Label_EquipShop");
+		GameObject labelObject = GameObject.FindGameObjectWithTag("Label_EquipShop");
 		this.shopMenuMain_copy_flg = ((n_ShopMenu_Main)GameObject.FindGameObjectWithTag("Merchant_ShopItem").GetComponent(typeof(n_ShopMenu_Main))).shopMenuMain_flg;
 		this.guildMenuMain_copy_flg = ((n_GuildMenu_Main)GameObject.FindGameObjectWithTag("Guild_female").GetComponent(typeof(n_GuildMenu_Main))).shopMenuMain_flg;
 		this.equipShopMenuMain_copy_flg = ((n_Armor_Compound_ShopMenu_Main)((Component)this).GetComponent(typeof(n_Armor_Compound_ShopMenu_Main))).shopMenuMain_flg;
 		if (!this.equipShopMenuMain_copy_flg)
 		{
-			Vector3 position = GameObject.FindGameObjectWithTag("Player").transform.position;
-			float num = Vector3.Distance(position, ((Component)this).transform.position);
+			Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+			float distance = Vector3.Distance(playerPosition, ((Component)this).transform.position);
 			// The label shows only strictly inside th_distance; a th_distance of 0 never shows it.
-			if (!(num >= this.th_distance))
+			if (!(distance >= this.th_distance))
 			{
-				Vector3 position2 = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
-				Vector3 position3 = ((Transform)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(Transform))).position;
-				Vector3 position4 = ((Transform)GameObject.FindGameObjectWithTag("Armor_Compound_Shop_Boy").GetComponent(typeof(Transform))).position;
+				Vector3 cameraPos = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
+				Vector3 playerPos = ((Transform)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(Transform))).position;
+				Vector3 shopKeeperPos = ((Transform)GameObject.FindGameObjectWithTag("Armor_Compound_Shop_Boy").GetComponent(typeof(Transform))).position;
 				// Horizontal directions from the camera to the player and to the shop keeper; a
 				// positive dot product means both are on the camera's forward side, otherwise the
 				// label is removed.
-				Vector3 vector = position3 - position2;
-				Vector3 vector2 = position4 - position2;
-				vector.y = 0;
-				vector2.y = 0;
-				float num2 = Vector3.Dot(vector, vector2);
-				if (!(num2 <= 0f))
+				Vector3 toPlayer = playerPos - cameraPos;
+				Vector3 toShopKeeper = shopKeeperPos - cameraPos;
+				toPlayer.y = 0;
+				toShopKeeper.y = 0;
+				float dot = Vector3.Dot(toPlayer, toShopKeeper);
+				if (!(dot <= 0f))
 				{
 					// The tag check allows only one label at a time, even with several shops in
 					// range.
@@ -86,54 +86,45 @@ public class n_Shops_Title_Display_Equip : MonoBehaviour
 						this.thisTransform = ((Component)this).transform;
 						this.tlife = (GameObject)UnityEngine.Object.Instantiate(this.lifebar);
 						this.tlife.transform.parent = this.panel.transform;
-						int num3 = 1;
-						Vector3 localScale = this.tlife.transform.localScale;
-						float x;
-						Vector3 localScale2;
+						Vector3 scale = this.tlife.transform.localScale;
 						// NGUI parenting can change the scale, so it is reset to 1 on each axis.
-						localScale.x = x = (float)num3;
-						this.tlife.transform.localScale = localScale2 = localScale;
-						int num4 = 1;
-						Vector3 localScale3 = this.tlife.transform.localScale;
-						float y;
-						Vector3 localScale4;
-						localScale3.y = y = (float)num4;
-						this.tlife.transform.localScale = localScale4 = localScale3;
-						int num5 = 1;
-						Vector3 localScale5 = this.tlife.transform.localScale;
-						float z;
-						Vector3 localScale6;
-						localScale5.z = z = (float)num5;
-						this.tlife.transform.localScale = localScale6 = localScale5;
+						scale.x = 1f;
+						this.tlife.transform.localScale = scale;
+						scale = this.tlife.transform.localScale;
+						scale.y = 1f;
+						this.tlife.transform.localScale = scale;
+						scale = this.tlife.transform.localScale;
+						scale.z = 1f;
+						this.tlife.transform.localScale = scale;
 						// Assumes the instantiated prefab carries the Label_EquipShop tag, since
 						// the label is looked up by tag.
-						UILabel uILabel = (UILabel)GameObject.FindGameObjectWithTag("Label_EquipShop").GetComponent("UILabel");
-						uILabel.text = this.ename;
+						UILabel label = (UILabel)GameObject.FindGameObjectWithTag("Label_EquipShop").GetComponent("UILabel");
+						label.text = this.ename;
 					}
 				}
-				else if ((bool)(UnityEngine.Object)gameObject)
+				else if ((bool)(UnityEngine.Object)labelObject)
 				{
-					((n_Label_ItemShop)gameObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
+					((n_Label_ItemShop)labelObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
 				}
 				if ((bool)(UnityEngine.Object)this.tlife)
 				{
 					// Projects a point labelheight above the shop into viewport space, then into
 					// the UI camera's world space at z 0, so the label follows the shop on screen.
-					Vector3 position5 = this.mCam.WorldToViewportPoint(this.thisTransform.position + this.offset * this.labelheight);
-					position5 = this.mUICam.ViewportToWorldPoint(position5);
-					position5.z = 0f;
-					this.tlife.transform.position = position5;
+					Vector3 labelPosition = this.mCam.WorldToViewportPoint(this.thisTransform.position + this.offset * this.labelheight);
+					labelPosition = this.mUICam.ViewportToWorldPoint(labelPosition);
+					labelPosition.z = 0f;
+					this.tlife.transform.position = labelPosition;
 				}
 			}
-			else if ((bool)(UnityEngine.Object)gameObject)
+			else if ((bool)(UnityEngine.Object)labelObject)
 			{
-				((n_Label_ItemShop)gameObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
+				((n_Label_ItemShop)labelObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
 			}
 		}
 		// An open menu always removes the label, whatever the distance.
-		if ((this.equipShopMenuMain_copy_flg || this.shopMenuMain_copy_flg || this.guildMenuMain_copy_flg) && (bool)(UnityEngine.Object)gameObject)
+		if ((this.equipShopMenuMain_copy_flg || this.shopMenuMain_copy_flg || this.guildMenuMain_copy_flg) && (bool)(UnityEngine.Object)labelObject)
 		{
-			((n_Label_ItemShop)gameObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
+			((n_Label_ItemShop)labelObject.GetComponent(typeof(n_Label_ItemShop))).DeleteLabel();
 		}
 	}
 
