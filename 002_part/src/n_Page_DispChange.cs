@@ -49,17 +49,17 @@ public class n_Page_DispChange : MonoBehaviour
 	{
 		((Behaviour)(KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem))).enabled = false;
 		((Behaviour)(Camera)GameObject.FindGameObjectWithTag("KGFMap_System_Camera").GetComponent(typeof(Camera))).enabled = false;
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player_Manage");
-		n_Menu_Main n_Menu_Main_cash = (n_Menu_Main)gameObject.GetComponent(typeof(n_Menu_Main));
-		n_HealthBar n_HealthBar_cash = (n_HealthBar)gameObject.GetComponent(typeof(n_HealthBar));
-		GameObject gameObject2 = GameObject.FindGameObjectWithTag("Player");
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode_cash = (n_ChangePlayerBattleMode)gameObject2.GetComponent(typeof(n_ChangePlayerBattleMode));
-		n_ThirdPersonController_normal n_ThirdPersonController_normal_cash = (n_ThirdPersonController_normal)gameObject2.GetComponent(typeof(n_ThirdPersonController_normal));
-		ThirdPersonController thirdPersonController_cash = (ThirdPersonController)gameObject2.GetComponent(typeof(ThirdPersonController));
-		n_AttackTrigger n_AttackTrigger_cash = (n_AttackTrigger)gameObject2.GetComponent(typeof(n_AttackTrigger));
+		GameObject playerManage = GameObject.FindGameObjectWithTag("Player_Manage");
+		n_Menu_Main n_Menu_Main_cash = (n_Menu_Main)playerManage.GetComponent(typeof(n_Menu_Main));
+		n_HealthBar n_HealthBar_cash = (n_HealthBar)playerManage.GetComponent(typeof(n_HealthBar));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_ChangePlayerBattleMode n_ChangePlayerBattleMode_cash = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ThirdPersonController_normal n_ThirdPersonController_normal_cash = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
+		ThirdPersonController thirdPersonController_cash = (ThirdPersonController)player.GetComponent(typeof(ThirdPersonController));
+		n_AttackTrigger n_AttackTrigger_cash = (n_AttackTrigger)player.GetComponent(typeof(n_AttackTrigger));
 		Joystick joystick_cash = (Joystick)GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof(Joystick));
-		GameObject gameObject3 = GameObject.FindGameObjectWithTag("MainCamera");
-		SpringFollowCamera sp_cash = (SpringFollowCamera)gameObject3.GetComponent(typeof(SpringFollowCamera));
+		GameObject mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
+		SpringFollowCamera sp_cash = (SpringFollowCamera)mainCamera.GetComponent(typeof(SpringFollowCamera));
 		n_Menu_Main_cash.shopGuildMenu_copy_flg = true;
 		n_HealthBar_cash.shopGuildMenu_copy_flg = true;
 		n_ChangePlayerBattleMode_cash.shopGuildMenu_copy_flg = true;
@@ -74,17 +74,17 @@ public class n_Page_DispChange : MonoBehaviour
 	{
 		((Behaviour)(KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem))).enabled = true;
 		((Behaviour)(Camera)GameObject.FindGameObjectWithTag("KGFMap_System_Camera").GetComponent(typeof(Camera))).enabled = true;
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player_Manage");
-		n_Menu_Main n_Menu_Main_cash = (n_Menu_Main)gameObject.GetComponent(typeof(n_Menu_Main));
-		n_HealthBar n_HealthBar_cash = (n_HealthBar)gameObject.GetComponent(typeof(n_HealthBar));
-		GameObject gameObject2 = GameObject.FindGameObjectWithTag("Player");
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode_cash = (n_ChangePlayerBattleMode)gameObject2.GetComponent(typeof(n_ChangePlayerBattleMode));
-		n_ThirdPersonController_normal n_ThirdPersonController_normal_cash = (n_ThirdPersonController_normal)gameObject2.GetComponent(typeof(n_ThirdPersonController_normal));
-		ThirdPersonController thirdPersonController_cash = (ThirdPersonController)gameObject2.GetComponent(typeof(ThirdPersonController));
-		n_AttackTrigger n_AttackTrigger_cash = (n_AttackTrigger)gameObject2.GetComponent(typeof(n_AttackTrigger));
+		GameObject playerManage = GameObject.FindGameObjectWithTag("Player_Manage");
+		n_Menu_Main n_Menu_Main_cash = (n_Menu_Main)playerManage.GetComponent(typeof(n_Menu_Main));
+		n_HealthBar n_HealthBar_cash = (n_HealthBar)playerManage.GetComponent(typeof(n_HealthBar));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_ChangePlayerBattleMode n_ChangePlayerBattleMode_cash = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ThirdPersonController_normal n_ThirdPersonController_normal_cash = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
+		ThirdPersonController thirdPersonController_cash = (ThirdPersonController)player.GetComponent(typeof(ThirdPersonController));
+		n_AttackTrigger n_AttackTrigger_cash = (n_AttackTrigger)player.GetComponent(typeof(n_AttackTrigger));
 		Joystick joystick_cash = (Joystick)GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof(Joystick));
-		GameObject gameObject3 = GameObject.FindGameObjectWithTag("MainCamera");
-		SpringFollowCamera sp_cash = (SpringFollowCamera)gameObject3.GetComponent(typeof(SpringFollowCamera));
+		GameObject mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
+		SpringFollowCamera sp_cash = (SpringFollowCamera)mainCamera.GetComponent(typeof(SpringFollowCamera));
 		n_Menu_Main_cash.shopGuildMenu_copy_flg = false;
 		n_HealthBar_cash.shopGuildMenu_copy_flg = false;
 		n_ChangePlayerBattleMode_cash.shopGuildMenu_copy_flg = false;
@@ -111,7 +111,6 @@ public class n_Page_DispChange : MonoBehaviour
 
 	public virtual void PageDisp()
 	{
-		bool flag = true;
 		if (pageDisp_flg_1st)
 		{
 			GUI.BeginGroup(new Rect(pageGr_x, pageGr_y, pageGr_width, pageGr_height));
@@ -120,7 +119,7 @@ public class n_Page_DispChange : MonoBehaviour
 		}
 		// The main menu is forced closed on every GUI pass while a page is shown, so it cannot be
 		// opened over the tutorial.
-		if (menu_Main_cash.menuMain_flg == flag)
+		if (menu_Main_cash.menuMain_flg)
 		{
 			menu_Main_cash.Menu_OFF();
 		}
