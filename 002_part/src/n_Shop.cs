@@ -557,40 +557,40 @@ public class n_Shop : MonoBehaviour
 	{
 		// Default when the rank matches none of the cases below. Starting the clear loop at Length
 		// clears nothing, so ranks 0 or below leave the list untouched.
-		int num = this.itemShopSlot.Length;
+		int keepCount = this.itemShopSlot.Length;
 		if (this.questManage_Player_cash.quest_RankLv == 1)
 		{
-			num = 4;
+			keepCount = 4;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 2)
 		{
-			num = 13;
+			keepCount = 13;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 3)
 		{
-			num = 23;
+			keepCount = 23;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 4)
 		{
-			num = 30;
+			keepCount = 30;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 5)
 		{
-			num = 35;
+			keepCount = 35;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 6)
 		{
-			num = 41;
+			keepCount = 41;
 		}
 		else if (this.questManage_Player_cash.quest_RankLv == 7)
 		{
-			num = 47;
+			keepCount = 47;
 		}
 		// From rank 8 upward the whole list stays on sale.
 		if (this.questManage_Player_cash.quest_RankLv < 8)
 		{
 			int i = 0;
-			i = num;
+			i = keepCount;
 			// The counts only ever grow with rank, so a higher rank always shows a superset of a
 			// lower one.
 			while (i < this.itemShopSlot.Length)
@@ -717,9 +717,6 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		// Compared against bool flags below. The comparison means the same as testing the flag
-		// directly.
-		bool flag = true;
 		if (this.menu)
 		{
 			n_ItemData nItemData = (n_ItemData)this.database.GetComponent(typeof(n_ItemData));
@@ -822,11 +819,11 @@ public class n_Shop : MonoBehaviour
 			}
 			// Captured before the open and exit blocks both feed it to SmoothDamp, so they start
 			// from the same position.
-			float num = this.p_itemGroup_x;
+			float startPItemGroupX = this.p_itemGroup_x;
 			if (this.menu && (this.itemInvenItem_flg || this.itemInvenEquip_flg))
 			{
 				// Slides to x = 641.2, with a smooth time of 0.1 s and a cap of 2700 px/s.
-				this.p_itemGroup_x = Mathf.SmoothDamp(num, 641.2f, ref this.p_velocity_current_ItemGroup.x, 0.1f, 2700f);
+				this.p_itemGroup_x = Mathf.SmoothDamp(startPItemGroupX, 641.2f, ref this.p_velocity_current_ItemGroup.x, 0.1f, 2700f);
 				GUI.BeginGroup(new Rect(this.p_itemGroup_x, this.p_itemGroup_y, this.p_itemGroup_width, this.p_itemGroup_height));
 				GUI.Box(new Rect(this.p_itemSkelBlack_x, this.p_itemSkelBlack_y, this.p_itemSkelBlack_width, this.p_itemSkelBlack_height), string.Empty);
 				GUI.BeginGroup(new Rect(this.p_itemsTabsGr_x, this.p_itemsTabsGr_y, this.p_itemsTabsGr_w, this.p_itemsTabsGr_h));
@@ -834,7 +831,7 @@ public class n_Shop : MonoBehaviour
 				// edits the item page set or the equipment page set, depending on the mode.
 				if (GUI.Button(new Rect(this.p_tabs_x, this.p_tabs_y, 80f, 64f), "Page1", this.pageTabStyle))
 				{
-					if (this.itemInvenItem_flg == flag)
+					if (this.itemInvenItem_flg)
 					{
 						// The tab sound plays only on a real page change. Clicking the current tab
 						// stays silent.
@@ -861,7 +858,7 @@ public class n_Shop : MonoBehaviour
 				}
 				if (GUI.Button(new Rect(this.p_tabs_x + 100f, this.p_tabs_y, 80f, 64f), "Page2", this.pageTabStyle))
 				{
-					if (this.itemInvenItem_flg == flag)
+					if (this.itemInvenItem_flg)
 					{
 						if (!this.p_itemPage2_flg)
 						{
@@ -886,7 +883,7 @@ public class n_Shop : MonoBehaviour
 				}
 				if (GUI.Button(new Rect(this.p_tabs_x + 200f, this.p_tabs_y, 80f, 64f), "Page3", this.pageTabStyle))
 				{
-					if (this.itemInvenItem_flg == flag)
+					if (this.itemInvenItem_flg)
 					{
 						if (!this.p_itemPage3_flg)
 						{
@@ -911,7 +908,7 @@ public class n_Shop : MonoBehaviour
 				}
 				if (GUI.Button(new Rect(this.p_tabs_x + 300f, this.p_tabs_y, 80f, 64f), "Page4", this.pageTabStyle))
 				{
-					if (this.itemInvenItem_flg == flag)
+					if (this.itemInvenItem_flg)
 					{
 						if (!this.p_itemPage4_flg)
 						{
@@ -1000,7 +997,7 @@ public class n_Shop : MonoBehaviour
 			// Exit slide toward 1300, the same start position as Awake.
 			if (this.menu && !this.itemInvenItem_flg && !this.itemInvenEquip_flg && this.sellItemGroup_RemainingTime + 1f > Time.time)
 			{
-				this.p_itemGroup_x = Mathf.SmoothDamp(num, 1300f, ref this.p_velocity_current_ItemGroup.x, 0.1f, 2700f);
+				this.p_itemGroup_x = Mathf.SmoothDamp(startPItemGroupX, 1300f, ref this.p_velocity_current_ItemGroup.x, 0.1f, 2700f);
 				GUI.BeginGroup(new Rect(this.p_itemGroup_x, this.p_itemGroup_y, this.p_itemGroup_width, this.p_itemGroup_height));
 				GUI.Box(new Rect(this.p_itemSkelBlack_x, this.p_itemSkelBlack_y, this.p_itemSkelBlack_width, this.p_itemSkelBlack_height), string.Empty);
 				GUI.BeginGroup(new Rect(this.p_itemsTabsGr_x, this.p_itemsTabsGr_y, this.p_itemsTabsGr_w, this.p_itemsTabsGr_h));
@@ -1113,13 +1110,13 @@ public class n_Shop : MonoBehaviour
 				}
 			}
 			// Captured before SmoothDamp so the open and exit blocks start from the same position.
-			float num2 = this.itemGroup_x;
+			float startItemGroupX = this.itemGroup_x;
 			// The list is hidden while the error popup is up. Its open timestamp stops updating,
 			// so it reappears once the error closes.
 			if (this.menu && this.shopItem && !this.buyerror)
 			{
 				// Slides to x = 10.57, with a smooth time of 0.1 s and a cap of 1300 px/s.
-				this.itemGroup_x = Mathf.SmoothDamp(num2, 10.57f, ref this.velocity_current_ItemGroup.x, 0.1f, 1300f);
+				this.itemGroup_x = Mathf.SmoothDamp(startItemGroupX, 10.57f, ref this.velocity_current_ItemGroup.x, 0.1f, 1300f);
 				GUI.BeginGroup(new Rect(this.itemGroup_x, this.itemGroup_y, this.itemGroup_width, this.itemGroup_height));
 				GUI.Box(new Rect(this.itemSkelBlack_x, this.itemSkelBlack_y, this.itemSkelBlack_width, this.itemSkelBlack_height), string.Empty);
 				GUI.BeginGroup(new Rect(this.itemsTabsGr_x, this.itemsTabsGr_y, this.itemsTabsGr_w, this.itemsTabsGr_h));
@@ -1222,7 +1219,7 @@ public class n_Shop : MonoBehaviour
 			// Exit slide toward -700. Skipped while an error is shown.
 			if (this.menu && !this.shopItem && !this.buyerror && this.item_GroupMenu_RemainingTime + 1f > Time.time)
 			{
-				this.itemGroup_x = Mathf.SmoothDamp(num2, -700f, ref this.velocity_current_ItemGroup.x, 0.1f, 1300f);
+				this.itemGroup_x = Mathf.SmoothDamp(startItemGroupX, -700f, ref this.velocity_current_ItemGroup.x, 0.1f, 1300f);
 				GUI.BeginGroup(new Rect(this.itemGroup_x, this.itemGroup_y, this.itemGroup_width, this.itemGroup_height));
 				GUI.Box(new Rect(this.itemSkelBlack_x, this.itemSkelBlack_y, this.itemSkelBlack_width, this.itemSkelBlack_height), string.Empty);
 				GUI.BeginGroup(new Rect(this.itemsTabsGr_x, this.itemsTabsGr_y, this.itemsTabsGr_w, this.itemsTabsGr_h));
@@ -1341,7 +1338,6 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void ItemButton_Set16(int start_num, n_ItemData dataItem)
 	{
-		bool flag = true;
 		if (GUI.Button(new Rect(this.items_x, this.items_y, 80f, 80f), dataItem.usableItem[this.itemShopSlot[start_num]].icon))
 		{
 			// The select sound plays only when choosing a different cell. Clicking the selected
@@ -1356,7 +1352,7 @@ public class n_Shop : MonoBehaviour
 			this.CancelItemSlot_ONflg(start_num);
 		}
 		// The highlight texture is drawn after the button so it covers the icon.
-		if (this.selectShopItem_flg[start_num] == flag)
+		if (this.selectShopItem_flg[start_num])
 		{
 			GUI.DrawTexture(new Rect(this.items_x, this.items_y, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1371,7 +1367,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 1] = true;
 			this.CancelItemSlot_ONflg(start_num + 1);
 		}
-		if (this.selectShopItem_flg[start_num + 1] == flag)
+		if (this.selectShopItem_flg[start_num + 1])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 100f, this.items_y, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1386,7 +1382,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 2] = true;
 			this.CancelItemSlot_ONflg(start_num + 2);
 		}
-		if (this.selectShopItem_flg[start_num + 2] == flag)
+		if (this.selectShopItem_flg[start_num + 2])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 200f, this.items_y, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1401,7 +1397,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 3] = true;
 			this.CancelItemSlot_ONflg(start_num + 3);
 		}
-		if (this.selectShopItem_flg[start_num + 3] == flag)
+		if (this.selectShopItem_flg[start_num + 3])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 300f, this.items_y, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1416,7 +1412,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 4] = true;
 			this.CancelItemSlot_ONflg(start_num + 4);
 		}
-		if (this.selectShopItem_flg[start_num + 4] == flag)
+		if (this.selectShopItem_flg[start_num + 4])
 		{
 			GUI.DrawTexture(new Rect(this.items_x, this.items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1431,7 +1427,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 5] = true;
 			this.CancelItemSlot_ONflg(start_num + 5);
 		}
-		if (this.selectShopItem_flg[start_num + 5] == flag)
+		if (this.selectShopItem_flg[start_num + 5])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 100f, this.items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1446,7 +1442,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 6] = true;
 			this.CancelItemSlot_ONflg(start_num + 6);
 		}
-		if (this.selectShopItem_flg[start_num + 6] == flag)
+		if (this.selectShopItem_flg[start_num + 6])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 200f, this.items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1461,7 +1457,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 7] = true;
 			this.CancelItemSlot_ONflg(start_num + 7);
 		}
-		if (this.selectShopItem_flg[start_num + 7] == flag)
+		if (this.selectShopItem_flg[start_num + 7])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 300f, this.items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1476,7 +1472,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 8] = true;
 			this.CancelItemSlot_ONflg(start_num + 8);
 		}
-		if (this.selectShopItem_flg[start_num + 8] == flag)
+		if (this.selectShopItem_flg[start_num + 8])
 		{
 			GUI.DrawTexture(new Rect(this.items_x, this.items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1491,7 +1487,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 9] = true;
 			this.CancelItemSlot_ONflg(start_num + 9);
 		}
-		if (this.selectShopItem_flg[start_num + 9] == flag)
+		if (this.selectShopItem_flg[start_num + 9])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 100f, this.items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1506,7 +1502,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 10] = true;
 			this.CancelItemSlot_ONflg(start_num + 10);
 		}
-		if (this.selectShopItem_flg[start_num + 10] == flag)
+		if (this.selectShopItem_flg[start_num + 10])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 200f, this.items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1521,7 +1517,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 11] = true;
 			this.CancelItemSlot_ONflg(start_num + 11);
 		}
-		if (this.selectShopItem_flg[start_num + 11] == flag)
+		if (this.selectShopItem_flg[start_num + 11])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 300f, this.items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1536,7 +1532,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 12] = true;
 			this.CancelItemSlot_ONflg(start_num + 12);
 		}
-		if (this.selectShopItem_flg[start_num + 12] == flag)
+		if (this.selectShopItem_flg[start_num + 12])
 		{
 			GUI.DrawTexture(new Rect(this.items_x, this.items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1551,7 +1547,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 13] = true;
 			this.CancelItemSlot_ONflg(start_num + 13);
 		}
-		if (this.selectShopItem_flg[start_num + 13] == flag)
+		if (this.selectShopItem_flg[start_num + 13])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 100f, this.items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1566,7 +1562,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 14] = true;
 			this.CancelItemSlot_ONflg(start_num + 14);
 		}
-		if (this.selectShopItem_flg[start_num + 14] == flag)
+		if (this.selectShopItem_flg[start_num + 14])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 200f, this.items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1581,7 +1577,7 @@ public class n_Shop : MonoBehaviour
 			this.selectShopItem_flg[start_num + 15] = true;
 			this.CancelItemSlot_ONflg(start_num + 15);
 		}
-		if (this.selectShopItem_flg[start_num + 15] == flag)
+		if (this.selectShopItem_flg[start_num + 15])
 		{
 			GUI.DrawTexture(new Rect(this.items_x + 300f, this.items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 		}
@@ -1593,10 +1589,9 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void SlotProcess(n_ItemData dataItem)
 	{
-		bool flag = true;
 		for (int i = 0; i < this.selectShopItem_flg.Length; i++)
 		{
-			if (this.selectShopItem_flg[i] == flag)
+			if (this.selectShopItem_flg[i])
 			{
 				GUI.Label(new Rect(this.selectBuyItemInform_x, this.selectBuyItemInform_y, 250f, 50f), dataItem.usableItem[this.itemShopSlot[i]].itemName[this.lang_Set_No_copy], this.itemsNameStyle);
 				// The buy popup shows the full price. The sell popup shows half.
@@ -1639,8 +1634,7 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void ItemButton_Set16_SellItem(int start_num, n_ItemData dataItem, int[] itemQuantity, int[] equipQuantity, int cash, int[] itemSlot, int[] equipSlot)
 	{
-		bool flag = true;
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x, this.p_items_y, 80f, 80f), dataItem.usableItem[itemSlot[start_num]].icon))
 			{
@@ -1655,7 +1649,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1679,7 +1673,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num] == flag)
+			if (this.e_DiscriptEquip_flg[start_num])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1688,7 +1682,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f, this.p_items_y + 55f, 40f, 40f), equipQuantity[start_num].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 100f, this.p_items_y, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 1]].icon))
 			{
@@ -1701,7 +1695,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 1;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 1] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 1])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1723,7 +1717,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 1;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 1] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 1])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1732,7 +1726,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 100f, this.p_items_y + 55f, 40f, 40f), equipQuantity[start_num + 1].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 200f, this.p_items_y, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 2]].icon))
 			{
@@ -1745,7 +1739,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 2;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 2] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 2])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1767,7 +1761,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 2;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 2] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 2])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1776,7 +1770,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 200f, this.p_items_y + 55f, 40f, 40f), equipQuantity[start_num + 2].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 300f, this.p_items_y, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 3]].icon))
 			{
@@ -1789,7 +1783,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 3;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 3] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 3])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1811,7 +1805,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 3;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 3] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 3])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1820,7 +1814,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 300f, this.p_items_y + 55f, 40f, 40f), equipQuantity[start_num + 3].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x, this.p_items_y + 100f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 4]].icon))
 			{
@@ -1833,7 +1827,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 4;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 4] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 4])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1855,7 +1849,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 4;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 4] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 4])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1864,7 +1858,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f, this.p_items_y + 55f + 100f, 40f, 40f), equipQuantity[start_num + 4].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 100f, this.p_items_y + 100f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 5]].icon))
 			{
@@ -1877,7 +1871,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 5;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 5] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 5])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1899,7 +1893,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 5;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 5] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 5])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1908,7 +1902,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 100f, this.p_items_y + 55f + 100f, 40f, 40f), equipQuantity[start_num + 5].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 200f, this.p_items_y + 100f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 6]].icon))
 			{
@@ -1921,7 +1915,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 6;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 6] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 6])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1943,7 +1937,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 6;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 6] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 6])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1952,7 +1946,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 200f, this.p_items_y + 55f + 100f, 40f, 40f), equipQuantity[start_num + 6].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 300f, this.p_items_y + 100f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 7]].icon))
 			{
@@ -1965,7 +1959,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 7;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 7] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 7])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1987,7 +1981,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 7;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 7] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 7])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 100f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -1996,7 +1990,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 300f, this.p_items_y + 55f + 100f, 40f, 40f), equipQuantity[start_num + 7].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x, this.p_items_y + 200f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 8]].icon))
 			{
@@ -2009,7 +2003,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 8;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 8] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 8])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2031,7 +2025,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 8;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 8] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 8])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2040,7 +2034,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f, this.p_items_y + 55f + 200f, 40f, 40f), equipQuantity[start_num + 8].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 100f, this.p_items_y + 200f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 9]].icon))
 			{
@@ -2053,7 +2047,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 9;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 9] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 9])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2075,7 +2069,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 9;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 9] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 9])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2084,7 +2078,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 100f, this.p_items_y + 55f + 200f, 40f, 40f), equipQuantity[start_num + 9].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 200f, this.p_items_y + 200f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 10]].icon))
 			{
@@ -2097,7 +2091,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 10;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 10] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 10])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2119,7 +2113,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 10;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 10] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 10])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2128,7 +2122,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 200f, this.p_items_y + 55f + 200f, 40f, 40f), equipQuantity[start_num + 10].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 300f, this.p_items_y + 200f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 11]].icon))
 			{
@@ -2141,7 +2135,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 11;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 11] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 11])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2163,7 +2157,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 11;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 11] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 11])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 200f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2172,7 +2166,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 300f, this.p_items_y + 55f + 200f, 40f, 40f), equipQuantity[start_num + 11].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x, this.p_items_y + 300f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 12]].icon))
 			{
@@ -2185,7 +2179,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 12;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 12] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 12])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2207,7 +2201,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 12;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 12] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 12])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2216,7 +2210,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f, this.p_items_y + 55f + 300f, 40f, 40f), equipQuantity[start_num + 12].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 100f, this.p_items_y + 300f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 13]].icon))
 			{
@@ -2229,7 +2223,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 13;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 13] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 13])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2251,7 +2245,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 13;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 13] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 13])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 100f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2260,7 +2254,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 100f, this.p_items_y + 55f + 300f, 40f, 40f), equipQuantity[start_num + 13].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 200f, this.p_items_y + 300f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 14]].icon))
 			{
@@ -2273,7 +2267,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 14;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 14] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 14])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2295,7 +2289,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 14;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 14] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 14])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 200f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2304,7 +2298,7 @@ public class n_Shop : MonoBehaviour
 				GUI.Label(new Rect(this.p_items_x + 65f + 200f, this.p_items_y + 55f + 300f, 40f, 40f), equipQuantity[start_num + 14].ToString(), this.itemQuantityStyle);
 			}
 		}
-		if (this.itemInvenItem_flg == flag)
+		if (this.itemInvenItem_flg)
 		{
 			if (GUI.Button(new Rect(this.p_items_x + 300f, this.p_items_y + 300f, 80f, 80f), dataItem.usableItem[itemSlot[start_num + 15]].icon))
 			{
@@ -2317,7 +2311,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 15;
 				this.sellwindow = true;
 			}
-			if (this.p_DrawBigItemImg_flg[start_num + 15] == flag)
+			if (this.p_DrawBigItemImg_flg[start_num + 15])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2339,7 +2333,7 @@ public class n_Shop : MonoBehaviour
 				this.select = start_num + 15;
 				this.sellwindow = true;
 			}
-			if (this.e_DiscriptEquip_flg[start_num + 15] == flag)
+			if (this.e_DiscriptEquip_flg[start_num + 15])
 			{
 				GUI.DrawTexture(new Rect(this.p_items_x + 300f, this.p_items_y + 300f, 80f, 80f), this.currentSelectItem_Tex);
 			}
@@ -2356,24 +2350,24 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void CancelItemSlot_ONflg_SellItem(int id)
 	{
-		int num = 0;
+		int i = 0;
 		if (this.itemInvenItem_flg)
 		{
-			for (num = 0; num < this.p_DrawBigItemImg_flg.Length; num++)
+			for (i = 0; i < this.p_DrawBigItemImg_flg.Length; i++)
 			{
-				if (num != id)
+				if (i != id)
 				{
-					this.p_DrawBigItemImg_flg[num] = false;
+					this.p_DrawBigItemImg_flg[i] = false;
 				}
 			}
 		}
 		else
 		{
-			for (num = 0; num < this.e_DiscriptEquip_flg.Length; num++)
+			for (i = 0; i < this.e_DiscriptEquip_flg.Length; i++)
 			{
-				if (num != id)
+				if (i != id)
 				{
-					this.e_DiscriptEquip_flg[num] = false;
+					this.e_DiscriptEquip_flg[i] = false;
 				}
 			}
 		}
@@ -2384,19 +2378,19 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void CancelItemSlot_ONflg_ALL_SellItem()
 	{
-		int num = 0;
+		int i = 0;
 		if (this.itemInvenItem_flg)
 		{
-			for (num = 0; num < this.p_DrawBigItemImg_flg.Length; num++)
+			for (i = 0; i < this.p_DrawBigItemImg_flg.Length; i++)
 			{
-				this.p_DrawBigItemImg_flg[num] = false;
+				this.p_DrawBigItemImg_flg[i] = false;
 			}
 		}
 		if (this.itemInvenEquip_flg)
 		{
-			for (; num < this.e_DiscriptEquip_flg.Length; num++)
+			for (; i < this.e_DiscriptEquip_flg.Length; i++)
 			{
-				this.e_DiscriptEquip_flg[num] = false;
+				this.e_DiscriptEquip_flg[i] = false;
 			}
 		}
 	}
@@ -2408,44 +2402,43 @@ public class n_Shop : MonoBehaviour
 	/// </summary>
 	public virtual void SlotProcess_SellItem(n_ItemData dataItem)
 	{
-		bool flag = true;
 		int[] itemSlot = ((n_Inventory)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Inventory))).itemSlot;
 		int[] equipSlot = ((n_Inventory_Equip)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Inventory_Equip))).equipSlot;
-		int num = 0;
+		int i = 0;
 		if (this.itemInvenItem_flg)
 		{
-			while (num < this.p_DrawBigItemImg_flg.Length)
+			while (i < this.p_DrawBigItemImg_flg.Length)
 			{
-				if (this.p_DrawBigItemImg_flg[num] == flag)
+				if (this.p_DrawBigItemImg_flg[i])
 				{
-					GUI.Label(new Rect(this.selectBuyItemInform_x, this.selectBuyItemInform_y, 250f, 50f), dataItem.usableItem[itemSlot[num]].itemName[this.lang_Set_No_copy], this.itemsNameStyle);
+					GUI.Label(new Rect(this.selectBuyItemInform_x, this.selectBuyItemInform_y, 250f, 50f), dataItem.usableItem[itemSlot[i]].itemName[this.lang_Set_No_copy], this.itemsNameStyle);
 					// Uses the same integer halving as the actual sale, so the displayed price
 					// matches what Add_Money receives.
-					GUI.Label(new Rect(this.selectBuyItemPrice_x, this.selectBuyItemPrice_y, this.selectBuyItemPrice_width, this.selectBuyItemPrice_height), this.disp_SellingPrice[this.lang_Set_No_copy] + "  " + (dataItem.usableItem[itemSlot[num]].price / 2).ToString(), this.selectBuyItemPriceStyle);
+					GUI.Label(new Rect(this.selectBuyItemPrice_x, this.selectBuyItemPrice_y, this.selectBuyItemPrice_width, this.selectBuyItemPrice_height), this.disp_SellingPrice[this.lang_Set_No_copy] + "  " + (dataItem.usableItem[itemSlot[i]].price / 2).ToString(), this.selectBuyItemPriceStyle);
 					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x, this.selectBuyItemInformDiscri_y, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), string.Empty);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[num]].description[this.lang_Set_No_copy], this.itemsDescriptionStyle);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[num]].description_2[this.lang_Set_No_copy], this.itemsDescriptionStyle);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist * 2f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[num]].description_3[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[i]].description[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[i]].description_2[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist * 2f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.usableItem[itemSlot[i]].description_3[this.lang_Set_No_copy], this.itemsDescriptionStyle);
 					break;
 				}
-				num++;
+				i++;
 			}
 		}
 		if (this.itemInvenEquip_flg)
 		{
-			while (num < this.e_DiscriptEquip_flg.Length)
+			while (i < this.e_DiscriptEquip_flg.Length)
 			{
-				if (this.e_DiscriptEquip_flg[num] == flag)
+				if (this.e_DiscriptEquip_flg[i])
 				{
-					GUI.Label(new Rect(this.selectBuyItemInform_x, this.selectBuyItemInform_y, 250f, 50f), dataItem.equipment[equipSlot[num]].itemName[this.lang_Set_No_copy], this.itemsNameStyle);
-					GUI.Label(new Rect(this.selectBuyItemPrice_x, this.selectBuyItemPrice_y, this.selectBuyItemPrice_width, this.selectBuyItemPrice_height), this.disp_SellingPrice[this.lang_Set_No_copy] + "  " + (dataItem.equipment[equipSlot[num]].price / 2).ToString(), this.selectBuyItemPriceStyle);
+					GUI.Label(new Rect(this.selectBuyItemInform_x, this.selectBuyItemInform_y, 250f, 50f), dataItem.equipment[equipSlot[i]].itemName[this.lang_Set_No_copy], this.itemsNameStyle);
+					GUI.Label(new Rect(this.selectBuyItemPrice_x, this.selectBuyItemPrice_y, this.selectBuyItemPrice_width, this.selectBuyItemPrice_height), this.disp_SellingPrice[this.lang_Set_No_copy] + "  " + (dataItem.equipment[equipSlot[i]].price / 2).ToString(), this.selectBuyItemPriceStyle);
 					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x, this.selectBuyItemInformDiscri_y, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), string.Empty);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[num]].description[this.lang_Set_No_copy], this.itemsDescriptionStyle);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[num]].description_2[this.lang_Set_No_copy], this.itemsDescriptionStyle);
-					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist * 2f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[num]].description_3[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[i]].description[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[i]].description_2[this.lang_Set_No_copy], this.itemsDescriptionStyle);
+					GUI.Box(new Rect(this.selectBuyItemInformDiscri_x + 10f, this.selectBuyItemInformDiscri_y + 10f + this.kaigou_Dist * 2f, this.selectBuyItemInformDiscri_width, this.selectBuyItemInformDiscri_height), dataItem.equipment[equipSlot[i]].description_3[this.lang_Set_No_copy], this.itemsDescriptionStyle);
 					break;
 				}
-				num++;
+				i++;
 			}
 		}
 	}
