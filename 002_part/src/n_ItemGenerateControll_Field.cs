@@ -12,28 +12,28 @@ public class n_ItemGenerateControll_Field : MonoBehaviour
 
 	public n_ItemGenerateControll_Field()
 	{
-		allItemId_Slot = new int[(int)15];
-		itemGenerate_Slot = new int[(int)10];
+		allItemId_Slot = new int[15];
+		itemGenerate_Slot = new int[10];
 	}
 
 	public virtual void Awake()
 	{
-		int num = 0;
+		int i = 0;
 		// Each element is swapped with a random index from 0 to 14, since the int max is
 		// exclusive. The array stays a reordering of the same ids.
-		for (num = 0; num < allItemId_Slot.Length; num++)
+		for (i = 0; i < allItemId_Slot.Length; i++)
 		{
-			int num2 = allItemId_Slot[num];
-			int num3 = UnityEngine.Random.Range((int)0, allItemId_Slot.Length);
-			allItemId_Slot[num] = allItemId_Slot[num3];
-			allItemId_Slot[num3] = num2;
+			int slotId = allItemId_Slot[i];
+			int swapIndex = UnityEngine.Random.Range(0, allItemId_Slot.Length);
+			allItemId_Slot[i] = allItemId_Slot[swapIndex];
+			allItemId_Slot[swapIndex] = slotId;
 		}
-		num = 0;
+		i = 0;
 		// The first 10 shuffled ids become the active spawn points. allItemId_Slot must be at
 		// least this long.
-		for (num = 0; num < itemGenerate_Slot.Length; num++)
+		for (i = 0; i < itemGenerate_Slot.Length; i++)
 		{
-			itemGenerate_Slot[num] = allItemId_Slot[num];
+			itemGenerate_Slot[i] = allItemId_Slot[i];
 		}
 	}
 
