@@ -16,7 +16,7 @@ public class n_ItemGenerateCheck : MonoBehaviour
 
 	public n_ItemGenerateCheck()
 	{
-		itemGenerate_Slot_cash = new int[(int)10];
+		itemGenerate_Slot_cash = new int[10];
 	}
 
 	/// <summary>
