@@ -47,8 +47,8 @@ public class n_Label_Generate_MorisRemains : MonoBehaviour
     {
         // Fetched up front so both delete branches can use it.
         GameObject label_MorisRemains = GameObject.FindGameObjectWithTag("Label_MorisRemains");
-        Vector3 vector = GameObject.FindGameObjectWithTag("Player").transform.position;
-        float distance = Vector3.Distance(vector, transform.position);
+        Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+        float distance = Vector3.Distance(playerPosition, transform.position);
         if (distance < th_distance)
         {
             Vector3 position = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
@@ -72,22 +72,16 @@ public class n_Label_Generate_MorisRemains : MonoBehaviour
                     // has been spawned.
                     tlife = (GameObject)Instantiate(lifebar);
                     tlife.transform.parent = panel.transform;
-                    int num2 = 1;
-                    float num4;
                     Vector3 localScale;
-                    float num1;
-                    int num5;
                     // Forces the local scale to (1,1,1) after parenting to the panel.
                     localScale = tlife.transform.localScale;
-                    localScale.x = num4 = num2;
+                    localScale.x = 1;
                     tlife.transform.localScale = localScale;
-                    num1 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.y = num4 = num1;
+                    localScale.y = 1;
                     tlife.transform.localScale = localScale;
-                    num5 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.z = num4 = num5;
+                    localScale.z = 1;
                     tlife.transform.localScale = localScale;
                     // The text goes to the tagged object found by lookup, which need not be tlife.
                     UILabel label = (UILabel)GameObject.FindGameObjectWithTag("Label_MorisRemains").GetComponent("UILabel");
