@@ -46,8 +46,8 @@ public class n_Label_Generate_KuloorTableLands : MonoBehaviour
     {
         // Read before branching so that both delete branches can reach the existing label.
         GameObject label_KuloorTableLands = GameObject.FindGameObjectWithTag("Label_KuloorTableLands");
-        Vector3 vector = GameObject.FindGameObjectWithTag("Player").transform.position;
-        float distance = Vector3.Distance(vector, transform.position);
+        Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+        float distance = Vector3.Distance(playerPosition, transform.position);
         if (distance < th_distance)
         {
             Vector3 position = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
@@ -71,22 +71,16 @@ public class n_Label_Generate_KuloorTableLands : MonoBehaviour
                     // the positioning block relies on.
                     tlife = (GameObject)Instantiate(lifebar);
                     tlife.transform.parent = panel.transform;
-                    int num2 = 1;
-                    float num4;
                     Vector3 localScale;
-                    float num1;
-                    int num5;
                     // Sets the local scale back to (1,1,1) after the panel parent changes it.
                     localScale = tlife.transform.localScale;
-                    localScale.x = num4 = num2;
+                    localScale.x = 1;
                     tlife.transform.localScale = localScale;
-                    num1 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.y = num4 = num1;
+                    localScale.y = 1;
                     tlife.transform.localScale = localScale;
-                    num5 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.z = num4 = num5;
+                    localScale.z = 1;
                     tlife.transform.localScale = localScale;
                     // The text is applied to the tagged object found by lookup, not through tlife.
                     UILabel label = (UILabel)GameObject.FindGameObjectWithTag("Label_KuloorTableLands").GetComponent("UILabel");
