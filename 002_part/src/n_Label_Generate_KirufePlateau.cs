@@ -47,8 +47,8 @@ public class n_Label_Generate_KirufePlateau : MonoBehaviour
     {
         // Looked up before branching so both delete paths can reach it.
         GameObject label_KirufePlateau = GameObject.FindGameObjectWithTag("Label_KirufePlateau");
-        Vector3 vector = GameObject.FindGameObjectWithTag("Player").transform.position;
-        float distance = Vector3.Distance(vector, transform.position);
+        Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+        float distance = Vector3.Distance(playerPosition, transform.position);
         if (distance < th_distance)
         {
             Vector3 position = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
@@ -73,23 +73,17 @@ public class n_Label_Generate_KirufePlateau : MonoBehaviour
                     // spawn.
                     tlife = (GameObject)Instantiate(lifebar);
                     tlife.transform.parent = panel.transform;
-                    int num2 = 1;
-                    float num4;
                     Vector3 localScale;
-                    float num1;
-                    int num5;
                     // Resets the local scale to (1,1,1) after parenting, since the panel's scale
                     // changes it.
                     localScale = tlife.transform.localScale;
-                    localScale.x = num4 = num2;
+                    localScale.x = 1;
                     tlife.transform.localScale = localScale;
-                    num1 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.y = num4 = num1;
+                    localScale.y = 1;
                     tlife.transform.localScale = localScale;
-                    num5 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.z = num4 = num5;
+                    localScale.z = 1;
                     tlife.transform.localScale = localScale;
                     // The text goes to whichever object carries the tag, found by lookup rather
                     // than through tlife.
