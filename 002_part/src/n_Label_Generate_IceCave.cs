@@ -45,8 +45,8 @@ public class n_Label_Generate_IceCave : MonoBehaviour
     {
         // Fetched up front so both delete branches can use it.
         GameObject label_IceCave = GameObject.FindGameObjectWithTag("Label_IceCave");
-        Vector3 vector = GameObject.FindGameObjectWithTag("Player").transform.position;
-        float distance = Vector3.Distance(vector, transform.position);
+        Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+        float distance = Vector3.Distance(playerPosition, transform.position);
         if (distance < th_distance)
         {
             Vector3 position = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
@@ -70,22 +70,16 @@ public class n_Label_Generate_IceCave : MonoBehaviour
                     // spawn having happened.
                     tlife = (GameObject)Instantiate(lifebar);
                     tlife.transform.parent = panel.transform;
-                    int num2 = 1;
-                    float num4;
                     Vector3 localScale;
-                    float num1;
-                    int num5;
                     // Forces the local scale to (1,1,1) after parenting to the panel.
                     localScale = tlife.transform.localScale;
-                    localScale.x = num4 = num2;
+                    localScale.x = 1;
                     tlife.transform.localScale = localScale;
-                    num1 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.y = num4 = num1;
+                    localScale.y = 1;
                     tlife.transform.localScale = localScale;
-                    num5 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.z = num4 = num5;
+                    localScale.z = 1;
                     tlife.transform.localScale = localScale;
                     // The text is set on the object found by tag, not necessarily on tlife.
                     UILabel label = (UILabel)GameObject.FindGameObjectWithTag("Label_IceCave").GetComponent("UILabel");
