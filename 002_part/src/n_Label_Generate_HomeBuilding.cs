@@ -47,8 +47,8 @@ public class n_Label_Generate_HomeBuilding : MonoBehaviour
     {
         // Looked up before any branch, so either delete path can reach the existing label.
         GameObject label_HomeBuilding = GameObject.FindGameObjectWithTag("Label_HomeBuilding");
-        Vector3 vector = GameObject.FindGameObjectWithTag("Player").transform.position;
-        float distance = Vector3.Distance(vector, transform.position);
+        Vector3 playerPosition = GameObject.FindGameObjectWithTag("Player").transform.position;
+        float distance = Vector3.Distance(playerPosition, transform.position);
         if (distance < th_distance)
         {
             Vector3 position = ((Transform)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Transform))).position;
@@ -72,23 +72,17 @@ public class n_Label_Generate_HomeBuilding : MonoBehaviour
                     // positioning below runs only after a spawn.
                     tlife = (GameObject)Instantiate(lifebar);
                     tlife.transform.parent = panel.transform;
-                    int num2 = 1;
-                    float num4;
                     Vector3 localScale;
-                    float num1;
-                    int num5;
                     // Resets the scale to (1,1,1) after parenting, since the panel's scale changes
                     // the instance's local scale.
                     localScale = tlife.transform.localScale;
-                    localScale.x = num4 = num2;
+                    localScale.x = 1;
                     tlife.transform.localScale = localScale;
-                    num1 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.y = num4 = num1;
+                    localScale.y = 1;
                     tlife.transform.localScale = localScale;
-                    num5 = 1;
                     localScale = tlife.transform.localScale;
-                    localScale.z = num4 = num5;
+                    localScale.z = 1;
                     tlife.transform.localScale = localScale;
                     // Found by tag rather than through tlife, so the text lands on whichever
                     // object carries the tag.
