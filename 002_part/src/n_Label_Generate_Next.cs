@@ -96,10 +96,10 @@ public class n_Label_Generate_Next : MonoBehaviour
 			{
 				// A point labelheight above the object goes to viewport space, then into UI camera
 				// space. z is zeroed to keep it on the UI plane.
-				Vector3 vector = mCam.WorldToViewportPoint(thisTransform.position + offset * labelheight);
-				vector = mUICam.ViewportToWorldPoint(vector);
-				vector.z = 0;
-				tlife.transform.position = vector;
+				Vector3 labelPosition = mCam.WorldToViewportPoint(thisTransform.position + offset * labelheight);
+				labelPosition = mUICam.ViewportToWorldPoint(labelPosition);
+				labelPosition.z = 0;
+				tlife.transform.position = labelPosition;
 			}
 		}
 		else if ((bool)labelObject)
@@ -110,7 +110,7 @@ public class n_Label_Generate_Next : MonoBehaviour
 
 	public virtual void OnDrawGizmosSelected()
 	{
-		Gizmos.color = (Color)Color.yellow;
+		Gizmos.color = Color.yellow;
 		Gizmos.DrawWireSphere(transform.position, th_distance);
 	}
 
