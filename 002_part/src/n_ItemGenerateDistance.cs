@@ -161,34 +161,34 @@ public class n_ItemGenerateDistance : MonoBehaviour
 	{
 		// Every text array holds Japanese at index 0 and English at index 1. lang_Set_No_copy must
 		// be 0 or 1.
-		string[] array = new string[2];
-		array[0] = "道具を手に入れる";
-		array[1] = "Get Item";
-		take_Disp = array;
-		string[] array2 = new string[2];
-		array2[0] = "おまえにこのアイテムは必要ない";
-		array2[1] = "You Don't Need This Item";
-		dontTake_Disp = array2;
-		string[] array3 = new string[2];
-		array3[0] = "個";
-		array3[1] = " ";
-		quan_Disp = array3;
-		string[] array4 = new string[2];
-		array4[0] = "手に入れた";
-		array4[1] = "Got";
-		got_Disp = array4;
-		string[] array5 = new string[2];
-		array5[0] = "戦闘状態を解除すると";
-		array5[1] = "Turn Off Battle Mode";
-		btlOFF_Disp = array5;
-		string[] array6 = new string[2];
-		array6[0] = "アイテムを拾う";
-		array6[1] = "and Get The Item";
-		canGetItem = array6;
+		string[] takeDisp = new string[2];
+		takeDisp[0] = "道具を手に入れる";
+		takeDisp[1] = "Get Item";
+		take_Disp = takeDisp;
+		string[] dontTakeDisp = new string[2];
+		dontTakeDisp[0] = "おまえにこのアイテムは必要ない";
+		dontTakeDisp[1] = "You Don't Need This Item";
+		dontTake_Disp = dontTakeDisp;
+		string[] quanDisp = new string[2];
+		quanDisp[0] = "個";
+		quanDisp[1] = " ";
+		quan_Disp = quanDisp;
+		string[] gotDisp = new string[2];
+		gotDisp[0] = "手に入れた";
+		gotDisp[1] = "Got";
+		got_Disp = gotDisp;
+		string[] btlOffDisp = new string[2];
+		btlOffDisp[0] = "戦闘状態を解除すると";
+		btlOffDisp[1] = "Turn Off Battle Mode";
+		btlOFF_Disp = btlOffDisp;
+		string[] canGetItemDisp = new string[2];
+		canGetItemDisp[0] = "アイテムを拾う";
+		canGetItemDisp[1] = "and Get The Item";
+		canGetItem = canGetItemDisp;
 		// The glow appears within 35 units, and the pickup prompt within 5.
-		genarateRange = (float)35;
-		checkRange = (float)5;
-		getItem_id = new int[(int)3];
+		genarateRange = 35f;
+		checkRange = 5f;
+		getItem_id = new int[3];
 		verocityTextWindow = Vector3.zero;
 		// Seconds the object lives after pickup, so the sliding message stays on screen.
 		duration_Disp = 5f;
@@ -202,12 +202,12 @@ public class n_ItemGenerateDistance : MonoBehaviour
 
 	public virtual void Language_Set_No_Change(int lang_Set_No)
 	{
-		lang_Set_No_copy = (int)lang_Set_No;
+		lang_Set_No_copy = lang_Set_No;
 	}
 
 	public virtual void Init_Lang_Set()
 	{
-		lang_Set_No_copy = (int)((n_Language_Controll)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Language_Controll))).lang_Set_No;
+		lang_Set_No_copy = ((n_Language_Controll)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Language_Controll))).lang_Set_No;
 	}
 
 	public virtual void Awake()
@@ -230,9 +230,9 @@ public class n_ItemGenerateDistance : MonoBehaviour
 		dataItem = (n_ItemData)dataItem_Prefab.GetComponent(typeof(n_ItemData));
 		// The int Range max is exclusive, so indexItem is 0 to 2. With itemQuantity_max 5, the
 		// quantity is 1 to 4.
-		indexItem = UnityEngine.Random.Range((int)0, getItem_id.Length);
-		itemId = (int)getItem_id[indexItem];
-		itemQuantity = UnityEngine.Random.Range((int)1, itemQuantity_max);
+		indexItem = UnityEngine.Random.Range(0, getItem_id.Length);
+		itemId = getItem_id[indexItem];
+		itemQuantity = UnityEngine.Random.Range(1, itemQuantity_max);
 		Init_Lang_Set();
 		Cash_SE_AudioSystem();
 	}
@@ -241,7 +241,7 @@ public class n_ItemGenerateDistance : MonoBehaviour
 	{
 		if (!getItem_flg)
 		{
-			menuMain_flg_copy = (bool)menu_Main_cash.menuMain_flg;
+			menuMain_flg_copy = menu_Main_cash.menuMain_flg;
 			// A destroyed player compares as false, so the player and its battle-mode component
 			// are looked up again.
 			if (!player_cash)
@@ -253,7 +253,7 @@ public class n_ItemGenerateDistance : MonoBehaviour
 			}
 			battleModePlayer_flg_cash = changePlayerBattleMode_cash.battleModePlayer_flg;
 			SP_Vector = playerPos.position - transform.position;
-			distanceSP = (float)SP_Vector.magnitude;
+			distanceSP = SP_Vector.magnitude;
 			// The glow is spawned once while the player is strictly inside genarateRange and
 			// removed when the player leaves.
 			if (!(distanceSP >= genarateRange))
@@ -310,21 +310,21 @@ public class n_ItemGenerateDistance : MonoBehaviour
 		}
 		if (checkItem_flg && !getItem_flg && !full_flg)
 		{
-			GUI.Box(new Rect((float)(Screen.width / 2 - 130), (float)(Screen.height - 120 - 10), (float)270, (float)90), string.Empty);
-			Rect rect = new Rect((float)(Screen.width / 2) - checkDisp_x, (float)Screen.height - checkDisp_y, (float)260, (float)80);
+			GUI.Box(new Rect(Screen.width / 2 - 130, Screen.height - 120 - 10, 270, 90), string.Empty);
+			Rect rect = new Rect((float)(Screen.width / 2) - checkDisp_x, (float)Screen.height - checkDisp_y, 260, 80);
 			if (GUI.Button(rect, take_Disp[lang_Set_No_copy], (GUIStyle)"ItemCheckDisp"))
 			{
 				pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 				// AddItem returns true when the inventory is full. The item then stays in the
 				// field, and fullRemainingTime starts the refusal message.
-				full_flg = (bool)inventory_cash.AddItem(itemId, itemQuantity);
+				full_flg = inventory_cash.AddItem(itemId, itemQuantity);
 				if (!full_flg)
 				{
 					getItem_flg = true;
 				}
 				else
 				{
-					fullRemainingTime = (float)Time.time;
+					fullRemainingTime = Time.time;
 				}
 			}
 		}
@@ -336,9 +336,9 @@ public class n_ItemGenerateDistance : MonoBehaviour
 			{
 				// The refusal message uses the fixed x of Screen.width - 473, the end point of the
 				// slide.
-				GUI.BeginGroup(new Rect((float)(Screen.width - 473), (float)Screen.height - getItemText_Gr_y, (float)getItemText_Gr_width, (float)getItemText_Gr_height));
-				GUI.Box(new Rect((float)textWindow_x, (float)textWindow_y, (float)textWindow_width, (float)textWindow_height), string.Empty);
-				GUI.Label(new Rect((float)itemName_x, (float)itemName_y, (float)itemName_width, (float)itemName_height), dontTake_Disp[lang_Set_No_copy], (GUIStyle)"GetItemString");
+				GUI.BeginGroup(new Rect(Screen.width - 473, (float)Screen.height - getItemText_Gr_y, getItemText_Gr_width, getItemText_Gr_height));
+				GUI.Box(new Rect(textWindow_x, textWindow_y, textWindow_width, textWindow_height), string.Empty);
+				GUI.Label(new Rect(itemName_x, itemName_y, itemName_width, itemName_height), dontTake_Disp[lang_Set_No_copy], (GUIStyle)"GetItemString");
 				GUI.EndGroup();
 			}
 			else
@@ -348,28 +348,28 @@ public class n_ItemGenerateDistance : MonoBehaviour
 		}
 		if (battleModeDisp_flg && !getItem_flg && !full_flg)
 		{
-			GUI.BeginGroup(new Rect((float)btlOn_Gr_x, (float)btlOn_Gr_y, (float)btlOn_Gr_width, (float)btlOn_Gr_height));
-			GUI.Box(new Rect((float)btlOn_BK_x, (float)btlOn_BK_y, (float)btlOn_BK_width, (float)btlOn_BK_height), string.Empty);
-			GUI.Label(new Rect((float)btlOn_Msg1_x, (float)btlOn_Msg1_y, (float)btlOn_Msg1_width, (float)btlOn_Msg1_height), btlOFF_Disp[lang_Set_No_copy], (GUIStyle)"BtlOFF_ItemDisp");
-			GUI.Label(new Rect((float)btlOn_Msg2_x, (float)btlOn_Msg2_y, (float)btlOn_Msg2_width, (float)btlOn_Msg2_height), canGetItem[lang_Set_No_copy], (GUIStyle)"BtlOFF_ItemDisp");
+			GUI.BeginGroup(new Rect(btlOn_Gr_x, btlOn_Gr_y, btlOn_Gr_width, btlOn_Gr_height));
+			GUI.Box(new Rect(btlOn_BK_x, btlOn_BK_y, btlOn_BK_width, btlOn_BK_height), string.Empty);
+			GUI.Label(new Rect(btlOn_Msg1_x, btlOn_Msg1_y, btlOn_Msg1_width, btlOn_Msg1_height), btlOFF_Disp[lang_Set_No_copy], (GUIStyle)"BtlOFF_ItemDisp");
+			GUI.Label(new Rect(btlOn_Msg2_x, btlOn_Msg2_y, btlOn_Msg2_width, btlOn_Msg2_height), canGetItem[lang_Set_No_copy], (GUIStyle)"BtlOFF_ItemDisp");
 			GUI.EndGroup();
 		}
 		if (getItem_flg)
 		{
-			menuMain_flg_copy = (bool)menu_Main_cash.menuMain_flg;
-			float currentVelocity = (float)getItemText_Gr_x;
+			menuMain_flg_copy = menu_Main_cash.menuMain_flg;
+			float startX = getItemText_Gr_x;
 			// Eases x toward 473 with a 0.1 s smooth time and at most 2700 px/s.
 			// verocityTextWindow.x carries the speed between calls.
-			getItemText_Gr_x = Mathf.SmoothDamp(currentVelocity, (float)473, ref verocityTextWindow.x, (float)0.1f, (float)2700);
+			getItemText_Gr_x = Mathf.SmoothDamp(startX, 473f, ref verocityTextWindow.x, 0.1f, 2700f);
 			// The message is hidden while the main menu is open, but the slide keeps advancing.
 			if (!menuMain_flg_copy)
 			{
-				GUI.BeginGroup(new Rect((float)Screen.width - getItemText_Gr_x, (float)Screen.height - getItemText_Gr_y, (float)getItemText_Gr_width, (float)getItemText_Gr_height));
-				GUI.Box(new Rect((float)textWindow_x, (float)textWindow_y, (float)textWindow_width, (float)textWindow_height), string.Empty);
+				GUI.BeginGroup(new Rect((float)Screen.width - getItemText_Gr_x, (float)Screen.height - getItemText_Gr_y, getItemText_Gr_width, getItemText_Gr_height));
+				GUI.Box(new Rect(textWindow_x, textWindow_y, textWindow_width, textWindow_height), string.Empty);
 				// itemId indexes usableItem directly, so each getItem_id entry must be a valid
 				// index there.
-				GUI.Box(new Rect((float)itemName_x, (float)itemName_y, (float)itemName_width, (float)itemName_height), (dataItem.usableItem[this.itemId].itemName[lang_Set_No_copy] + "  " + this.itemQuantity + quan_Disp[lang_Set_No_copy]), (GUIStyle)"GetItemName");
-				GUI.Label(new Rect((float)getSring_x, (float)getSring_y, (float)getSring_width, (float)getSring_height), got_Disp[lang_Set_No_copy], (GUIStyle)"GetItemString");
+				GUI.Box(new Rect(itemName_x, itemName_y, itemName_width, itemName_height), (dataItem.usableItem[this.itemId].itemName[lang_Set_No_copy] + "  " + this.itemQuantity + quan_Disp[lang_Set_No_copy]), (GUIStyle)"GetItemName");
+				GUI.Label(new Rect(getSring_x, getSring_y, getSring_width, getSring_height), got_Disp[lang_Set_No_copy], (GUIStyle)"GetItemString");
 				GUI.EndGroup();
 			}
 		}
@@ -377,7 +377,7 @@ public class n_ItemGenerateDistance : MonoBehaviour
 
 	public virtual void OnDrawGizmosSelected()
 	{
-		Gizmos.color = (Color)Color.magenta;
+		Gizmos.color = Color.magenta;
 		Gizmos.DrawWireSphere(transform.position, genarateRange);
 	}
 
