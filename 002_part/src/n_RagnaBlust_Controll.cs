@@ -40,9 +40,9 @@ public class n_RagnaBlust_Controll : MonoBehaviour
 		for (i = 0; i < ((Array)mgBulletPos_Slot).Length; i++)
 		{
 			int k = mgBulletPos_Slot[i];
-			int num = UnityEngine.Random.Range(0, ((Array)mgBulletPos_Slot).Length);
-			mgBulletPos_Slot[i] = mgBulletPos_Slot[num];
-			mgBulletPos_Slot[num] = k;
+			int swapIndex = UnityEngine.Random.Range(0, ((Array)mgBulletPos_Slot).Length);
+			mgBulletPos_Slot[i] = mgBulletPos_Slot[swapIndex];
+			mgBulletPos_Slot[swapIndex] = k;
 		}
 	}
 
