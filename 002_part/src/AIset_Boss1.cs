@@ -702,9 +702,9 @@ public class AIset_Boss1 : MonoBehaviour {
 		if (!stability)
 		{
 			cancelAttack = true;
-			Vector3 vector = followTarget.position;
-			vector.y = transform.position.y;
-			transform.LookAt(vector);
+			Vector3 lookPoint = followTarget.position;
+			lookPoint.y = transform.position.y;
+			transform.LookAt(lookPoint);
 			// Knockback always pushes directly away from the target, since the boss is turned to
 			// face it first.
 			knock = transform.TransformDirection(Vector3.back);
