@@ -187,17 +187,17 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 
 	public virtual void OnOffMenu_Teleport()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player_Manage");
-		n_Menu_Main n_Menu_Main = (n_Menu_Main)gameObject.GetComponent(typeof(n_Menu_Main));
-		n_HealthBar n_HealthBar = (n_HealthBar)gameObject.GetComponent(typeof(n_HealthBar));
-		GameObject gameObject2 = GameObject.FindGameObjectWithTag("Player");
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode = (n_ChangePlayerBattleMode)gameObject2.GetComponent(typeof(n_ChangePlayerBattleMode));
-		n_ThirdPersonController_normal n_ThirdPersonController_normal = (n_ThirdPersonController_normal)gameObject2.GetComponent(typeof(n_ThirdPersonController_normal));
+		GameObject playerManage = GameObject.FindGameObjectWithTag("Player_Manage");
+		n_Menu_Main menuMain = (n_Menu_Main)playerManage.GetComponent(typeof(n_Menu_Main));
+		n_HealthBar healthBar = (n_HealthBar)playerManage.GetComponent(typeof(n_HealthBar));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_ChangePlayerBattleMode changePlayerBattleMode = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ThirdPersonController_normal controllerNormal = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
 		Joystick joystick = (Joystick)GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof(Joystick));
-		GameObject gameObject3 = GameObject.FindGameObjectWithTag("MainCamera");
-		SpringFollowCamera springFollowCamera = (SpringFollowCamera)gameObject3.GetComponent(typeof(SpringFollowCamera));
-		ThirdPersonController thirdPersonController = (ThirdPersonController)gameObject2.GetComponent(typeof(ThirdPersonController));
-		n_AttackTrigger n_AttackTrigger = (n_AttackTrigger)gameObject2.GetComponent(typeof(n_AttackTrigger));
+		GameObject mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
+		SpringFollowCamera springFollowCamera = (SpringFollowCamera)mainCamera.GetComponent(typeof(SpringFollowCamera));
+		ThirdPersonController thirdPersonController = (ThirdPersonController)player.GetComponent(typeof(ThirdPersonController));
+		n_AttackTrigger attackTrigger = (n_AttackTrigger)player.GetComponent(typeof(n_AttackTrigger));
 		// Toggle: the first call opens the menu and the next call closes it. shopMenuMain_flg2 is
 		// the single source of truth for which way it goes, so callers must not flip it themselves
 		// or the two halves fall out of step.
@@ -209,10 +209,10 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 			shopMenuMain_flg = true;
 			// Each of these components receives a copy of the open state. Every one set here must
 			// be cleared on close, or that component stays paused.
-			n_Menu_Main.shopGuildMenu_copy_flg = true;
-			n_HealthBar.shopGuildMenu_copy_flg = true;
-			n_ChangePlayerBattleMode.shopGuildMenu_copy_flg = true;
-			n_ThirdPersonController_normal.guildShopMenuMain_copy_flg = true;
+			menuMain.shopGuildMenu_copy_flg = true;
+			healthBar.shopGuildMenu_copy_flg = true;
+			changePlayerBattleMode.shopGuildMenu_copy_flg = true;
+			controllerNormal.guildShopMenuMain_copy_flg = true;
 			joystick.shopGuildMenu_copy_flg = true;
 			springFollowCamera.shopGuildMenu_copy_flg = true;
 			shopItemTitle_flg = true;
@@ -220,21 +220,21 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 			// notReact_flg is set on the controller and the attack trigger. The close branch
 			// clears it on the same two components.
 			thirdPersonController.notReact_flg = true;
-			n_AttackTrigger.notReact_flg = true;
+			attackTrigger.notReact_flg = true;
 		}
 		else if (shopMenuMain_flg2)
 		{
 			shopMenuMain_flg2 = false;
 			shopMenuMain_flg = false;
-			n_Menu_Main.shopGuildMenu_copy_flg = false;
-			n_HealthBar.shopGuildMenu_copy_flg = false;
-			n_ChangePlayerBattleMode.shopGuildMenu_copy_flg = false;
-			n_ThirdPersonController_normal.guildShopMenuMain_copy_flg = false;
+			menuMain.shopGuildMenu_copy_flg = false;
+			healthBar.shopGuildMenu_copy_flg = false;
+			changePlayerBattleMode.shopGuildMenu_copy_flg = false;
+			controllerNormal.guildShopMenuMain_copy_flg = false;
 			joystick.shopGuildMenu_copy_flg = false;
 			springFollowCamera.shopGuildMenu_copy_flg = false;
 			shopItemTitle_flg = false;
 			thirdPersonController.notReact_flg = false;
-			n_AttackTrigger.notReact_flg = false;
+			attackTrigger.notReact_flg = false;
 			((KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem))).enabled = true;
 			itsKGFMapSystem = (KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem));
 			// The map target is re-set to the current Player object after the map is re-enabled.
@@ -248,13 +248,13 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 	{
 		GUI.depth = depth_gui;
 		GUI.skin = shopItemMenuSkin;
-		float num = shopItemTitle_Gr_y;
+		float startTitleY = shopItemTitle_Gr_y;
 		if (shopItemTitle_flg)
 		{
 			// SmoothDamp slides the title panel down to y = 3 with a 0.3 s smooth time and a 1300
 			// px/s cap. It starts from -200 (set in Awake), so the panel drops in from above the
 			// screen.
-			shopItemTitle_Gr_y = Mathf.SmoothDamp(num, 3, ref verocityHomeMenuTitle.y, 0.3f, 1300);
+			shopItemTitle_Gr_y = Mathf.SmoothDamp(startTitleY, 3, ref verocityHomeMenuTitle.y, 0.3f, 1300);
 			GUI.BeginGroup(new Rect(shopItemTitle_Gr_x, shopItemTitle_Gr_y, shopItemTitle_Gr_width, shopItemTitle_Gr_height));
 			GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
 			// lang_Set_No_copy picks the title text. Any value outside 0 to 1 throws an index
@@ -267,16 +267,16 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 		}
 		else if (!(homeMenuTitle_RemainingTime + 1f <= Time.time))
 		{
-			shopItemTitle_Gr_y = Mathf.SmoothDamp(num, -200, ref verocityHomeMenuTitle.y, 0.3f, 1300);
+			shopItemTitle_Gr_y = Mathf.SmoothDamp(startTitleY, -200, ref verocityHomeMenuTitle.y, 0.3f, 1300);
 			GUI.BeginGroup(new Rect(shopItemTitle_Gr_x, shopItemTitle_Gr_y, shopItemTitle_Gr_width, shopItemTitle_Gr_height));
 			GUI.Box(new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty);
 			GUI.Label(new Rect(homeMenu_Title_x, homeMenu_Title_y, homeMenu_Title_width, homeMenu_Title_height), title_Teleport[lang_Set_No_copy], "HomeMenu_Title");
 			GUI.EndGroup();
 		}
-		float num2 = questRequestDisp_x;
+		float startListX = questRequestDisp_x;
 		if (shopMenuMain_flg2)
 		{
-			questRequestDisp_x = Mathf.SmoothDamp(num2, 16, ref verocity_qRDisp.x, 0.1f, 1300);
+			questRequestDisp_x = Mathf.SmoothDamp(startListX, 16, ref verocity_qRDisp.x, 0.1f, 1300);
 			// The && order means GUI.Button is always called, so the control keeps its layout and
 			// event handling. While btnLock_flg is set, a click is consumed but ignored.
 			if (GUI.Button(new Rect(qR_Close_x, qR_Close_y, qR_Close_width, qR_Close_height), "X", "CloseButton_Style") && !btnLock_flg)
@@ -286,11 +286,11 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 				// That is guaranteed here, because this branch runs only when shopMenuMain_flg2 is
 				// true.
 				OnOffMenu_Teleport();
-				int num3 = 0;
-				num3 = 0;
-				for (; num3 < qR_Select_flg.Length; num3++)
+				int i = 0;
+				i = 0;
+				for (; i < qR_Select_flg.Length; i++)
 				{
-					qR_Select_flg[num3] = false;
+					qR_Select_flg[i] = false;
 				}
 				qR_ExComf_flg = false;
 				// Clearing the lock here lets the next opening of the menu accept clicks again.
@@ -517,7 +517,7 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 			// The horizontal smoothing uses its own velocity, verocity_qRDisp.x, with a 0.1 s
 			// smooth time. That makes it faster than the title's 0.3 s, so the two panels move
 			// independently.
-			questRequestDisp_x = Mathf.SmoothDamp(num2, -600, ref verocity_qRDisp.x, 0.1f, 1300);
+			questRequestDisp_x = Mathf.SmoothDamp(startListX, -600, ref verocity_qRDisp.x, 0.1f, 1300);
 			GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
 			questRequest_scrollPosition = GUI.BeginScrollView(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), questRequest_scrollPosition, new Rect(0f, 0f, questRequestDisp_width - 100f, questRequestDisp_height + qR_scrollPos_Height));
 			if (!qR_Select_flg[0])
@@ -603,22 +603,21 @@ public class n_Enemy_LvSet_Controll : MonoBehaviour
 	public virtual void Teleport_CtoC(ENEMY_LV_SYSTEM enemy_LvSet_src_copy)
 	{
 		((n_Enemy_LvSet_Manage)player_Manage_cash.GetComponent(typeof(n_Enemy_LvSet_Manage))).enemy_LvSet = enemy_LvSet_src_copy;
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.teleportEnd);
-		float num = 0.2f;
-		Vector3 position = gameObject.transform.position;
+		Vector3 position = player.transform.position;
 		// The effect spawns 0.2 units above the player's pivot. For example, a pivot at y = 1.0
 		// places it at y = 1.2.
-		position.y += num;
-		_ = Instantiate(teleportParticle1, position, gameObject.transform.rotation);
+		position.y += 0.2f;
+		_ = Instantiate(teleportParticle1, position, player.transform.rotation);
 		// This must come after the level has been applied. It closes the menu because the only
 		// caller is reached from the open menu.
 		OnOffMenu_Teleport();
-		int num2 = 0;
-		num2 = 0;
-		for (; num2 < qR_Select_flg.Length; num2++)
+		int i = 0;
+		i = 0;
+		for (; i < qR_Select_flg.Length; i++)
 		{
-			qR_Select_flg[num2] = false;
+			qR_Select_flg[i] = false;
 		}
 		qR_ExComf_flg = false;
 		// This releases the lock set by the Yes button. Without it, every menu button would stay
