@@ -194,14 +194,14 @@ public class n_Player_Status_Manage : MonoBehaviour
 		this.menu_Main_cash = (n_Menu_Main)((Component)this).GetComponent(typeof(n_Menu_Main));
 		// HP maximum is scaled by the character's coefficient, e.g. base 100 with coefficientHP
 		// 0.2 gives 120; MP instead gets a flat correction added.
-		float num = (float)this.base_maxHitPoint * (1f + this.charDB_cash.char_DB[this.charInfo_cash.model_YousoNo].coefficientHP);
-		float num2 = (float)this.base_maxMagicPoint + this.charDB_cash.char_DB[this.charInfo_cash.model_YousoNo].correctMaxMagicPoint;
+		float newMaxHp = (float)this.base_maxHitPoint * (1f + this.charDB_cash.char_DB[this.charInfo_cash.model_YousoNo].coefficientHP);
+		float newMaxMp = this.base_maxMagicPoint + this.charDB_cash.char_DB[this.charInfo_cash.model_YousoNo].correctMaxMagicPoint;
 		// Current HP and MP keep their ratio to the new maxima, e.g. 50 of 100 HP becomes 60 of
 		// 120.
-		this.hitPoint = (int)((float)this.hitPoint * num / (float)this.base_maxHitPoint);
-		this.magicPoint = this.magicPoint * num2 / this.base_maxMagicPoint;
-		this.maxHitPoint = (int)num;
-		this.maxMagicPoint = num2;
+		this.hitPoint = (int)((float)this.hitPoint * newMaxHp / (float)this.base_maxHitPoint);
+		this.magicPoint = this.magicPoint * newMaxMp / this.base_maxMagicPoint;
+		this.maxHitPoint = (int)newMaxHp;
+		this.maxMagicPoint = newMaxMp;
 		this.mainCamera_cash = GameObject.FindGameObjectWithTag("MainCamera");
 		this.fadeInOut_White_cash = (FadeInOut_White)this.mainCamera_cash.GetComponent(typeof(FadeInOut_White));
 		this.player_Manage_cash = GameObject.FindGameObjectWithTag("Player_Manage");
@@ -231,7 +231,7 @@ public class n_Player_Status_Manage : MonoBehaviour
 	/// </summary>
 	public virtual void AutoHeal_MP()
 	{
-		if ((float)this.magicPoint <= 1f && !this.autoHealMp_flg)
+		if (this.magicPoint <= 1f && !this.autoHealMp_flg)
 		{
 			this.autoHealMp_flg = true;
 			this.magicPoint = 0f;
@@ -244,28 +244,28 @@ public class n_Player_Status_Manage : MonoBehaviour
 			{
 				// Rates exist only for maxima of exactly 120, 110, 100, 70 or 50; any other
 				// maximum gets no regen, and the flag stays set until MP reaches the maximum.
-				if ((float)this.maxMagicPoint == 120f)
+				if (this.maxMagicPoint == 120f)
 				{
 					this.magicPoint += this.coefficient_HealMp_120 * Time.deltaTime;
 				}
-				else if ((float)this.maxMagicPoint == 110f)
+				else if (this.maxMagicPoint == 110f)
 				{
 					this.magicPoint += this.coefficient_HealMp_110 * Time.deltaTime;
 				}
-				else if ((float)this.maxMagicPoint == 100f)
+				else if (this.maxMagicPoint == 100f)
 				{
 					this.magicPoint += this.coefficient_HealMp_100 * Time.deltaTime;
 				}
-				else if ((float)this.maxMagicPoint == 70f)
+				else if (this.maxMagicPoint == 70f)
 				{
 					this.magicPoint += this.coefficient_HealMp_70 * Time.deltaTime;
 				}
-				else if ((float)this.maxMagicPoint == 50f)
+				else if (this.maxMagicPoint == 50f)
 				{
 					this.magicPoint += this.coefficient_HealMp_50 * Time.deltaTime;
 				}
 			}
-			if (!(this.magicPoint < (float)this.maxMagicPoint))
+			if (!(this.magicPoint < this.maxMagicPoint))
 			{
 				this.autoHealMp_flg = false;
 			}
@@ -284,22 +284,20 @@ public class n_Player_Status_Manage : MonoBehaviour
 		}
 		if (!this.FB_Battle_After_flg && !this.wingReturn_flg)
 		{
-			int num = amount;
-			int num2 = 3;
 			// Equipped defense is subtracted before tripling, then up to about 2.5 tenths is added
 			// randomly, e.g. (20-5)*3=45, 45/10=4, so 45 plus 0.4 to 10.
-			int num3 = (num - this.addDef) * num2;
-			amount = (int)((float)num3 + (float)(num3 / 10) * UnityEngine.Random.Range(0.1f, 2.5f));
+			int baseDamage = (amount - this.addDef) * 3;
+			amount = (int)((float)baseDamage + (float)(baseDamage / 10) * UnityEngine.Random.Range(0.1f, 2.5f));
 			// A result under 10, including negatives when defense exceeds the attack, becomes a
 			// random 5 to 14, the int overload excluding 15.
 			if (amount < 10)
 			{
-				amount = (int)UnityEngine.Random.Range(5, 15);
+				amount = UnityEngine.Random.Range(5, 15);
 			}
 			// Values from 1000 up are capped at 999; exactly 1000 passes unchanged.
 			if (amount > 1000)
 			{
-				amount = (int)999;
+				amount = 999;
 			}
 			this.hitPoint -= amount;
 			// In the tutorial HP never falls below 200, so damage there cannot kill.
@@ -332,17 +330,15 @@ public class n_Player_Status_Manage : MonoBehaviour
 		}
 		if (!this.FB_Battle_After_flg && !this.wingReturn_flg)
 		{
-			int num = amount;
-			int num2 = 3;
-			int num3 = (num - this.addMdef) * num2;
-			amount = (int)((float)num3 + (float)(num3 / 10) * UnityEngine.Random.Range(0.1f, 2.5f));
+			int baseDamage = (amount - this.addMdef) * 3;
+			amount = (int)((float)baseDamage + (float)(baseDamage / 10) * UnityEngine.Random.Range(0.1f, 2.5f));
 			if (amount < 10)
 			{
-				amount = (int)UnityEngine.Random.Range(5, 15);
+				amount = UnityEngine.Random.Range(5, 15);
 			}
 			if (amount > 1000)
 			{
-				amount = (int)999;
+				amount = 999;
 			}
 			this.hitPoint -= amount;
 			if (this.tutorial_Dmg_flg && this.hitPoint <= 200)
@@ -393,39 +389,39 @@ public class n_Player_Status_Manage : MonoBehaviour
 	/// </summary>
 	public virtual void Death_Animation_Play()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
-		n_CharInfo n_CharInfo = (n_CharInfo)gameObject.GetComponent(typeof(n_CharInfo));
-		if (n_CharInfo.charType == CharType.Rifia)
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_CharInfo charInfo = (n_CharInfo)player.GetComponent(typeof(n_CharInfo));
+		if (charInfo.charType == CharType.Rifia)
 		{
-			((Player_Animation)gameObject.GetComponent(typeof(Player_Animation))).PlayerDie();
+			((Player_Animation)player.GetComponent(typeof(Player_Animation))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Awien)
+		else if (charInfo.charType == CharType.Awien)
 		{
-			((Player_Animation_man)gameObject.GetComponent(typeof(Player_Animation_man))).PlayerDie();
+			((Player_Animation_man)player.GetComponent(typeof(Player_Animation_man))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Aoi || n_CharInfo.charType == CharType.Futaba || n_CharInfo.charType == CharType.Satomi)
+		else if (charInfo.charType == CharType.Aoi || charInfo.charType == CharType.Futaba || charInfo.charType == CharType.Satomi)
 		{
-			((Player_Animation_Futaba)gameObject.GetComponent(typeof(Player_Animation_Futaba))).PlayerDie();
+			((Player_Animation_Futaba)player.GetComponent(typeof(Player_Animation_Futaba))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Kairu)
+		else if (charInfo.charType == CharType.Kairu)
 		{
-			((Player_Animation_Taichi)gameObject.GetComponent(typeof(Player_Animation_Taichi))).PlayerDie();
+			((Player_Animation_Taichi)player.GetComponent(typeof(Player_Animation_Taichi))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Yuifan)
+		else if (charInfo.charType == CharType.Yuifan)
 		{
-			((Player_Animation_Yuifan)gameObject.GetComponent(typeof(Player_Animation_Yuifan))).PlayerDie();
+			((Player_Animation_Yuifan)player.GetComponent(typeof(Player_Animation_Yuifan))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Mito)
+		else if (charInfo.charType == CharType.Mito)
 		{
-			((Player_Animation_Mito)gameObject.GetComponent(typeof(Player_Animation_Mito))).PlayerDie();
+			((Player_Animation_Mito)player.GetComponent(typeof(Player_Animation_Mito))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Valdos)
+		else if (charInfo.charType == CharType.Valdos)
 		{
-			((Player_Animation_Valdos)gameObject.GetComponent(typeof(Player_Animation_Valdos))).PlayerDie();
+			((Player_Animation_Valdos)player.GetComponent(typeof(Player_Animation_Valdos))).PlayerDie();
 		}
-		else if (n_CharInfo.charType == CharType.Reia)
+		else if (charInfo.charType == CharType.Reia)
 		{
-			((Player_Animation_Reia)gameObject.GetComponent(typeof(Player_Animation_Reia))).PlayerDie();
+			((Player_Animation_Reia)player.GetComponent(typeof(Player_Animation_Reia))).PlayerDie();
 		}
 	}
 
@@ -435,23 +431,23 @@ public class n_Player_Status_Manage : MonoBehaviour
 	/// </summary>
 	public virtual void Ready_Death_Return_Home()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player_Manage");
-		n_Menu_Main n_Menu_Main = (n_Menu_Main)gameObject.GetComponent(typeof(n_Menu_Main));
-		n_HealthBar n_HealthBar = (n_HealthBar)gameObject.GetComponent(typeof(n_HealthBar));
-		GameObject gameObject2 = GameObject.FindGameObjectWithTag("Player");
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode = (n_ChangePlayerBattleMode)gameObject2.GetComponent(typeof(n_ChangePlayerBattleMode));
-		n_ThirdPersonController_normal n_ThirdPersonController_normal = (n_ThirdPersonController_normal)gameObject2.GetComponent(typeof(n_ThirdPersonController_normal));
-		n_AttackTrigger n_AttackTrigger = (n_AttackTrigger)gameObject2.GetComponent(typeof(n_AttackTrigger));
+		GameObject playerManage = GameObject.FindGameObjectWithTag("Player_Manage");
+		n_Menu_Main menuMain = (n_Menu_Main)playerManage.GetComponent(typeof(n_Menu_Main));
+		n_HealthBar healthBar = (n_HealthBar)playerManage.GetComponent(typeof(n_HealthBar));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_ChangePlayerBattleMode changePlayerBattleMode = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ThirdPersonController_normal controllerNormal = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
+		n_AttackTrigger attackTrigger = (n_AttackTrigger)player.GetComponent(typeof(n_AttackTrigger));
 		Joystick joystick = (Joystick)GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof(Joystick));
-		GameObject gameObject3 = GameObject.FindGameObjectWithTag("MainCamera");
-		SpringFollowCamera springFollowCamera = (SpringFollowCamera)gameObject3.GetComponent(typeof(SpringFollowCamera));
+		GameObject mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
+		SpringFollowCamera springFollowCamera = (SpringFollowCamera)mainCamera.GetComponent(typeof(SpringFollowCamera));
 		((KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem))).enabled = false;
 		((Camera)GameObject.FindGameObjectWithTag("KGFMap_System_Camera").GetComponent(typeof(Camera))).enabled = false;
-		n_Menu_Main.shopGuildMenu_copy_flg = true;
-		n_ChangePlayerBattleMode.shopGuildMenu_copy_flg = true;
+		menuMain.shopGuildMenu_copy_flg = true;
+		changePlayerBattleMode.shopGuildMenu_copy_flg = true;
 		joystick.shopGuildMenu_copy_flg = true;
 		springFollowCamera.shopGuildMenu_copy_flg = true;
-		n_ChangePlayerBattleMode.battleModePlayer_flg = false;
+		changePlayerBattleMode.battleModePlayer_flg = false;
 	}
 
 	/// <summary>
@@ -475,7 +471,7 @@ public class n_Player_Status_Manage : MonoBehaviour
 			if (!freeBattle_Controll_cash.FB_After_1st_flg)
 			{
 				((n_SceneMusic_AfterBoss)((Component)this).GetComponent(typeof(n_SceneMusic_AfterBoss))).FB_Lose_AfterBoss_MusicChange();
-				voice_No = (int)UnityEngine.Random.Range(0, this.player_AtkVoice_DB_cash.vo_Death.Length);
+				voice_No = UnityEngine.Random.Range(0, this.player_AtkVoice_DB_cash.vo_Death.Length);
 				this.audioSource_Player_cash.clip = this.player_AtkVoice_DB_cash.vo_Death[voice_No];
 				this.audioSource_Player_cash.Play();
 				this.Death_Animation_Play();
@@ -488,7 +484,7 @@ public class n_Player_Status_Manage : MonoBehaviour
 		else if (this.dead_Process_flg)
 		{
 			this.dead_Process_flg = false;
-			voice_No = (int)UnityEngine.Random.Range(0, this.player_AtkVoice_DB_cash.vo_Death.Length);
+			voice_No = UnityEngine.Random.Range(0, this.player_AtkVoice_DB_cash.vo_Death.Length);
 			this.audioSource_Player_cash.clip = this.player_AtkVoice_DB_cash.vo_Death[voice_No];
 			this.audioSource_Player_cash.Play();
 			this.Death_Animation_Play();
@@ -519,14 +515,14 @@ public class n_Player_Status_Manage : MonoBehaviour
 	public virtual void LevelUp()
 	{
 		this.pSE_AudioSource_cash.PlayOneShot(this.pMenu_SE_DB_cash.Lv_Up_Sound);
-		n_CharInfo n_CharInfo = (n_CharInfo)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(n_CharInfo));
-		int id = n_CharInfo.id;
+		n_CharInfo charInfo = (n_CharInfo)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(n_CharInfo));
+		int id = charInfo.id;
 		this.level++;
 		// Each step needs coefficient_LvUp times the previous step, e.g. 80 then 100 at 1.25; a
 		// th_Needed_Exp of 0 keeps every later step 0.
-		int num = (int)(this.coefficient_LvUp * (float)this.th_Needed_Exp);
-		this.maxExp += num;
-		this.th_Needed_Exp = num;
+		int nextStepExp = (int)(this.coefficient_LvUp * (float)this.th_Needed_Exp);
+		this.maxExp += nextStepExp;
+		this.th_Needed_Exp = nextStepExp;
 		// Removes the character scaling from HP before raising the base, since maxHitPoint still
 		// includes it.
 		this.hitPoint = this.hitPoint * this.base_maxHitPoint / this.maxHitPoint;
@@ -540,23 +536,23 @@ public class n_Player_Status_Manage : MonoBehaviour
 		this.charDB_cash = (n_CharDB)this.charDB_Prefab_cash.GetComponent(typeof(n_CharDB));
 		// Character scaling is applied again to the new base, carrying current HP along in
 		// proportion.
-		float num2 = (float)this.base_maxHitPoint * (1f + this.charDB_cash.char_DB[n_CharInfo.model_YousoNo].coefficientHP);
-		this.hitPoint = (int)((float)this.hitPoint * num2 / (float)this.maxHitPoint);
-		this.maxHitPoint = (int)num2;
-		int num3 = 0;
-		int num4 = 0;
-		int num5 = 0;
-		int num6 = 0;
+		float newMaxHp = (float)this.base_maxHitPoint * (1f + this.charDB_cash.char_DB[charInfo.model_YousoNo].coefficientHP);
+		this.hitPoint = (int)((float)this.hitPoint * newMaxHp / (float)this.maxHitPoint);
+		this.maxHitPoint = (int)newMaxHp;
+		int atkUp = 0;
+		int defUp = 0;
+		int matkUp = 0;
+		int mdefUp = 0;
 		// The int Random.Range excludes its upper bound, so this always adds 0 and each stat grows
 		// by exactly its lvUp value.
-		num3 = this.lvUp_atk + (int)UnityEngine.Random.Range(0, 1);
-		num4 = this.lvUp_def + (int)UnityEngine.Random.Range(0, 1);
-		num5 = this.lvUp_matk + (int)UnityEngine.Random.Range(0, 1);
-		num6 = this.lvUp_mdef + (int)UnityEngine.Random.Range(0, 1);
-		this.atk += num3;
-		this.def += num4;
-		this.matk += num5;
-		this.mdef += num6;
+		atkUp = this.lvUp_atk + UnityEngine.Random.Range(0, 1);
+		defUp = this.lvUp_def + UnityEngine.Random.Range(0, 1);
+		matkUp = this.lvUp_matk + UnityEngine.Random.Range(0, 1);
+		mdefUp = this.lvUp_mdef + UnityEngine.Random.Range(0, 1);
+		this.atk += atkUp;
+		this.def += defUp;
+		this.matk += matkUp;
+		this.mdef += mdefUp;
 		this.inventoryEquip_copy.SetValueEquip();
 		// Re-checks experience so one large gain can trigger several level-ups in a row.
 		this.gainEXP(0);
