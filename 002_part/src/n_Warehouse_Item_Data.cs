@@ -17,10 +17,10 @@ public class n_Warehouse_Item_Data : MonoBehaviour
 
 	public n_Warehouse_Item_Data()
 	{
-		wh_itemSlot = new int[(int)128];
-		wh_itemQuantity = new int[(int)128];
-		wh_equipSlot = new int[(int)128];
-		wh_equipQuantity = new int[(int)128];
+		wh_itemSlot = new int[128];
+		wh_itemQuantity = new int[128];
+		wh_equipSlot = new int[128];
+		wh_equipQuantity = new int[128];
 	}
 
 	public virtual void Start()
@@ -70,22 +70,22 @@ public class n_Warehouse_Item_Data : MonoBehaviour
 		{
 			if (wh_itemSlot[i] == itemID)
 			{
-				return (int)i;
+				return i;
 			}
 		}
 		// -100 means not found. The quantity lookups below return 0 for any negative index.
-		return (int)-100;
+		return -100;
 	}
 
 	public virtual int Search_SameItem_Quantity(int aryNo)
 	{
-		int num = 0;
+		int quantity = 0;
 		// This guard lets a -100 from a search give quantity 0 instead of an index error.
 		if (aryNo >= 0)
 		{
-			num = wh_itemQuantity[aryNo];
+			quantity = wh_itemQuantity[aryNo];
 		}
-		return (int)num;
+		return quantity;
 	}
 
 	public virtual int Search_SameItem_Equ(int itemID)
@@ -94,20 +94,20 @@ public class n_Warehouse_Item_Data : MonoBehaviour
 		{
 			if (wh_equipSlot[i] == itemID)
 			{
-				return (int)i;
+				return i;
 			}
 		}
-		return (int)-100;
+		return -100;
 	}
 
 	public virtual int Search_SameItem_Quantity_Equ(int aryNo)
 	{
-		int num = 0;
+		int quantity = 0;
 		if (aryNo >= 0)
 		{
-			num = wh_equipQuantity[aryNo];
+			quantity = wh_equipQuantity[aryNo];
 		}
-		return (int)num;
+		return quantity;
 	}
 
 	public virtual void Main()
