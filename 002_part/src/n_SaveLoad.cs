@@ -75,18 +75,18 @@ public class n_SaveLoad : MonoBehaviour
 		{
 			// Horizontal positions follow the screen centre; vertical positions are fixed pixels
 			// from the top.
-			GUI.Box(new Rect((float)(Screen.width / 2 - 110), (float)230, (float)220, (float)200), "Menu");
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 45), (float)285, (float)90, (float)40), "Save Game"))
+			GUI.Box(new Rect(Screen.width / 2 - 110, 230, 220, 200), "Menu");
+			if (GUI.Button(new Rect(Screen.width / 2 - 45, 285, 90, 40), "Save Game"))
 			{
 				this.SaveData();
 				this.OnOffMenu();
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 45), (float)365, (float)90, (float)40), "Load Game"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 45, 365, 90, 40), "Load Game"))
 			{
 				this.LoadData();
 				this.OnOffMenu();
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + 55), (float)235, (float)30, (float)30), "X"))
+			if (GUI.Button(new Rect(Screen.width / 2 + 55, 235, 30, 30), "X"))
 			{
 				this.OnOffMenu();
 			}
