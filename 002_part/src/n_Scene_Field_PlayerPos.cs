@@ -49,7 +49,6 @@ public class n_Scene_Field_PlayerPos : MonoBehaviour
 	/// before the currentPlayer_cash check below.
 	/// </summary>
 	public virtual IEnumerator  Start (){
-		var yes_bool = true;
 		currentPlayer_cash = GameObject.FindGameObjectWithTag("Player");
 		mainCamera_cash = GameObject.FindGameObjectWithTag("MainCamera");
 		playerManage_cash = GameObject.FindGameObjectWithTag("Player_Manage");
@@ -75,7 +74,7 @@ public class n_Scene_Field_PlayerPos : MonoBehaviour
 			if(playerSpawn_No == SceneField_PlayerSpawn_No_local){
 				
 				//セーブ地点が始まりの村以外の場合、ロード直後からセーブ地点で再生する
-				if(((n_Player_Status_Manage)playerManage_cash.GetComponent(typeof(n_Player_Status_Manage))).Load_JustAgter_flg == yes_bool || ((n_CharChange_PlayerManage)playerManage_cash.GetComponent(typeof(n_CharChange_PlayerManage))).Crystal_To_Save_Spawn_flg == yes_bool){
+				if(((n_Player_Status_Manage)playerManage_cash.GetComponent(typeof(n_Player_Status_Manage))).Load_JustAgter_flg || ((n_CharChange_PlayerManage)playerManage_cash.GetComponent(typeof(n_CharChange_PlayerManage))).Crystal_To_Save_Spawn_flg){
 					((n_Player_Status_Manage)playerManage_cash.GetComponent(typeof(n_Player_Status_Manage))).Load_JustAgter_flg = false;
 					((n_CharChange_PlayerManage)playerManage_cash.GetComponent(typeof(n_CharChange_PlayerManage))).Crystal_To_Save_Spawn_flg = false;
 					
@@ -134,13 +133,13 @@ public class n_Scene_Field_PlayerPos : MonoBehaviour
 					// finish.
 					yield return new WaitForSeconds(2.5f);
 					((FadeInOut)mainCamera_cash.GetComponent(typeof(FadeInOut))).blackFade_flg = false;
-				}else if(scene_Field_Manage_cash.whiteFade_flg == yes_bool){
+				}else if(scene_Field_Manage_cash.whiteFade_flg){
 					((FadeInOut_White)mainCamera_cash.GetComponent(typeof(FadeInOut_White))).fadeIn_White();
 				}	
 			}
 			
 			//・キャラがシーン切り替わりで登場する時に使う白フェード
-			if(scene_Field_Manage_cash.whiteFade_flg == yes_bool && playerSpawn_No == SceneField_PlayerSpawn_No_local){
+			if(scene_Field_Manage_cash.whiteFade_flg && playerSpawn_No == SceneField_PlayerSpawn_No_local){
 				
 				// These flags are cleared so the menus, controls and camera respond again after
 				// the teleport arrival.
