@@ -72,8 +72,6 @@ public class n_Scene_Field_PlayerPos_HomeArea : MonoBehaviour
 	// Use this for initialization
 	public IEnumerator Start () 
 	{
-		// Used as the literal true in flag comparisons further down.
-		bool trueSE_is = true;
 		
 		currentPlayer_cash = GameObject.FindGameObjectWithTag("Player");
 		mainCamera_cash = GameObject.FindGameObjectWithTag("MainCamera");
@@ -107,7 +105,7 @@ public class n_Scene_Field_PlayerPos_HomeArea : MonoBehaviour
 					//ここを新規追加(ジャストアフターロード時の追加処理)4/24
 					/// ロードタイムににロードすると、transform.positionが初期化されてしまうため、変更したセミロードに変更する
 					/// これによってelseの方も動くようになる。
-					if(player_Status_Manage_cash.Load_JustAgter_flg == trueSE_is)
+					if(player_Status_Manage_cash.Load_JustAgter_flg)
 					{
 						// Cleared at once so only the first home area load after a save load uses
 						// the Load_JustAfter_Pos point.
@@ -188,7 +186,7 @@ public class n_Scene_Field_PlayerPos_HomeArea : MonoBehaviour
 					yield return new WaitForSeconds(2.5f);
 					_isFadeInOut.blackFade_flg = false;
 				}	
-				else if(scene_Field_Manage_cash.whiteFade_flg == trueSE_is)
+				else if(scene_Field_Manage_cash.whiteFade_flg)
 				{
 					FadeInOut_White _isFadeInOut_White = (FadeInOut_White)mainCamera_cash.GetComponent( typeof (FadeInOut_White));							
 																							
@@ -213,7 +211,7 @@ public class n_Scene_Field_PlayerPos_HomeArea : MonoBehaviour
 			}
 			
 			//フェードインアウト待機処理 白フェードの場合は全て戻った後に0.3秒待機、白フェードの場合はすぐに出現演出
-			if(scene_Field_Manage_cash.whiteFade_flg == trueSE_is && playerSpawn_No == SceneField_PlayerSpawn_No_local)
+			if(scene_Field_Manage_cash.whiteFade_flg && playerSpawn_No == SceneField_PlayerSpawn_No_local)
 			{
 				/////////////////////////////////////////////////////////////
 				//ワイワイジングル出現SE
