@@ -110,7 +110,7 @@ public class n_RestHome_1st : MonoBehaviour
         this.velocityWhMenu1st_Gr = Vector3.zero;
         this.fadeSpeed = 0.5f;
         this.drawDepth = -1000.0f;
-        this.fadeDir = (float)-1;
+        this.fadeDir = -1f;
     }
     /// <summary>
     /// Called when the language changes, so the labels switch without a lookup on every frame.
@@ -140,8 +140,8 @@ public class n_RestHome_1st : MonoBehaviour
         this.whLeft_Title_Gr_y = -200.0f;
         this.whMenu1st_Gr_x = -600.0f;
         // A 1x1 black texture stretched over the screen acts as the fade overlay.
-        this.textureSelfBk = new Texture2D((int)1, (int)1, TextureFormat.ARGB32, (bool)false);
-        this.textureSelfBk.SetPixel((int)0, (int)0, Color.black);
+        this.textureSelfBk = new Texture2D(1, 1, TextureFormat.ARGB32, false);
+        this.textureSelfBk.SetPixel(0, 0, Color.black);
         this.textureSelfBk.Apply();
     }
 
@@ -178,7 +178,6 @@ public class n_RestHome_1st : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         if (this.guiSkin_self)
         {
             GUI.skin = this.guiSkin_self;
@@ -190,7 +189,7 @@ public class n_RestHome_1st : MonoBehaviour
         if (this.whLeftTitle_flg)
         {
             {
-                this.whLeft_Title_Gr_y = Mathf.SmoothDamp(leftTitleStartY, (float)3, ref this.velocityWhLeft_Title_Gr.y, 0.3f, (float)1300);
+                this.whLeft_Title_Gr_y = Mathf.SmoothDamp(leftTitleStartY, 3f, ref this.velocityWhLeft_Title_Gr.y, 0.3f, 1300f);
                 GUI.BeginGroup(new Rect(this.whLeft_Title_Gr_x, this.whLeft_Title_Gr_y, this.whLeft_Title_Gr_width, this.whLeft_Title_Gr_height));
                 GUI.Box(new Rect(this.whLeft_Title_BK_x, this.whLeft_Title_BK_y, this.whLeft_Title_BK_width, this.whLeft_Title_BK_height), "");
                 GUI.Label(new Rect(this.whLeft_Title_x, this.whLeft_Title_y, this.whLeft_Title_width, this.whLeft_Title_height), this.title_Rest[this.lang_Set_No_copy], "HomeMenu_Title");
@@ -200,7 +199,7 @@ public class n_RestHome_1st : MonoBehaviour
         }
         else if (!((this.whLeft_Title_RemainingTime + 1.0f) <= Time.time))
         {
-            this.whLeft_Title_Gr_y = Mathf.SmoothDamp(leftTitleStartY, (float)(-200), ref this.velocityWhLeft_Title_Gr.y, 0.3f, (float)1300);
+            this.whLeft_Title_Gr_y = Mathf.SmoothDamp(leftTitleStartY, -200f, ref this.velocityWhLeft_Title_Gr.y, 0.3f, 1300f);
             GUI.BeginGroup(new Rect(this.whLeft_Title_Gr_x, this.whLeft_Title_Gr_y, this.whLeft_Title_Gr_width, this.whLeft_Title_Gr_height));
             GUI.Box(new Rect(this.whLeft_Title_BK_x, this.whLeft_Title_BK_y, this.whLeft_Title_BK_width, this.whLeft_Title_BK_height), "");
             GUI.Label(new Rect(this.whLeft_Title_x, this.whLeft_Title_y, this.whLeft_Title_width, this.whLeft_Title_height), this.title_Rest[this.lang_Set_No_copy], "HomeMenu_Title");
@@ -211,7 +210,7 @@ public class n_RestHome_1st : MonoBehaviour
             {
                 // When the menu is shown its Gr_x eases to 37.17; velocity is kept in the field so
                 // the motion carries across frames.
-                this.whMenu1st_Gr_x = Mathf.SmoothDamp(menu1stStartX, 37.17f, ref this.velocityWhMenu1st_Gr.x, 0.1f, (float)2700);
+                this.whMenu1st_Gr_x = Mathf.SmoothDamp(menu1stStartX, 37.17f, ref this.velocityWhMenu1st_Gr.x, 0.1f, 2700f);
                 GUI.BeginGroup(new Rect(this.whMenu1st_Gr_x, this.whMenu1st_Gr_y, this.whMenu1st_Gr_width, this.whMenu1st_Gr_height));
                 GUI.Box(new Rect(this.whMenu1st_BK_x, this.whMenu1st_BK_y, this.whMenu1st_BK_width, this.whMenu1st_BK_height), "");
                 if (GUI.Button(new Rect(this.whMenu1st_OrderItem_x, this.whMenu1st_OrderItem_y, this.whMenu1st_OrderItem_width, this.whMenu1st_OrderItem_height), this.disp_Rest[this.lang_Set_No_copy], "comfirmMaterial"))
@@ -235,7 +234,7 @@ public class n_RestHome_1st : MonoBehaviour
         }
         else if (!((this.whMenu1st_RemainingTime + 1.0f) <= Time.time))
         {
-            this.whMenu1st_Gr_x = Mathf.SmoothDamp(menu1stStartX, (float)(-600), ref this.velocityWhMenu1st_Gr.x, 0.1f, (float)2700);
+            this.whMenu1st_Gr_x = Mathf.SmoothDamp(menu1stStartX, -600f, ref this.velocityWhMenu1st_Gr.x, 0.1f, 2700f);
             GUI.BeginGroup(new Rect(this.whMenu1st_Gr_x, this.whMenu1st_Gr_y, this.whMenu1st_Gr_width, this.whMenu1st_Gr_height));
             GUI.Box(new Rect(this.whMenu1st_BK_x, this.whMenu1st_BK_y, this.whMenu1st_BK_width, this.whMenu1st_BK_height), "");
             GUI.Button(new Rect(this.whMenu1st_OrderItem_x, this.whMenu1st_OrderItem_y, this.whMenu1st_OrderItem_width, this.whMenu1st_OrderItem_height), this.disp_Rest[this.lang_Set_No_copy], "comfirmMaterial");
@@ -281,7 +280,7 @@ public class n_RestHome_1st : MonoBehaviour
                         GUI.color = guiColor;
                         // Large negative depth draws the overlay above the other OnGUI windows.
                         GUI.depth = (int)this.drawDepth;
-                        GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.textureSelfBk);
+                        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.textureSelfBk);
                         if (!(this.alpha < 1) && !this.reachBlack_flg)
                         {
                             this.allFadeOut_Time = Time.time;
@@ -290,7 +289,7 @@ public class n_RestHome_1st : MonoBehaviour
                         }
                         // The screen stays black for 2 seconds before the fade back; e.g. it is
                         // fully black at t=10, the fade-in starts after t=12 and ends near t=14.
-                        if (!(this.allFadeOut_Time + 2.0f >= Time.time) && this.reachBlack_flg == flag)
+                        if (!(this.allFadeOut_Time + 2.0f >= Time.time) && this.reachBlack_flg)
                         {
                             {
                                 this.fadeIn();
@@ -304,7 +303,7 @@ public class n_RestHome_1st : MonoBehaviour
                 }
                 // Good-morning voice and animation fire once, on the first frame after the fade-in
                 // ends.
-                if (this.ed_FadeOut_flg == flag && !this.ed_FadeOut_flg2)
+                if (this.ed_FadeOut_flg && !this.ed_FadeOut_flg2)
                 {
                     this.voiceDB_No_cp = this.alternateChar_System_Home_cash.voiceDB_No;
                     this.audio.clip = this.voice_DB_cash.voiceHome[this.voiceDB_No_cp].vo_GoodMorning;
@@ -323,7 +322,7 @@ public class n_RestHome_1st : MonoBehaviour
                     this.ed_FO_Fin_Time = Time.time;
                 }
                 // The continue button waits 3 seconds after the good-morning line.
-                if (!((this.ed_FO_Fin_Time + 3.0f) >= Time.time) && this.ed_FadeOut_flg2 == flag)
+                if (!((this.ed_FO_Fin_Time + 3.0f) >= Time.time) && this.ed_FadeOut_flg2)
                 {
                     this.ed_FadeOut_flg3 = true;
                 }
@@ -341,12 +340,12 @@ public class n_RestHome_1st : MonoBehaviour
 
     public virtual void fadeOut()
     {
-        this.fadeDir = (float)1;
+        this.fadeDir = 1f;
     }
 
     public virtual void fadeIn()
     {
-        this.fadeDir = (float)-1;
+        this.fadeDir = -1f;
     }
 
     public virtual void RestHome_Init()
