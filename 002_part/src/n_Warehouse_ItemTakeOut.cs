@@ -265,7 +265,6 @@ private int lang_Set_No_copy;
 	// 商品購入表示・第一階層　アイテムをボタン化するメソッド
 	public void ItemButton_Set16(int start_num, n_ItemData dataItem)
 	{
-		bool itemSlot_flg = true;
 
 		// The icon comes from the item database indexed by the stored item id, so an empty slot
 		// (id 0) shows whatever entry 0 holds.
@@ -277,7 +276,7 @@ private int lang_Set_No_copy;
 			// and OnGUI use it directly on wh_itemSlot and wh_itemQuantity.
 			select = start_num;selectShopItem_flg[start_num] = true;CancelItemSlot_ONflg(start_num);
 										}
-		if(selectShopItem_flg[start_num] == itemSlot_flg)
+		if(selectShopItem_flg[start_num])
 		GUI.DrawTexture(new Rect (items_x, items_y, 80, 80), currentSelectItem_Tex);
 		// The count badge is drawn only for a positive quantity, so empty slots show no "0".
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num] > 0)
@@ -287,7 +286,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 1]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 1;selectShopItem_flg[start_num + 1] = true;CancelItemSlot_ONflg(start_num + 1);
 										}
-		if(selectShopItem_flg[start_num + 1] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 1])
 		GUI.DrawTexture(new Rect (items_x + 100, items_y, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 1] > 0)
 			GUI.Label (new Rect (items_x + 65  + 100, items_y + 55 , 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 1].ToString (), "itemQuantityStyle");
@@ -296,7 +295,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 2]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 2;selectShopItem_flg[start_num + 2] = true;CancelItemSlot_ONflg(start_num + 2);
 										}
-		if(selectShopItem_flg[start_num + 2] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 2])
 		GUI.DrawTexture(new Rect (items_x + 200, items_y, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 2] > 0)
 			GUI.Label (new Rect (items_x + 65  + 200, items_y + 55 , 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 2].ToString (), "itemQuantityStyle");
@@ -305,7 +304,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 3]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 3;selectShopItem_flg[start_num + 3] = true;CancelItemSlot_ONflg(start_num + 3);
 										}
-		if(selectShopItem_flg[start_num + 3] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 3])
 		GUI.DrawTexture(new Rect (items_x + 300, items_y, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 3] > 0)
 			GUI.Label (new Rect (items_x + 65  + 300, items_y + 55 , 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 3].ToString (), "itemQuantityStyle");
@@ -314,7 +313,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 4]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 4;selectShopItem_flg[start_num + 4] = true;CancelItemSlot_ONflg(start_num + 4);
 										}
-		if(selectShopItem_flg[start_num + 4] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 4])
 		GUI.DrawTexture(new Rect (items_x, items_y + 100, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 4] > 0)
 			GUI.Label (new Rect (items_x + 65 , items_y + 55 + 100, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 4].ToString (), "itemQuantityStyle");
@@ -323,7 +322,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 5]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 5;selectShopItem_flg[start_num + 5] = true;CancelItemSlot_ONflg(start_num + 5);
 										}
-		if(selectShopItem_flg[start_num + 5] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 5])
 		GUI.DrawTexture(new Rect (items_x + 100, items_y + 100, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 5] > 0)
 			GUI.Label (new Rect (items_x + 65  + 100, items_y + 55 + 100, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 5].ToString (), "itemQuantityStyle");
@@ -332,7 +331,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 6]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 6;selectShopItem_flg[start_num + 6] = true;CancelItemSlot_ONflg(start_num + 6);
 										}
-		if(selectShopItem_flg[start_num + 6] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 6])
 		GUI.DrawTexture(new Rect (items_x + 200, items_y + 100, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 6] > 0)
 			GUI.Label (new Rect (items_x + 65  + 200, items_y + 55 + 100, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 6].ToString (), "itemQuantityStyle");
@@ -341,7 +340,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 7]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 7;selectShopItem_flg[start_num + 7] = true;CancelItemSlot_ONflg(start_num + 7);
 										}
-		if(selectShopItem_flg[start_num + 7] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 7])
 		GUI.DrawTexture(new Rect (items_x + 300, items_y + 100, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 7] > 0)
 			GUI.Label (new Rect (items_x + 65  + 300, items_y + 55 + 100, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 7].ToString (), "itemQuantityStyle");
@@ -350,7 +349,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 8]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 8;selectShopItem_flg[start_num + 8] = true;CancelItemSlot_ONflg(start_num + 8);
 										}
-		if(selectShopItem_flg[start_num + 8] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 8])
 		GUI.DrawTexture(new Rect (items_x, items_y + 200, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 8] > 0)
 			GUI.Label (new Rect (items_x + 65 , items_y + 55 + 200, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 8].ToString (), "itemQuantityStyle");
@@ -359,7 +358,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 9]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 9;selectShopItem_flg[start_num + 9] = true;CancelItemSlot_ONflg(start_num + 9);
 										}
-		if(selectShopItem_flg[start_num + 9] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 9])
 		GUI.DrawTexture(new Rect (items_x + 100, items_y + 200, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 9] > 0)
 			GUI.Label (new Rect (items_x + 65  + 100, items_y + 55 + 200, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 9].ToString (), "itemQuantityStyle");
@@ -368,7 +367,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 10]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 10;selectShopItem_flg[start_num + 10] = true;CancelItemSlot_ONflg(start_num + 10);
 										}
-		if(selectShopItem_flg[start_num + 10] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 10])
 		GUI.DrawTexture(new Rect (items_x + 200, items_y + 200, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 10] > 0)
 			GUI.Label (new Rect (items_x + 65  + 200, items_y + 55 + 200, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 10].ToString (), "itemQuantityStyle");
@@ -377,7 +376,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 11]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 11;selectShopItem_flg[start_num + 11] = true;CancelItemSlot_ONflg(start_num + 11);
 										}
-		if(selectShopItem_flg[start_num + 11] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 11])
 		GUI.DrawTexture(new Rect (items_x + 300, items_y + 200, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 11] > 0)
 			GUI.Label (new Rect (items_x + 65  + 300, items_y + 55 + 200, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 11].ToString (), "itemQuantityStyle");
@@ -386,7 +385,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 12]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 12;selectShopItem_flg[start_num + 12] = true;CancelItemSlot_ONflg(start_num + 12);
 										}
-		if(selectShopItem_flg[start_num + 12] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 12])
 		GUI.DrawTexture(new Rect (items_x, items_y + 300, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 12] > 0)
 			GUI.Label (new Rect (items_x + 65 , items_y + 55 + 300, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 12].ToString (), "itemQuantityStyle");
@@ -395,7 +394,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 13]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 13;selectShopItem_flg[start_num + 13] = true;CancelItemSlot_ONflg(start_num + 13);
 										}
-		if(selectShopItem_flg[start_num + 13] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 13])
 		GUI.DrawTexture(new Rect (items_x + 100, items_y + 300, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 13] > 0)
 			GUI.Label (new Rect (items_x + 65  + 100, items_y + 55 + 300, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 13].ToString (), "itemQuantityStyle");
@@ -404,7 +403,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 14]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 14;selectShopItem_flg[start_num + 14] = true;CancelItemSlot_ONflg(start_num + 14);
 										}
-		if(selectShopItem_flg[start_num + 14] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 14])
 		GUI.DrawTexture(new Rect (items_x + 200, items_y + 300, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 14] > 0)
 			GUI.Label (new Rect (items_x + 65  + 200, items_y + 55 + 300, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 14].ToString (), "itemQuantityStyle");
@@ -413,7 +412,7 @@ private int lang_Set_No_copy;
 			if(!selectShopItem_flg[start_num + 15]) pSE_AudioSource_cash.PlayOneShot(pMenu_SE_DB_cash.menuSelect);
 			select = start_num + 15;selectShopItem_flg[start_num + 15] = true;CancelItemSlot_ONflg(start_num + 15);
 										}
-		if(selectShopItem_flg[start_num + 15] == itemSlot_flg)
+		if(selectShopItem_flg[start_num + 15])
 		GUI.DrawTexture(new Rect (items_x + 300, items_y + 300, 80, 80), currentSelectItem_Tex);
 		if(warehouse_Item_Data_cash.wh_itemQuantity[start_num + 15] > 0)
 			GUI.Label (new Rect (items_x + 65  + 300, items_y + 55 + 300, 40, 40), warehouse_Item_Data_cash.wh_itemQuantity[start_num + 15].ToString (), "itemQuantityStyle");
@@ -495,16 +494,16 @@ private int lang_Set_No_copy;
 	/// <summary>
 	/// Moves quan units of item id from warehouse slot select into the carried inventory, capped at
 	/// 999 per stack. It returns true when nothing could be placed. The loop stops as soon as one
-	/// slot has handled the request (flag).
+	/// slot has handled the request (handled).
 	/// </summary>
 	public bool AddItem (int id, int quan)
 	{
 		bool full = false;
-		bool flag = false;
+		bool handled = false;
 		int myquan = 0;
 		int extraItems = 0;
 
-		for (int i = 0; i < (inventory_cash.itemSlot.Length) && flag == false; i++) {
+		for (int i = 0; i < (inventory_cash.itemSlot.Length) && handled == false; i++) {
 			// 一致するアイテムありで、ストッ可能数を超えない場合
 			if (inventory_cash.itemSlot[i] == id) {
 				// The test is strict, so a merge that would land exactly on 999 goes through the
@@ -512,7 +511,7 @@ private int lang_Set_No_copy;
 				// that branch, and the warehouse keeps 0 of a still-occupied slot.
 				if (inventory_cash.itemQuantity[i] + quan < 999) {
 					inventory_cash.itemQuantity[i] = inventory_cash.itemQuantity[i] + quan;
-					flag = true;
+					handled = true;
 				// 一致するアイテムにスっトしても、ストッ可能数を超えない場合
 				warehouse_Item_Data_cash.wh_itemSlot[select] = 0;
 				warehouse_Item_Data_cash.wh_itemQuantity[select] = 0;
@@ -524,11 +523,11 @@ private int lang_Set_No_copy;
 
 					if (myquan > 0) {
 						inventory_cash.itemQuantity[i] = inventory_cash.itemQuantity[i] + myquan;
-						flag = true;
+						handled = true;
 						warehouse_Item_Data_cash.wh_itemQuantity[select] = warehouse_Item_Data_cash.wh_itemQuantity[select] - myquan;
 					} else {
 						full = true;
-						flag = true;
+						handled = true;
 					}
 				}
 			// 未所持アイテムがあった場合。
@@ -540,14 +539,14 @@ private int lang_Set_No_copy;
 					inventory_cash.itemSlot[i] = id;
 					inventory_cash.itemQuantity[i] = 999;
 					warehouse_Item_Data_cash.wh_itemQuantity[select] = myquan;
-					flag = true;
+					handled = true;
 				} else {
 					myquan = extraItems;
 					inventory_cash.itemSlot[i] = id;
 					inventory_cash.itemQuantity[i] = myquan;
 					warehouse_Item_Data_cash.wh_itemSlot[select] = 0;
 					warehouse_Item_Data_cash.wh_itemQuantity[select] = 0;
-					flag = true;
+					handled = true;
 				}
 			// 一致するアイテムが無い場合。
 			} else {
