@@ -110,7 +110,6 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
     /// </summary>
     public virtual void ItemButton_Set16(int start_num, n_ItemData dataItem)
     {
-        var isChoose = true;
 
 
         if (GUI.Button(new Rect(items_x, items_y, 80, 80), dataItem.usableItem[inventory_cash.itemSlot[start_num]].icon))
@@ -128,7 +127,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
             CancelItemSlot_ONflg(start_num);
         }
 
-        if (selectShopItem_flg[start_num] == isChoose)
+        if (selectShopItem_flg[start_num])
             GUI.DrawTexture(new Rect(items_x, items_y, 80, 80), currentSelectItem_Tex);
         // A quantity of 0 or less draws no count label. An empty slot still draws its button with
         // the icon of item id 0.
@@ -148,7 +147,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 1));
         }
-        if (selectShopItem_flg[(start_num + 1)] == isChoose)
+        if (selectShopItem_flg[(start_num + 1)])
             GUI.DrawTexture(new Rect(items_x + 100, items_y, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 1)] > 0)
             GUI.Label(new Rect(items_x + 65 + 100, items_y + 55, 40, 40), inventory_cash.itemQuantity[(start_num + 1)].ToString(), "itemQuantityStyle");
@@ -167,7 +166,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 2));
         }
-        if (selectShopItem_flg[(start_num + 2)] == isChoose)
+        if (selectShopItem_flg[(start_num + 2)])
             GUI.DrawTexture(new Rect(items_x + 200, items_y, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 2)] > 0)
             GUI.Label(new Rect(items_x + 65 + 200, items_y + 55, 40, 40), inventory_cash.itemQuantity[(start_num + 2)].ToString(), "itemQuantityStyle");
@@ -185,7 +184,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 3));
         }
-        if (selectShopItem_flg[(start_num + 3)] == isChoose)
+        if (selectShopItem_flg[(start_num + 3)])
             GUI.DrawTexture(new Rect(items_x + 300, items_y, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 3)] > 0)
             GUI.Label(new Rect(items_x + 65 + 300, items_y + 55, 40, 40), inventory_cash.itemQuantity[(start_num + 3)].ToString(), "itemQuantityStyle");
@@ -203,7 +202,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 4));
         }
-        if (selectShopItem_flg[(start_num + 4)] == isChoose)
+        if (selectShopItem_flg[(start_num + 4)])
             GUI.DrawTexture(new Rect(items_x, items_y + 100, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 4)] > 0)
             GUI.Label(new Rect(items_x + 65, items_y + 55 + 100, 40, 40), inventory_cash.itemQuantity[(start_num + 4)].ToString(), "itemQuantityStyle");
@@ -222,7 +221,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 5));
         }
-        if (selectShopItem_flg[(start_num + 5)] == isChoose)
+        if (selectShopItem_flg[(start_num + 5)])
             GUI.DrawTexture(new Rect(items_x + 100, items_y + 100, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 5)] > 0)
             GUI.Label(new Rect(items_x + 65 + 100, items_y + 55 + 100, 40, 40), inventory_cash.itemQuantity[(start_num + 5)].ToString(), "itemQuantityStyle");
@@ -240,7 +239,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 6));
         }
-        if (selectShopItem_flg[(start_num + 6)] == isChoose)
+        if (selectShopItem_flg[(start_num + 6)])
             GUI.DrawTexture(new Rect(items_x + 200, items_y + 100, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 6)] > 0)
             GUI.Label(new Rect(items_x + 65 + 200, items_y + 55 + 100, 40, 40), inventory_cash.itemQuantity[(start_num + 6)].ToString(), "itemQuantityStyle");
@@ -258,7 +257,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 7));
         }
-        if (selectShopItem_flg[(start_num + 7)] == isChoose)
+        if (selectShopItem_flg[(start_num + 7)])
             GUI.DrawTexture(new Rect(items_x + 300, items_y + 100, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 7)] > 0)
             GUI.Label(new Rect(items_x + 65 + 300, items_y + 55 + 100, 40, 40), inventory_cash.itemQuantity[(start_num + 7)].ToString(), "itemQuantityStyle");
@@ -276,7 +275,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 8));
         }
-        if (selectShopItem_flg[(start_num + 8)] == isChoose)
+        if (selectShopItem_flg[(start_num + 8)])
             GUI.DrawTexture(new Rect(items_x, items_y + 200, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 8)] > 0)
             GUI.Label(new Rect(items_x + 65, items_y + 55 + 200, 40, 40), inventory_cash.itemQuantity[(start_num + 8)].ToString(), "itemQuantityStyle");
@@ -294,7 +293,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 9));
         }
-        if (selectShopItem_flg[(start_num + 9)] == isChoose)
+        if (selectShopItem_flg[(start_num + 9)])
             GUI.DrawTexture(new Rect(items_x + 100, items_y + 200, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 9)] > 0)
             GUI.Label(new Rect(items_x + 65 + 100, items_y + 55 + 200, 40, 40), inventory_cash.itemQuantity[(start_num + 9)].ToString(), "itemQuantityStyle");
@@ -313,7 +312,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 10));
         }
-        if (selectShopItem_flg[(start_num + 10)] == isChoose)
+        if (selectShopItem_flg[(start_num + 10)])
             GUI.DrawTexture(new Rect(items_x + 200, items_y + 200, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 10)] > 0)
             GUI.Label(new Rect(items_x + 65 + 200, items_y + 55 + 200, 40, 40), inventory_cash.itemQuantity[(start_num + 10)].ToString(), "itemQuantityStyle");
@@ -331,7 +330,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 11));
         }
-        if (selectShopItem_flg[(start_num + 11)] == isChoose)
+        if (selectShopItem_flg[(start_num + 11)])
             GUI.DrawTexture(new Rect(items_x + 300, items_y + 200, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 11)] > 0)
             GUI.Label(new Rect(items_x + 65 + 300, items_y + 55 + 200, 40, 40), inventory_cash.itemQuantity[(start_num + 11)].ToString(), "itemQuantityStyle");
@@ -349,7 +348,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 12));
         }
-        if (selectShopItem_flg[(start_num + 12)] == isChoose)
+        if (selectShopItem_flg[(start_num + 12)])
             GUI.DrawTexture(new Rect(items_x, items_y + 300, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 12)] > 0)
             GUI.Label(new Rect(items_x + 65, items_y + 55 + 300, 40, 40), inventory_cash.itemQuantity[(start_num + 12)].ToString(), "itemQuantityStyle");
@@ -367,7 +366,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 13));
         }
-        if (selectShopItem_flg[(start_num + 13)] == isChoose)
+        if (selectShopItem_flg[(start_num + 13)])
             GUI.DrawTexture(new Rect(items_x + 100, items_y + 300, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 13)] > 0)
             GUI.Label(new Rect(items_x + 65 + 100, items_y + 55 + 300, 40, 40), inventory_cash.itemQuantity[(start_num + 13)].ToString(), "itemQuantityStyle");
@@ -386,7 +385,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 14));
         }
-        if (selectShopItem_flg[(start_num + 14)] == isChoose)
+        if (selectShopItem_flg[(start_num + 14)])
             GUI.DrawTexture(new Rect(items_x + 200, items_y + 300, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 14)] > 0)
             GUI.Label(new Rect(items_x + 65 + 200, items_y + 55 + 300, 40, 40), inventory_cash.itemQuantity[(start_num + 14)].ToString(), "itemQuantityStyle");
@@ -404,7 +403,7 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
 
             CancelItemSlot_ONflg((start_num + 15));
         }
-        if (selectShopItem_flg[(start_num + 15)] == isChoose)
+        if (selectShopItem_flg[(start_num + 15)])
             GUI.DrawTexture(new Rect(items_x + 300, items_y + 300, 80, 80), currentSelectItem_Tex);
         if (inventory_cash.itemQuantity[(start_num + 15)] > 0)
             GUI.Label(new Rect(items_x + 65 + 300, items_y + 55 + 300, 40, 40), inventory_cash.itemQuantity[(start_num + 15)].ToString(), "itemQuantityStyle");
@@ -417,14 +416,13 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
     /// </summary>
     public virtual void SlotProcess(n_ItemData dataItem)
     {
-        var isChoose = true;
 
         GUI.DrawTexture(new Rect(selItem_BKTex_x, selItem_BKTex_y, selItem_BKTex_width, selItem_BKTex_height), selItem_BKTex);  //BlackTexture
 
         for (int n_select = 0; n_select < selectShopItem_flg.Length; n_select++)
         {
 
-            if (selectShopItem_flg[n_select] == isChoose)
+            if (selectShopItem_flg[n_select])
             {
 
                 GUI.Label(new Rect(selItem_ExName_x, selItem_ExName_y, selItem_ExName_width, selItem_ExName_height), dataItem.usableItem[inventory_cash.itemSlot[n_select]].itemName[lang_Set_No_copy], "CompItem_Name");
@@ -722,11 +720,11 @@ public class n_Warehouse_ItemLeave : MonoBehaviour
         toStockItem = new string[2];
         disp_Cancel = new string[2];
         disp_SellingPrice = new string[2];
-        itemShopSlot = new int[(int)64];
+        itemShopSlot = new int[64];
         verocity_CompItem1st_Gr = Vector3.zero;
         selectShopItem_flg = new bool[64];
         verocityCompItemTitle = Vector3.zero;
-        kaigou_Dist = (int)29;
+        kaigou_Dist = 29;
     }
 
     public string[] toStockItem;
