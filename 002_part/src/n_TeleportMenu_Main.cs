@@ -308,7 +308,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual void Init_Lang_Set()
 	{
-		lang_Set_No_copy = ((n_Language_Controll)((GameObject)GameObject.FindGameObjectWithTag("Player_Manage")).GetComponent(typeof(n_Language_Controll))).lang_Set_No;
+		lang_Set_No_copy = ((n_Language_Controll)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Language_Controll))).lang_Set_No;
 	}
 
 	/// <summary>
@@ -317,7 +317,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual void Cash_SE_AudioSystem()
 	{
-		pSE_AudioSource_cash = (AudioSource)((GameObject)GameObject.FindGameObjectWithTag("SE_AudioSystem")).GetComponent(typeof(AudioSource));
+		pSE_AudioSource_cash = (AudioSource)GameObject.FindGameObjectWithTag("SE_AudioSystem").GetComponent(typeof(AudioSource));
 		pMenu_SE_DB_cash = (n_pMenu_SE_DB)((n_SE_AudioSystem)((Component)pSE_AudioSource_cash).GetComponent(typeof(n_SE_AudioSystem))).pMenu_SE.GetComponent(typeof(n_pMenu_SE_DB));
 	}
 
@@ -340,12 +340,12 @@ public class n_TeleportMenu_Main : MonoBehaviour
 		shopMenuMain_flg = false;
 		shopMenuMain_flg2 = false;
 		depth_gui = -10;
-		player_Manage_cash = (GameObject)GameObject.FindGameObjectWithTag("Player_Manage");
+		player_Manage_cash = GameObject.FindGameObjectWithTag("Player_Manage");
 		menu_Main_cash = (n_Menu_Main)player_Manage_cash.GetComponent(typeof(n_Menu_Main));
 		Init_Lang_Set();
 		teleportAble_PlayerManage = (n_TeleportAble_PlayerManage)player_Manage_cash.GetComponent(typeof(n_TeleportAble_PlayerManage));
 		teleportDataBese = (n_Teleport_DataBase)teleportDataBese_Prefab.GetComponent(typeof(n_Teleport_DataBase));
-		mainCamera_cash = (GameObject)GameObject.FindGameObjectWithTag("MainCamera");
+		mainCamera_cash = GameObject.FindGameObjectWithTag("MainCamera");
 		fadeInOut_White_cash = (FadeInOut_White)mainCamera_cash.GetComponent(typeof(FadeInOut_White));
 		Cash_SE_AudioSystem();
 	}
@@ -365,14 +365,14 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual void OnOffMenu_Teleport()
 	{
-		GameObject playerManage = (GameObject)GameObject.FindGameObjectWithTag("Player_Manage");
+		GameObject playerManage = GameObject.FindGameObjectWithTag("Player_Manage");
 		n_Menu_Main menuMain = (n_Menu_Main)playerManage.GetComponent(typeof(n_Menu_Main));
 		n_HealthBar healthBar = (n_HealthBar)playerManage.GetComponent(typeof(n_HealthBar));
-		GameObject player = (GameObject)GameObject.FindGameObjectWithTag("Player");
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		n_ChangePlayerBattleMode changePlayerBattleMode = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
 		n_ThirdPersonController_normal thirdPersonController = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
-		Joystick joystick = (Joystick)((GameObject)GameObject.FindGameObjectWithTag("SingleJoystick")).GetComponent(typeof(Joystick));
-		GameObject mainCamera = (GameObject)GameObject.FindGameObjectWithTag("MainCamera");
+		Joystick joystick = (Joystick)GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof(Joystick));
+		GameObject mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
 		SpringFollowCamera springFollowCamera = (SpringFollowCamera)mainCamera.GetComponent(typeof(SpringFollowCamera));
 		// Opening resets the scroll to the top, so the list never reopens scrolled partway down.
 		if (!shopMenuMain_flg2)
@@ -398,7 +398,6 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool able = true;
 		GUI.depth = depth_gui;
 		GUI.skin = shopItemMenuSkin;
 		GameObject player = null;
@@ -408,7 +407,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 		// drawing between scenes with no player.
 		if (((UnityEngine.Object)GameObject.FindGameObjectWithTag("Player")) != null)
 		{
-			player = (GameObject)GameObject.FindGameObjectWithTag("Player");
+			player = GameObject.FindGameObjectWithTag("Player");
 			changePlayerBattleMode = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
 			battleMode = changePlayerBattleMode.battleModePlayer_flg;
 		}
@@ -447,10 +446,10 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				OnOffMenu_Teleport();
 				// Closing clears every selection flag and hides the confirm box, so reopening
 				// shows nothing highlighted.
-				int num = 0;
-				for (num = 0; num < qR_Select_flg.Length; num++)
+				int slot = 0;
+				for (slot = 0; slot < qR_Select_flg.Length; slot++)
 				{
-					qR_Select_flg[num] = false;
+					qR_Select_flg[slot] = false;
 				}
 				qR_ExComf_flg = false;
 			}
@@ -463,7 +462,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 			// Slot k shows the area at areaName_ArrayNo[k] only if the player has unlocked it. The
 			// enum value indexes both the unlock flags and teleportAreaData, so both arrays must
 			// be at least as long as the largest area value used.
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[0]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[0]])
 			{
 				if (!qR_Select_flg[0])
 				{
@@ -499,7 +498,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 			}			
 			
 			
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[1]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[1]])
 			{
 				if (!qR_Select_flg[1])
 				{
@@ -525,7 +524,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				}
 				GUI.Label(new Rect(questRequest2_x + areaName1_dx, questRequest2_y + areaName1_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[1]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[2]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[2]])
 			{
 				if (!qR_Select_flg[2])
 				{
@@ -551,7 +550,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				}
 				GUI.Label(new Rect(questRequest3_x + areaName2_dx, questRequest3_y + areaName2_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[2]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[3]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[3]])
 			{
 				if (!qR_Select_flg[3])
 				{
@@ -577,7 +576,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				}
 				GUI.Label(new Rect(questRequest4_x + areaName3_dx, questRequest4_y + areaName3_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[3]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[4]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[4]])
 			{
 				if (!qR_Select_flg[4])
 				{
@@ -603,7 +602,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				}
 				GUI.Label(new Rect(questRequest5_x + areaName4_dx, questRequest5_y + areaName4_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[4]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[5]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[5]])
 			{
 				if (!qR_Select_flg[5])
 				{
@@ -629,7 +628,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				}
 				GUI.Label(new Rect(questRequest6_x + areaName5_dx, questRequest6_y + areaName5_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[5]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[6]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[6]])
 			{
 				if (!qR_Select_flg[6])
 				{
@@ -709,7 +708,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 			GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
 			questRequest_scrollPosition = GUI.BeginScrollView(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), questRequest_scrollPosition, new Rect(0, 0, questRequestDisp_width - 100, questRequestDisp_height + qR_scrollPos_Height));
 
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[0]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[0]])
 			{
 				if (!qR_Select_flg[0])
 				{
@@ -722,7 +721,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest1_x + qR_Bk_dx, questRequest1_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest1_x + areaName0_dx, questRequest1_y + areaName0_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[0]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[1]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[1]])
 			{
 				if (!qR_Select_flg[1])
 				{
@@ -735,7 +734,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest2_x + qR_Bk_dx, questRequest2_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest2_x + areaName1_dx, questRequest2_y + areaName1_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[1]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[2]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[2]])
 			{
 				if (!qR_Select_flg[2])
 				{
@@ -748,7 +747,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest3_x + qR_Bk_dx, questRequest3_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest3_x + areaName2_dx, questRequest3_y + areaName2_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[2]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[3]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[3]])
 			{
 				if (!qR_Select_flg[3])
 				{
@@ -761,7 +760,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest4_x + qR_Bk_dx, questRequest4_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest4_x + areaName3_dx, questRequest4_y + areaName3_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[3]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[4]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[4]])
 			{
 				if (!qR_Select_flg[4])
 				{
@@ -774,7 +773,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest5_x + qR_Bk_dx, questRequest5_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest5_x + areaName4_dx, questRequest5_y + areaName4_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[4]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[5]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[5]])
 			{
 				if (!qR_Select_flg[5])
 				{
@@ -787,7 +786,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 				GUI.Button(new Rect(questRequest6_x + qR_Bk_dx, questRequest6_y + qR_Bk_dy, qR_Bk_width - qR_Button_Mwdx, qR_Bk_height), string.Empty, "QuestRequest_Button");
 				GUI.Label(new Rect(questRequest6_x + areaName5_dx, questRequest6_y + areaName5_dy, 400, 100), teleportDataBese.teleportAreaData[(int)areaName_ArrayNo[5]].tAreaName[lang_Set_No_copy], "Teleport_AreaName");
 			}
-			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[6]] == able)
+			if (teleportAble_PlayerManage.telepotable_Place_flg[(int)areaName_ArrayNo[6]])
 			{
 				if (!qR_Select_flg[6])
 				{
@@ -816,7 +815,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual void Reset_Enemy_LvSet()
 	{
-		n_Enemy_LvSet_Manage enemyLvSetManage = (n_Enemy_LvSet_Manage)((GameObject)GameObject.FindGameObjectWithTag("Player_Manage")).GetComponent(typeof(n_Enemy_LvSet_Manage));
+		n_Enemy_LvSet_Manage enemyLvSetManage = (n_Enemy_LvSet_Manage)GameObject.FindGameObjectWithTag("Player_Manage").GetComponent(typeof(n_Enemy_LvSet_Manage));
 		enemyLvSetManage.enemy_LvSet = ENEMY_LV_SYSTEM.NORMAL;
 	}
 
@@ -826,7 +825,7 @@ public class n_TeleportMenu_Main : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Teleport_CtoC(int qR_Select_No_copy)
 	{
-		GameObject player_cash = (GameObject)GameObject.FindGameObjectWithTag("Player");
+		GameObject player_cash = GameObject.FindGameObjectWithTag("Player");
 		n_Scene_Field_Manage scene_Field_Manage_cash = (n_Scene_Field_Manage)player_cash.GetComponent(typeof(n_Scene_Field_Manage));
 		// The spawn number and the white-fade flag are stored on the player before any scene load,
 		// so the arriving scene can read them.
