@@ -169,7 +169,7 @@ public class n_GuildMenu_Main : MonoBehaviour
 		n_ChangePlayerBattleMode changePlayerBattleMode_cash = (n_ChangePlayerBattleMode)( player_cash.GetComponent(typeof( n_ChangePlayerBattleMode )) );
 		n_ThirdPersonController_normal thirdPersonController_normal_cash = (n_ThirdPersonController_normal)( player_cash.GetComponent(typeof( n_ThirdPersonController_normal )) );
 		n_CharInfo charInfo_cash = (n_CharInfo)( player_cash.GetComponent(typeof( n_CharInfo )) );
-		GameObject[]  val_Swords = new GameObject[(int)2];
+		GameObject[]  val_Swords = new GameObject[2];
 		int j = default(int);
 		Joystick joystick_cash = (Joystick)( GameObject.FindGameObjectWithTag("SingleJoystick").GetComponent(typeof( Joystick )) );
 		GameObject mainCamera_cash = GameObject.FindGameObjectWithTag("MainCamera");
@@ -202,7 +202,7 @@ public class n_GuildMenu_Main : MonoBehaviour
 			
 			while( i < ((Array)playerBody_Parts).Length )
 			{
-				( (Renderer)(SkinnedMeshRenderer)( playerBody_Parts[(int)i].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = false;
+				( (Renderer)(SkinnedMeshRenderer)( playerBody_Parts[i].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = false;
 				i++;
 			}
 			
@@ -216,7 +216,7 @@ public class n_GuildMenu_Main : MonoBehaviour
 				// and runs just one of the two branches.
 				while( j < ((Array)val_Swords).Length )
 				{
-					( (Renderer)(SkinnedMeshRenderer)( val_Swords[(int)j].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = false;
+					( (Renderer)(SkinnedMeshRenderer)( val_Swords[j].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = false;
 					j++;
 				}
 				
@@ -232,8 +232,8 @@ public class n_GuildMenu_Main : MonoBehaviour
 			
 			( (Behaviour)camera_Main ).enabled = false;
 			( (Behaviour)camera_Sub1 ).enabled = true;
-			( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_Hellow;
-			( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_Hellow );
+			( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_Hellow;
+			( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_Hellow );
 		}
 		else
 		{
@@ -263,7 +263,7 @@ public class n_GuildMenu_Main : MonoBehaviour
 				
 				while( i < ((Array)playerBody_Parts).Length )
 				{
-					( (Renderer)(SkinnedMeshRenderer)( playerBody_Parts[(int)i].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = true;
+					( (Renderer)(SkinnedMeshRenderer)( playerBody_Parts[i].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = true;
 					i++;
 				}
 				
@@ -273,7 +273,7 @@ public class n_GuildMenu_Main : MonoBehaviour
 					
 					while( j < ((Array)val_Swords).Length )
 					{
-						( (Renderer)(SkinnedMeshRenderer)( val_Swords[(int)j].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = true;
+						( (Renderer)(SkinnedMeshRenderer)( val_Swords[j].GetComponent(typeof( SkinnedMeshRenderer )) ) ).enabled = true;
 						j++;
 					}
 					
@@ -366,16 +366,16 @@ public class n_GuildMenu_Main : MonoBehaviour
 	{
 		pSE_AudioSource_cash.PlayOneShot( pMenu_SE_DB_cash.decision );
 		yield return new WaitForSeconds(0.30f);
-		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_WhatWorkDoYouAccept;
-		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_WhatWorkDoYouAccept );
+		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_WhatWorkDoYouAccept;
+		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_WhatWorkDoYouAccept );
 	}
 	
 	public virtual IEnumerator Voice_SE_WhatWorkDoYouReport()
 	{
 		pSE_AudioSource_cash.PlayOneShot( pMenu_SE_DB_cash.decision );
 		yield return new WaitForSeconds(0.30f);
-		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_WhatWorkDoYouReport;
-		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_WhatWorkDoYouReport );
+		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_WhatWorkDoYouReport;
+		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_WhatWorkDoYouReport );
 	}
 	
 	/// <summary>
@@ -385,8 +385,8 @@ public class n_GuildMenu_Main : MonoBehaviour
 	{
 		pSE_AudioSource_cash.PlayOneShot( pMenu_SE_DB_cash.menuCancel );
 		yield return new WaitForSeconds(0.30f);
-		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_SeeYouAgain;
-		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[(int)voiceDB_No_cp].vo_SeeYouAgain );
+		( (Component)this ).audio.clip = voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_SeeYouAgain;
+		( (Component)this ).audio.PlayOneShot( voice_DB_cash.voiceGuild[voiceDB_No_cp].vo_SeeYouAgain );
 	}
 	
 	public virtual void OnGUI()
@@ -418,9 +418,9 @@ public class n_GuildMenu_Main : MonoBehaviour
 		{
 			// The box is 270 by 90 at y - 130, ten pixels larger than the 260 by 80 button below
 			// it, so it frames the button.
-			GUI.Box( new Rect((float)( Screen.width / 2 - 130 ), (float)( Screen.height - 120 - 10 ), (float)270, (float)90), string.Empty );
+			GUI.Box( new Rect(Screen.width / 2 - 130, Screen.height - 120 - 10, 270, 90), string.Empty );
 			
-			if( GUI.Button( new Rect((float)( Screen.width / 2 - 130 ), (float)( Screen.height - 120 ), (float)260, (float)80), "Talk", nearDispTalk_Style ) )
+			if( GUI.Button( new Rect(Screen.width / 2 - 130, Screen.height - 120, 260, 80), "Talk", nearDispTalk_Style ) )
 			{
 				StartCoroutine_Auto(OnOffMenu());
 			}
@@ -432,12 +432,12 @@ public class n_GuildMenu_Main : MonoBehaviour
 			{
 				if( battleModeFlg && ! wingReturn_flg )
 				{
-					GUI.BeginGroup( new Rect((float)batOff_MSG_Gr_x, (float)batOff_MSG_Gr_y, (float)batOff_MSG_Gr_width, (float)batOff_MSG_Gr_height) );
-					GUI.Box( new Rect((float)batOff_MSG_BK_x, (float)batOff_MSG_BK_y, (float)batOff_MSG_BK_width, (float)batOff_MSG_BK_height), string.Empty );
+					GUI.BeginGroup( new Rect(batOff_MSG_Gr_x, batOff_MSG_Gr_y, batOff_MSG_Gr_width, batOff_MSG_Gr_height) );
+					GUI.Box( new Rect(batOff_MSG_BK_x, batOff_MSG_BK_y, batOff_MSG_BK_width, batOff_MSG_BK_height), string.Empty );
 					// lang_Set_No_copy indexes every disp_ array. Each array has two entries, so
 					// the index must be 0 or 1.
-					GUI.Label( new Rect((float)batOff_MSG1_x, (float)batOff_MSG1_y, (float)batOff_MSG1_width, (float)batOff_MSG1_height), disp_battleOff[(int)lang_Set_No_copy], (GUIStyle)"BattleModeOff_MSG" );
-					GUI.Label( new Rect((float)batOff_MSG2_x, (float)batOff_MSG2_y, (float)batOff_MSG2_width, (float)batOff_MSG2_height), disp_CanTalk[(int)lang_Set_No_copy], (GUIStyle)"BattleModeOff_MSG" );
+					GUI.Label( new Rect(batOff_MSG1_x, batOff_MSG1_y, batOff_MSG1_width, batOff_MSG1_height), disp_battleOff[lang_Set_No_copy], (GUIStyle)"BattleModeOff_MSG" );
+					GUI.Label( new Rect(batOff_MSG2_x, batOff_MSG2_y, batOff_MSG2_width, batOff_MSG2_height), disp_CanTalk[lang_Set_No_copy], (GUIStyle)"BattleModeOff_MSG" );
 					GUI.EndGroup();
 				}
 				
@@ -447,9 +447,9 @@ public class n_GuildMenu_Main : MonoBehaviour
 		
 		if( shopItemTitle_flg )
 		{
-			GUI.BeginGroup( new Rect((float)shopItemTitle_Gr_x, (float)shopItemTitle_Gr_y, (float)shopItemTitle_Gr_width, (float)shopItemTitle_Gr_height) );
-			GUI.Box( new Rect((float)shopItemTitle_HB_x, (float)shopItemTitle_HB_y, (float)shopItemTitle_HB_width, (float)shopItemTitle_HB_height), string.Empty );
-			GUI.Label( new Rect((float)0, (float)30, (float)300, (float)120), disp_Guild[(int)lang_Set_No_copy], (GUIStyle)"ShopItem_Title" );
+			GUI.BeginGroup( new Rect(shopItemTitle_Gr_x, shopItemTitle_Gr_y, shopItemTitle_Gr_width, shopItemTitle_Gr_height) );
+			GUI.Box( new Rect(shopItemTitle_HB_x, shopItemTitle_HB_y, shopItemTitle_HB_width, shopItemTitle_HB_height), string.Empty );
+			GUI.Label( new Rect(0, 30, 300, 120), disp_Guild[lang_Set_No_copy], (GUIStyle)"ShopItem_Title" );
 			GUI.EndGroup();
 		}
 		
@@ -458,46 +458,46 @@ public class n_GuildMenu_Main : MonoBehaviour
 			// moneyDisplay_Gr_x is measured from the right edge (Screen.width - x). With cash_Grx
 			// at 0 the panel eases toward x = Screen.width, which puts it just off screen unless
 			// cash_Grx is set larger.
-			moneyDisplay_Gr_x = ( Mathf.SmoothDamp(buyMenu_GrX_cp, cash_Grx, ref velocityMoneyDisplayGr.x, (float)0.10f, (float)1300) );
-			GUI.BeginGroup( new Rect((float)( Screen.width - moneyDisplay_Gr_x ), (float)moneyDisplay_Gr_y, (float)moneyDisplay_Gr_width, (float)moneyDisplay_Gr_height) );
-			GUI.Box( new Rect((float)0, (float)0, (float)300, (float)100), string.Empty );
-			GUI.DrawTexture( new Rect((float)10, (float)10, (float)80, (float)80), money_Img );
-			GUI.Label( new Rect((float)130, (float)30, (float)150, (float)50), player_CashNum.ToString(), (GUIStyle)textStyle_Money );
+			moneyDisplay_Gr_x = ( Mathf.SmoothDamp(buyMenu_GrX_cp, cash_Grx, ref velocityMoneyDisplayGr.x, 0.10f, 1300f) );
+			GUI.BeginGroup( new Rect(Screen.width - moneyDisplay_Gr_x, moneyDisplay_Gr_y, moneyDisplay_Gr_width, moneyDisplay_Gr_height) );
+			GUI.Box( new Rect(0, 0, 300, 100), string.Empty );
+			GUI.DrawTexture( new Rect(10, 10, 80, 80), money_Img );
+			GUI.Label( new Rect(130, 30, 150, 50), player_CashNum.ToString(), textStyle_Money );
 			GUI.EndGroup();
 		}
 		
 		// After the menu closes, the money panel keeps drawing for one second past the last frame
 		// the menu was open, sliding off to -300, so it animates out instead of vanishing.
-		if( ! ( (float)( shopItemWindow_RemainingTime + 1.0f ) <= Time.time ) && ! shopItemMoney_flg )
+		if( ! ( ( shopItemWindow_RemainingTime + 1.0f ) <= Time.time ) && ! shopItemMoney_flg )
 		{
-			moneyDisplay_Gr_x = ( Mathf.SmoothDamp(buyMenu_GrX_cp, (float)- 300, ref velocityMoneyDisplayGr.x, (float)0.10f, (float)1300) );
-			GUI.BeginGroup( new Rect((float)( Screen.width - moneyDisplay_Gr_x ), (float)moneyDisplay_Gr_y, (float)moneyDisplay_Gr_width, (float)moneyDisplay_Gr_height) );
-			GUI.Box( new Rect((float)0, (float)0, (float)300, (float)100), string.Empty );
-			GUI.DrawTexture( new Rect((float)10, (float)10, (float)80, (float)80), money_Img );
-			GUI.Label( new Rect((float)130, (float)30, (float)150, (float)50), player_CashNum.ToString(), (GUIStyle)textStyle_Money );
+			moneyDisplay_Gr_x = ( Mathf.SmoothDamp(buyMenu_GrX_cp, -300f, ref velocityMoneyDisplayGr.x, 0.10f, 1300f) );
+			GUI.BeginGroup( new Rect(Screen.width - moneyDisplay_Gr_x, moneyDisplay_Gr_y, moneyDisplay_Gr_width, moneyDisplay_Gr_height) );
+			GUI.Box( new Rect(0, 0, 300, 100), string.Empty );
+			GUI.DrawTexture( new Rect(10, 10, 80, 80), money_Img );
+			GUI.Label( new Rect(130, 30, 150, 50), player_CashNum.ToString(), textStyle_Money );
 			GUI.EndGroup();
 		}
 		
 		if( shopMenuMain_flg2 )
 		{
 			// The menu slides in from -600 to -0.6 at the left edge.
-			shopItemMenu_Gr_x = ( Mathf.SmoothDamp(cashMenu_GrX_cp, -0.60f, ref velocityShopItemMenuGr.x, (float)0.10f, (float)1300) );
-			GUI.BeginGroup( new Rect((float)shopItemMenu_Gr_x, (float)shopItemMenu_Gr_y, (float)shopItemMenu_Gr_width, (float)shopItemMenu_Gr_height) );
-			GUI.Box( new Rect((float)shopItemMenu_HB_x, (float)shopItemMenu_HB_y, (float)shopItemMenu_HB_width, (float)shopItemMenu_HB_height), string.Empty );
+			shopItemMenu_Gr_x = ( Mathf.SmoothDamp(cashMenu_GrX_cp, -0.60f, ref velocityShopItemMenuGr.x, 0.10f, 1300f) );
+			GUI.BeginGroup( new Rect(shopItemMenu_Gr_x, shopItemMenu_Gr_y, shopItemMenu_Gr_width, shopItemMenu_Gr_height) );
+			GUI.Box( new Rect(shopItemMenu_HB_x, shopItemMenu_HB_y, shopItemMenu_HB_width, shopItemMenu_HB_height), string.Empty );
 			
-			if( GUI.Button( new Rect((float)30, (float)( 0 + 80 ), (float)300, (float)80), disp_TakeOn[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 0 + 80, 300, 80), disp_TakeOn[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 				StartCoroutine_Auto(Voice_SE_WhatWorkDoYouAccept());
 				OnOffMenu_QuestAccept();
 			}
 			
-			if( GUI.Button( new Rect((float)30, (float)( 110 + 80 ), (float)300, (float)80), disp_Report[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 110 + 80, 300, 80), disp_Report[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 				StartCoroutine_Auto(Voice_SE_WhatWorkDoYouReport());
 				OnOffMenu_QuestInform();
 			}
 			
-			if( GUI.Button( new Rect((float)30, (float)( 220 + 80 ), (float)300, (float)80), disp_Exit[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 220 + 80, 300, 80), disp_Exit[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 				StartCoroutine_Auto(Voice_SE_SeeYouAgain());
 				StartCoroutine_Auto(OnOffMenu());
@@ -512,32 +512,32 @@ public class n_GuildMenu_Main : MonoBehaviour
 		// Same one-second grace as the money panel: shopItemWindow_RemainingTime is stamped every
 		// frame the menu is open, so this block draws only while the menu slides back to -600. Its
 		// buttons are inert on purpose, so clicks during the slide-out do nothing.
-		if( ! shopMenuMain_flg2 && ! ( (float)( shopItemWindow_RemainingTime + 1.0f ) <= Time.time ) )
+		if( ! shopMenuMain_flg2 && ! ( ( shopItemWindow_RemainingTime + 1.0f ) <= Time.time ) )
 		{
-			shopItemMenu_Gr_x = ( Mathf.SmoothDamp(cashMenu_GrX_cp, (float)- 600, ref velocityShopItemMenuGr.x, (float)0.10f, (float)1300) );
-			GUI.BeginGroup( new Rect((float)shopItemMenu_Gr_x, (float)shopItemMenu_Gr_y, (float)shopItemMenu_Gr_width, (float)shopItemMenu_Gr_height) );
-			GUI.Box( new Rect((float)shopItemMenu_HB_x, (float)shopItemMenu_HB_y, (float)shopItemMenu_HB_width, (float)shopItemMenu_HB_height), string.Empty );
+			shopItemMenu_Gr_x = ( Mathf.SmoothDamp(cashMenu_GrX_cp, -600f, ref velocityShopItemMenuGr.x, 0.10f, 1300f) );
+			GUI.BeginGroup( new Rect(shopItemMenu_Gr_x, shopItemMenu_Gr_y, shopItemMenu_Gr_width, shopItemMenu_Gr_height) );
+			GUI.Box( new Rect(shopItemMenu_HB_x, shopItemMenu_HB_y, shopItemMenu_HB_width, shopItemMenu_HB_height), string.Empty );
 			
-			if( GUI.Button( new Rect((float)30, (float)( 0 + 80 ), (float)300, (float)80), disp_TakeOn[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 0 + 80, 300, 80), disp_TakeOn[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 			}
 			
-			if( GUI.Button( new Rect((float)30, (float)( 110 + 80 ), (float)300, (float)80), disp_Report[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 110 + 80, 300, 80), disp_Report[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 			}
 			
-			if( GUI.Button( new Rect((float)30, (float)( 220 + 80 ), (float)300, (float)80), disp_Exit[(int)lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
+			if( GUI.Button( new Rect(30, 220 + 80, 300, 80), disp_Exit[lang_Set_No_copy], (GUIStyle)"ShopItemMenu_Style_Normal" ) )
 			{
 			}
 			
 			if( shopMenu_ItemBuy_flg )
 			{
-				GUI.Button( new Rect((float)200, (float)0, (float)192, (float)80), "Item", (GUIStyle)"ShopItemMenu_Style_Normal" );
+				GUI.Button( new Rect(200, 0, 192, 80), "Item", (GUIStyle)"ShopItemMenu_Style_Normal" );
 			}
 			
 			if( shopMenu_ItemSell_flg )
 			{
-				GUI.Button( new Rect((float)400, (float)0, (float)192, (float)80), "Equip", (GUIStyle)"ShopItemMenu_Style_Normal" );
+				GUI.Button( new Rect(400, 0, 192, 80), "Equip", (GUIStyle)"ShopItemMenu_Style_Normal" );
 			}
 			
 			GUI.EndGroup();
