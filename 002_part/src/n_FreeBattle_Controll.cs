@@ -155,8 +155,8 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		// Spawns the boss from the prefab held in FB_Enemy_DB_Src at the spawn marker. The stats
 		// are then overwritten from the row enemyLv_No_copy2 of the level table, so that index
 		// must be in range for both the level table and the reward table.
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.FB_Enemy_DB_Src_cash.FB_Enemy_Char_DB, this.Boss_Spawn_Position_Prefab.transform.position, this.Boss_Spawn_Position_Prefab.transform.rotation);
-		global::Status_Boss1 status_Boss = (global::Status_Boss1)gameObject.GetComponent(typeof(global::Status_Boss1));
+		GameObject boss = (GameObject)UnityEngine.Object.Instantiate(this.FB_Enemy_DB_Src_cash.FB_Enemy_Char_DB, this.Boss_Spawn_Position_Prefab.transform.position, this.Boss_Spawn_Position_Prefab.transform.rotation);
+		global::Status_Boss1 status_Boss = (global::Status_Boss1)boss.GetComponent(typeof(global::Status_Boss1));
 		status_Boss.maxHealth = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_maxHealth;
 		// Health is set after maxHealth so the boss always starts at full health for the chosen
 		// level.
@@ -165,9 +165,9 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		status_Boss.def = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_def;
 		status_Boss.matk = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_matk;
 		status_Boss.mdef = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_mdef;
-		n_GainEXP_Boss1 n_GainEXP_Boss = (n_GainEXP_Boss1)gameObject.GetComponent(typeof(n_GainEXP_Boss1));
-		n_GainEXP_Boss.expGain = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_expGain;
-		n_GainEXP_Boss.mysticExpGain = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_mysticExpGain;
+		n_GainEXP_Boss1 gainExp = (n_GainEXP_Boss1)boss.GetComponent(typeof(n_GainEXP_Boss1));
+		gainExp.expGain = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_expGain;
+		gainExp.mysticExpGain = this.freeBattle_Enemy_Lv_DataBase.freeBattleEnemy_Lv_DataBase[this.enemyLv_No_copy2].set_mysticExpGain;
 	}
 	
 	public virtual void Awake()
@@ -189,7 +189,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		this.menu_Main_cash = (n_Menu_Main)this.player_Manage_cash.GetComponent(typeof(n_Menu_Main));
 		this.freeBattle_PlayerManage_cash = (n_FreeBattle_PlayerManage)this.player_Manage_cash.GetComponent(typeof(n_FreeBattle_PlayerManage));
 		this.KGFMapSystem_cash = (KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem));
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode = (n_ChangePlayerBattleMode)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ChangePlayerBattleMode changePlayerBattleMode = (n_ChangePlayerBattleMode)GameObject.FindGameObjectWithTag("Player").GetComponent(typeof(n_ChangePlayerBattleMode));
 		this.FB_Enemy_DB_Src_Prefab = GameObject.FindGameObjectWithTag("FB_Enemy_DB_Src");
 		this.FB_Enemy_DB_Src_cash = (FB_Enemy_DB_Src)this.FB_Enemy_DB_Src_Prefab.GetComponent(typeof(FB_Enemy_DB_Src));
 		this.freeBattle_Enemy_Lv_DataBase = (n_FreeBattle_Enemy_Lv_DataBase)this.freeBattleEnemy_Lv_DataBase_Prefab.GetComponent(typeof(n_FreeBattle_Enemy_Lv_DataBase));
@@ -217,7 +217,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		// battleMode_DelayTime (0.5 s by default), which gives the boss spawned above time to
 		// exist first.
 		yield return new WaitForSeconds(this.battleMode_DelayTime);
-		n_ChangePlayerBattleMode.battleModePlayer_flg = true;
+		changePlayerBattleMode.battleModePlayer_flg = true;
 		((SpringFollowCamera)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(SpringFollowCamera))).searchChange_flg = true;
 	}
 	
@@ -246,16 +246,16 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		((KGFMapSystem)GameObject.FindGameObjectWithTag("KGFMap_System").GetComponent(typeof(KGFMapSystem))).enabled = false;
 		this.camera_Main.enabled = false;
 		this.camera_Sub1.enabled = true;
-		n_SubRotate_Camera n_SubRotate_Camera = (n_SubRotate_Camera)this.subRotateCamera_Prefab.GetComponent(typeof(n_SubRotate_Camera));
-		n_SubRotate_Camera.enabled = true;
-		n_CharInfo n_CharInfo = (n_CharInfo)this.player_cash.GetComponent(typeof(n_CharInfo));
+		n_SubRotate_Camera subRotateCamera = (n_SubRotate_Camera)this.subRotateCamera_Prefab.GetComponent(typeof(n_SubRotate_Camera));
+		subRotateCamera.enabled = true;
+		n_CharInfo charInfo = (n_CharInfo)this.player_cash.GetComponent(typeof(n_CharInfo));
 		// Only for Valdos, the sub camera is raised by 0.11 units. Each call adds another 0.11, so
 		// calling this twice in one scene raises it 0.22.
-		if (n_CharInfo.charType == CharType.Valdos)
+		if (charInfo.charType == CharType.Valdos)
 		{
-			float num = ((Transform)this.subRotateCamera_Prefab.GetComponent(typeof(Transform))).position.y + 0.11f;
+			float raisedY = ((Transform)this.subRotateCamera_Prefab.GetComponent(typeof(Transform))).position.y + 0.11f;
 			Vector3 position = ((Transform)this.subRotateCamera_Prefab.GetComponent(typeof(Transform))).position;
-			position.y = num;
+			position.y = raisedY;
 			((Transform)this.subRotateCamera_Prefab.GetComponent(typeof(Transform))).position = position;
 		}
 	}
@@ -274,13 +274,13 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		{
 			this.KGFMapSystem_cash.SetFullscreen(false);
 		}
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
-		n_ChangePlayerBattleMode n_ChangePlayerBattleMode = (n_ChangePlayerBattleMode)gameObject.GetComponent(typeof(n_ChangePlayerBattleMode));
-		n_ThirdPersonController_normal n_ThirdPersonController_normal = (n_ThirdPersonController_normal)gameObject.GetComponent(typeof(n_ThirdPersonController_normal));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		n_ChangePlayerBattleMode changePlayerBattleMode = (n_ChangePlayerBattleMode)player.GetComponent(typeof(n_ChangePlayerBattleMode));
+		n_ThirdPersonController_normal thirdPersonController = (n_ThirdPersonController_normal)player.GetComponent(typeof(n_ThirdPersonController_normal));
 		this.playerMenuMain_cash.shopGuildMenu_copy_flg = true;
 		this.playerHealthBar_cash.shopGuildMenu_copy_flg = true;
-		n_ChangePlayerBattleMode.shopGuildMenu_copy_flg = true;
-		n_ThirdPersonController_normal.guildShopMenuMain_copy_flg = true;
+		changePlayerBattleMode.shopGuildMenu_copy_flg = true;
+		thirdPersonController.guildShopMenuMain_copy_flg = true;
 		this.joystick_cash.shopGuildMenu_copy_flg = true;
 		this.springFollowCamera_cash.shopGuildMenu_copy_flg = true;
 	}
@@ -549,14 +549,14 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		{
 			GUI.skin = this.self_GUISkin;
 		}
-		float fBAfter1st_Gr_x = this.FBAfter1st_Gr_x;
+		float startX = this.FBAfter1st_Gr_x;
 		if (this.FB_After_1st_flg)
 		{
 			// The panel starts off-screen at x = 1400 (set in Awake) and eases toward 189.5 with a
 			// 0.2 s smooth time and a 2000 px/s speed cap, so from 1400 it needs well over half a
 			// second to settle. The velocity lives in a field so the ease carries on across OnGUI
 			// calls.
-			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(fBAfter1st_Gr_x, 189.5f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
+			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(startX, 189.5f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
 			GUI.BeginGroup(new Rect(this.FBAfter1st_Gr_x, this.FBAfter1st_Gr_y, this.FBAfter1st_Gr_width, this.FBAfter1st_Gr_height));
 			GUI.DrawTexture(new Rect(this.FBAfter1st_BK_x, this.FBAfter1st_BK_y, this.FBAfter1st_BK_width, this.FBAfter1st_BK_height), this.FBAfter1st_BK_Texture);
 			GUI.Label(new Rect(this.WinDisp_x, this.WinDisp_y, this.WinDisp_width, this.WinDisp_height), "Win", "FreeBattle_Win");
@@ -584,7 +584,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		// first stage, this window always opens at the click.
 		if (this.FB_After_2nd_flg && !(this.remainingTime_FBAfter1st_Gr + 2f <= Time.time))
 		{
-			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(fBAfter1st_Gr_x, -800f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
+			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(startX, -800f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
 			GUI.BeginGroup(new Rect(this.FBAfter1st_Gr_x, this.FBAfter1st_Gr_y, this.FBAfter1st_Gr_width, this.FBAfter1st_Gr_height));
 			GUI.DrawTexture(new Rect(this.FBAfter1st_BK_x, this.FBAfter1st_BK_y, this.FBAfter1st_BK_width, this.FBAfter1st_BK_height), this.FBAfter1st_BK_Texture);
 			GUI.Label(new Rect(this.WinDisp_x, this.WinDisp_y, this.WinDisp_width, this.WinDisp_height), "Win", "FreeBattle_Win");
@@ -612,7 +612,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		}
 		if (this.FB_LoseAfter_1st_flg)
 		{
-			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(fBAfter1st_Gr_x, 189.5f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
+			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(startX, 189.5f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
 			GUI.BeginGroup(new Rect(this.FBAfter1st_Gr_x, this.FBAfter1st_Gr_y, this.FBAfter1st_Gr_width, this.FBAfter1st_Gr_height));
 			GUI.DrawTexture(new Rect(this.FBAfter1st_BK_x, this.FBAfter1st_BK_y, this.FBAfter1st_BK_width, this.FBAfter1st_BK_height), this.FBAfter1st_BK_Texture);
 			GUI.Label(new Rect(this.WinDisp_x, this.WinDisp_y, this.WinDisp_width, this.WinDisp_height), "Lose", "FreeBattle_Lose");
@@ -632,7 +632,7 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		}
 		if (this.FB_LoseAfter_2nd_flg && !(this.remainingTime_FBAfter1st_Gr + 2f <= Time.time))
 		{
-			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(fBAfter1st_Gr_x, -800f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
+			this.FBAfter1st_Gr_x = Mathf.SmoothDamp(startX, -800f, ref this.verocity_FBAfter1st_Gr.x, 0.2f, 2000f);
 			GUI.BeginGroup(new Rect(this.FBAfter1st_Gr_x, this.FBAfter1st_Gr_y, this.FBAfter1st_Gr_width, this.FBAfter1st_Gr_height));
 			GUI.DrawTexture(new Rect(this.FBAfter1st_BK_x, this.FBAfter1st_BK_y, this.FBAfter1st_BK_width, this.FBAfter1st_BK_height), this.FBAfter1st_BK_Texture);
 			GUI.Label(new Rect(this.WinDisp_x, this.WinDisp_y, this.WinDisp_width, this.WinDisp_height), "Lose", "FreeBattle_Lose");
