@@ -571,8 +571,7 @@ public class n_Quest_Accept : MonoBehaviour
 	/// </summary>
 	public virtual void  QRE_SlotSetting (int QR_RankLv_copy)
 	{
-		int _switch1 = QR_RankLv_copy;
-		if (_switch1 == 1)
+		if (QR_RankLv_copy == 1)
 		{
 			Except_cuQA(questRequest_Lv1_All);
 			Shuffle(questRequest_LvAny_All_DispTerm);
@@ -583,7 +582,7 @@ public class n_Quest_Accept : MonoBehaviour
 			// the main quest is placed, so the main quest in slot 0 is kept.
 			Cancel_morethan_6(this.questRequest_Enumeration_Slot);
 		}
-		else if (_switch1 == 2)
+		else if (QR_RankLv_copy == 2)
 		{
 			LessthanRank_QuestShuffle(this.lt1_RankQuest, this.lt1_RankQuest_copy);
 			Except_cuQA(questRequest_Lv2_All);
@@ -592,7 +591,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt1_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 3)
+		else if (QR_RankLv_copy == 3)
 		{
 			LessthanRank_QuestShuffle(this.lt2_RankQuest, this.lt2_RankQuest_copy);
 			Except_cuQA(questRequest_Lv3_All);
@@ -601,7 +600,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt2_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 4)
+		else if (QR_RankLv_copy == 4)
 		{
 			LessthanRank_QuestShuffle(this.lt3_RankQuest, this.lt3_RankQuest_copy);
 			Except_cuQA(questRequest_Lv4_All);
@@ -610,7 +609,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt3_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 5)
+		else if (QR_RankLv_copy == 5)
 		{
 			LessthanRank_QuestShuffle(this.lt4_RankQuest, this.lt4_RankQuest_copy);
 			Except_cuQA(questRequest_Lv5_All);
@@ -619,7 +618,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt4_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 6)
+		else if (QR_RankLv_copy == 6)
 		{
 			LessthanRank_QuestShuffle(this.lt5_RankQuest, this.lt5_RankQuest_copy);
 			Except_cuQA(questRequest_Lv6_All);
@@ -628,7 +627,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt5_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 7)
+		else if (QR_RankLv_copy == 7)
 		{
 			LessthanRank_QuestShuffle(this.lt6_RankQuest, this.lt6_RankQuest_copy);
 			Except_cuQA(questRequest_Lv7_All);
@@ -637,7 +636,7 @@ public class n_Quest_Accept : MonoBehaviour
 			Set_EnumSlot(questRequest_LvAny_All_DispTerm, lt6_RankQuest_copy);
 			Judge_MainQuestClear(QR_RankLv_copy);
 		}
-		else if (_switch1 == 8)
+		else if (QR_RankLv_copy == 8)
 		{
 			// Rank 8 reuses the rank 7 quest list and the lt6 pool, and it adds no main quest.
 			LessthanRank_QuestShuffle(this.lt6_RankQuest, this.lt6_RankQuest_copy);
@@ -667,7 +666,7 @@ public class n_Quest_Accept : MonoBehaviour
 				// starts at 1 when mainBoss_DefeatCont already meets that quest's threshold, which
 				// rises by one for each quest: 9 needs 1, 18 needs 2, and so on up to 59, which
 				// needs 7. The explanation panel in OnGUI uses the same table.
-				questManage_Player_cash.cuQuestProgress[empty_Slot] = (int)0;
+				questManage_Player_cash.cuQuestProgress[empty_Slot] = 0;
 
 				if (questManage_Player_cash.cuQuestAccept[empty_Slot] == 9)
 				{
@@ -748,7 +747,7 @@ public class n_Quest_Accept : MonoBehaviour
 	/// </summary>
 	public virtual void  Delete_QRContent (int qR_Select_No_copy)
 	{
-		questRequest_Enumeration_Slot[qR_Select_No_copy] = (int)0;
+		questRequest_Enumeration_Slot[qR_Select_No_copy] = 0;
 		AutoSort_QRSlot();
 	}
 
@@ -770,7 +769,7 @@ public class n_Quest_Accept : MonoBehaviour
 					if (questRequest_Enumeration_Slot[shift] > 0)
 					{
 						questRequest_Enumeration_Slot[i] = questRequest_Enumeration_Slot[shift];
-						questRequest_Enumeration_Slot[shift] = (int)0;
+						questRequest_Enumeration_Slot[shift] = 0;
 						find = true;
 					}
 					else
@@ -823,7 +822,6 @@ public class n_Quest_Accept : MonoBehaviour
 	/// </summary>
 	public virtual void  OnGUI ()
 	{
-		bool w_True = true;
 
 		if (customGUISkin)
 			GUI.skin = customGUISkin;
@@ -835,8 +833,8 @@ public class n_Quest_Accept : MonoBehaviour
 			// SmoothDamp eases the list toward x = 16 and the detail panel toward y = 94.8, with a
 			// 0.1 second smoothing time. The velocity fields persist between frames, as SmoothDamp
 			// requires.
-			questRequestDisp_x = Mathf.SmoothDamp(_copy_questRequestDisp_x, (int)16, ref verocity_qRDisp.x, (float)((float)0.1), (int)1300);
-			qReqDisc_Bk_y = Mathf.SmoothDamp(_copy_qReqDisc_Bk_y, (float) 94.8, ref verocity_qR_Ex.y, (float)((float)0.1), (int)1800);
+			questRequestDisp_x = Mathf.SmoothDamp(_copy_questRequestDisp_x, 16, ref verocity_qRDisp.x, 0.1f, 1300);
+			qReqDisc_Bk_y = Mathf.SmoothDamp(_copy_qReqDisc_Bk_y, 94.8f, ref verocity_qR_Ex.y, 0.1f, 1800);
 
 			// Closing hands control back to the guild main menu and clears the selection, so the
 			// board reopens with no quest chosen.
@@ -899,31 +897,31 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest1_x + qR_TyIcon_dx, questRequest1_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeIcon);
+				GUI.DrawTexture(new Rect(questRequest1_x + qR_TyIcon_dx, questRequest1_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeIcon);
 				// The main quest in slot 0 uses its own position for the type name. Its progress
 				// always uses the disp_QuanTai suffix, whatever its quest type.
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].quest_MS_Type == QUEST_MS_TYPE.mainQ)
 				{
 
-					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx_main, questRequest1_y + qR_TyName_dy_main, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
-					GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx_main, questRequest1_y + qR_TyName_dy_main, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx, questRequest1_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx, questRequest1_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
 					if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questType == QUEST_TYPE.Battle)
 					{
-						GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+						GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 					}
 					else
 					{
-						GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+						GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 					}
 				}
 
-				GUI.Label(new Rect(questRequest1_x + qR_Name_dx, questRequest1_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questName[lang_Set_No_copy], "QuestRequest_Menu");
-				GUI.DrawTexture(new Rect(questRequest1_x + qR_CIcon_dx, questRequest1_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest1_x + qR_Cash_dx, questRequest1_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.Label(new Rect(questRequest1_x + qR_Name_dx, questRequest1_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest1_x + qR_CIcon_dx, questRequest1_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest1_x + qR_Cash_dx, questRequest1_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[1] > 0)
@@ -956,21 +954,21 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest2_x + qR_TyIcon_dx, questRequest2_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeIcon);
-				GUI.Label(new Rect(questRequest2_x + qR_TyName_dx, questRequest2_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.DrawTexture(new Rect(questRequest2_x + qR_TyIcon_dx, questRequest2_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeIcon);
+				GUI.Label(new Rect(questRequest2_x + qR_TyName_dx, questRequest2_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeName[lang_Set_No_copy], "QuestType");
 
-				GUI.Label(new Rect(questRequest2_x + qR_Name_dx, questRequest2_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.Label(new Rect(questRequest2_x + qR_Name_dx, questRequest2_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
 
-				GUI.DrawTexture(new Rect(questRequest2_x + qR_CIcon_dx, questRequest2_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest2_x + qR_Cash_dx, questRequest2_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest2_x + qR_CIcon_dx, questRequest2_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest2_x + qR_Cash_dx, questRequest2_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[2] > 0)
@@ -1003,19 +1001,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest3_x + qR_TyIcon_dx, questRequest3_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeIcon);
-				GUI.Label(new Rect(questRequest3_x + qR_TyName_dx, questRequest3_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest3_x + qR_Name_dx, questRequest3_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest3_x + qR_TyIcon_dx, questRequest3_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeIcon);
+				GUI.Label(new Rect(questRequest3_x + qR_TyName_dx, questRequest3_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest3_x + qR_Name_dx, questRequest3_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest3_x + qR_CIcon_dx, questRequest3_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest3_x + qR_Cash_dx, questRequest3_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest3_x + qR_CIcon_dx, questRequest3_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest3_x + qR_Cash_dx, questRequest3_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[3] > 0)
@@ -1048,19 +1046,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest4_x + qR_TyIcon_dx, questRequest4_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeIcon);
-				GUI.Label(new Rect(questRequest4_x + qR_TyName_dx, questRequest4_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest4_x + qR_Name_dx, questRequest4_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest4_x + qR_TyIcon_dx, questRequest4_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeIcon);
+				GUI.Label(new Rect(questRequest4_x + qR_TyName_dx, questRequest4_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest4_x + qR_Name_dx, questRequest4_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest4_x + qR_CIcon_dx, questRequest4_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest4_x + qR_Cash_dx, questRequest4_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest4_x + qR_CIcon_dx, questRequest4_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest4_x + qR_Cash_dx, questRequest4_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[4] > 0)
@@ -1093,19 +1091,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest5_x + qR_TyIcon_dx, questRequest5_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeIcon);
-				GUI.Label(new Rect(questRequest5_x + qR_TyName_dx, questRequest5_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest5_x + qR_Name_dx, questRequest5_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest5_x + qR_TyIcon_dx, questRequest5_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeIcon);
+				GUI.Label(new Rect(questRequest5_x + qR_TyName_dx, questRequest5_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest5_x + qR_Name_dx, questRequest5_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest5_x + qR_CIcon_dx, questRequest5_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest5_x + qR_Cash_dx, questRequest5_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest5_x + qR_CIcon_dx, questRequest5_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest5_x + qR_Cash_dx, questRequest5_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[5] > 0)
@@ -1138,19 +1136,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest6_x + qR_TyIcon_dx, questRequest6_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questTypeIcon);
-				GUI.Label(new Rect(questRequest6_x + qR_TyName_dx, questRequest6_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest6_x + qR_Name_dx, questRequest6_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest6_x + qR_TyIcon_dx, questRequest6_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questTypeIcon);
+				GUI.Label(new Rect(questRequest6_x + qR_TyName_dx, questRequest6_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest6_x + qR_Name_dx, questRequest6_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest6_x + qR_Prog_dx, questRequest6_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest6_x + qR_Prog_dx, questRequest6_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest6_x + qR_Prog_dx, questRequest6_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest6_x + qR_Prog_dx, questRequest6_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest6_x + qR_CIcon_dx, questRequest6_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest6_x + qR_Cash_dx, questRequest6_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest6_x + qR_CIcon_dx, questRequest6_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest6_x + qR_Cash_dx, questRequest6_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[5]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[6] > 0)
@@ -1183,19 +1181,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest7_x + qR_TyIcon_dx, questRequest7_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questTypeIcon);
-				GUI.Label(new Rect(questRequest7_x + qR_TyName_dx, questRequest7_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest7_x + qR_Name_dx, questRequest7_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest7_x + qR_TyIcon_dx, questRequest7_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questTypeIcon);
+				GUI.Label(new Rect(questRequest7_x + qR_TyName_dx, questRequest7_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest7_x + qR_Name_dx, questRequest7_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest7_x + qR_Prog_dx, questRequest7_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest7_x + qR_Prog_dx, questRequest7_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest7_x + qR_Prog_dx, questRequest7_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest7_x + qR_Prog_dx, questRequest7_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest7_x + qR_CIcon_dx, questRequest7_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest7_x + qR_Cash_dx, questRequest7_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest7_x + qR_CIcon_dx, questRequest7_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest7_x + qR_Cash_dx, questRequest7_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[6]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[7] > 0)
@@ -1228,19 +1226,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest8_x + qR_TyIcon_dx, questRequest8_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questTypeIcon);
-				GUI.Label(new Rect(questRequest8_x + qR_TyName_dx, questRequest8_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest8_x + qR_Name_dx, questRequest8_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest8_x + qR_TyIcon_dx, questRequest8_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questTypeIcon);
+				GUI.Label(new Rect(questRequest8_x + qR_TyName_dx, questRequest8_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest8_x + qR_Name_dx, questRequest8_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest8_x + qR_Prog_dx, questRequest8_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest8_x + qR_Prog_dx, questRequest8_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest8_x + qR_Prog_dx, questRequest8_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest8_x + qR_Prog_dx, questRequest8_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest8_x + qR_CIcon_dx, questRequest8_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest8_x + qR_Cash_dx, questRequest8_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest8_x + qR_CIcon_dx, questRequest8_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest8_x + qR_Cash_dx, questRequest8_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[7]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[8] > 0)
@@ -1273,19 +1271,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest9_x + qR_TyIcon_dx, questRequest9_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questTypeIcon);
-				GUI.Label(new Rect(questRequest9_x + qR_TyName_dx, questRequest9_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest9_x + qR_Name_dx, questRequest9_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest9_x + qR_TyIcon_dx, questRequest9_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questTypeIcon);
+				GUI.Label(new Rect(questRequest9_x + qR_TyName_dx, questRequest9_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest9_x + qR_Name_dx, questRequest9_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest9_x + qR_Prog_dx, questRequest9_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest9_x + qR_Prog_dx, questRequest9_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest9_x + qR_Prog_dx, questRequest9_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest9_x + qR_Prog_dx, questRequest9_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest9_x + qR_CIcon_dx, questRequest9_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest9_x + qR_Cash_dx, questRequest9_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest9_x + qR_CIcon_dx, questRequest9_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest9_x + qR_Cash_dx, questRequest9_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[8]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			if (questRequest_Enumeration_Slot[9] > 0)
@@ -1318,19 +1316,19 @@ public class n_Quest_Accept : MonoBehaviour
 					qR_ExComf_flg = true;
 				}
 
-				GUI.DrawTexture(new Rect(questRequest10_x + qR_TyIcon_dx, questRequest10_y + qR_TyIcon_dy, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questTypeIcon);
-				GUI.Label(new Rect(questRequest10_x + qR_TyName_dx, questRequest10_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questTypeName[lang_Set_No_copy], "QuestType");
-				GUI.Label(new Rect(questRequest10_x + qR_Name_dx, questRequest10_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+				GUI.DrawTexture(new Rect(questRequest10_x + qR_TyIcon_dx, questRequest10_y + qR_TyIcon_dy, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questTypeIcon);
+				GUI.Label(new Rect(questRequest10_x + qR_TyName_dx, questRequest10_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questTypeName[lang_Set_No_copy], "QuestType");
+				GUI.Label(new Rect(questRequest10_x + qR_Name_dx, questRequest10_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 				if (questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questType == QUEST_TYPE.Battle)
 				{
-					GUI.Label(new Rect(questRequest10_x + qR_Prog_dx, questRequest10_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest10_x + qR_Prog_dx, questRequest10_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questProgress.ToString() + disp_QuanTai[lang_Set_No_copy], "TextStyle_Money");
 				}
 				else
 				{
-					GUI.Label(new Rect(questRequest10_x + qR_Prog_dx, questRequest10_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.Label(new Rect(questRequest10_x + qR_Prog_dx, questRequest10_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
 				}
-				GUI.DrawTexture(new Rect(questRequest10_x + qR_CIcon_dx, questRequest10_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-				GUI.Label(new Rect(questRequest10_x + qR_Cash_dx, questRequest10_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questRewardCash.ToString(), "TextStyle_Money");
+				GUI.DrawTexture(new Rect(questRequest10_x + qR_CIcon_dx, questRequest10_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+				GUI.Label(new Rect(questRequest10_x + qR_Cash_dx, questRequest10_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[9]].questRewardCash.ToString(), "TextStyle_Money");
 			}
 
 			GUI.EndScrollView();
@@ -1483,10 +1481,10 @@ public class n_Quest_Accept : MonoBehaviour
 						timerBtn_flg = true;
 						remainingTimerBtn = Time.time;
 
-						bool v = Judge_Full_cuQuestAccept();
+						bool hasFreeSlot = Judge_Full_cuQuestAccept();
 						// A free slot was found, so the quest is accepted. If every slot is full,
 						// the prohibition sound plays and a notice object is created instead.
-						if (v == w_True)
+						if (hasFreeSlot)
 						{
 							StartCoroutine_Auto(Voice_SE_ItsYourselfToWork());
 
@@ -1565,8 +1563,8 @@ public class n_Quest_Accept : MonoBehaviour
 			// the row buttons do nothing, and only the first five rows are drawn.
 			if (qR_Mneu_RemainingTime + 1 > Time.time)
 			{
-				questRequestDisp_x = Mathf.SmoothDamp(_copy_questRequestDisp_x, (int) -600, ref verocity_qRDisp.x, (float)((float)0.1), (int)1300);
-				qReqDisc_Bk_y = Mathf.SmoothDamp(_copy_qReqDisc_Bk_y, (float) (Screen.height + 80), ref verocity_qR_Ex.y, (float)((float)0.1), (int)1800);
+				questRequestDisp_x = Mathf.SmoothDamp(_copy_questRequestDisp_x, -600, ref verocity_qRDisp.x, 0.1f, 1300);
+				qReqDisc_Bk_y = Mathf.SmoothDamp(_copy_qReqDisc_Bk_y, Screen.height + 80, ref verocity_qR_Ex.y, 0.1f, 1800);
 
 				GUI.Box(new Rect(questRequestDisp_x, questRequestDisp_y, questRequestDisp_width, questRequestDisp_height), string.Empty);
 
