@@ -1584,14 +1584,14 @@ public class n_Quest_Accept : MonoBehaviour
 
 				if (questRequest_Enumeration_Slot[0] != 0)
 				{
-					GUI.DrawTexture(new Rect(questRequest1_x, questRequest1_y, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeIcon);
-					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx, questRequest1_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
-					GUI.Label(new Rect(questRequest1_x + qR_Name_dx, questRequest1_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+					GUI.DrawTexture(new Rect(questRequest1_x, questRequest1_y, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeIcon);
+					GUI.Label(new Rect(questRequest1_x + qR_TyName_dx, questRequest1_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest1_x + qR_Name_dx, questRequest1_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questName[lang_Set_No_copy], "QuestRequest_Menu");
 					// During the slide-out every row uses the dicp_QuanKo suffix, even for battle
 					// quests.
-					GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
-					GUI.DrawTexture(new Rect(questRequest1_x + qR_CIcon_dx, questRequest1_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-					GUI.Label(new Rect(questRequest1_x + qR_Cash_dx, questRequest1_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questRewardCash.ToString(), "TextStyle_Money");
+					GUI.Label(new Rect(questRequest1_x + qR_Prog_dx, questRequest1_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest1_x + qR_CIcon_dx, questRequest1_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+					GUI.Label(new Rect(questRequest1_x + qR_Cash_dx, questRequest1_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[0]].questRewardCash.ToString(), "TextStyle_Money");
 				}
 
 				if (!qR_Select_flg[1])
@@ -1608,13 +1608,13 @@ public class n_Quest_Accept : MonoBehaviour
 
 				if (questRequest_Enumeration_Slot[1] != 0)
 				{
-					GUI.DrawTexture(new Rect(questRequest2_x, questRequest2_y, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeIcon);
-					GUI.Label(new Rect(questRequest2_x + qR_TyName_dx, questRequest2_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.DrawTexture(new Rect(questRequest2_x, questRequest2_y, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeIcon);
+					GUI.Label(new Rect(questRequest2_x + qR_TyName_dx, questRequest2_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questTypeName[lang_Set_No_copy], "QuestType");
 
-					GUI.Label(new Rect(questRequest2_x + qR_Name_dx, questRequest2_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questName[lang_Set_No_copy], "QuestRequest_Menu");
-					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
-					GUI.DrawTexture(new Rect(questRequest2_x + qR_CIcon_dx, questRequest2_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-					GUI.Label(new Rect(questRequest2_x + qR_Cash_dx, questRequest2_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questRewardCash.ToString(), "TextStyle_Money");
+					GUI.Label(new Rect(questRequest2_x + qR_Name_dx, questRequest2_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+					GUI.Label(new Rect(questRequest2_x + qR_Prog_dx, questRequest2_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest2_x + qR_CIcon_dx, questRequest2_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+					GUI.Label(new Rect(questRequest2_x + qR_Cash_dx, questRequest2_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[1]].questRewardCash.ToString(), "TextStyle_Money");
 				}
 
 				if (!qR_Select_flg[2])
@@ -1631,12 +1631,12 @@ public class n_Quest_Accept : MonoBehaviour
 
 				if (questRequest_Enumeration_Slot[2] != 0)
 				{
-					GUI.DrawTexture(new Rect(questRequest3_x, questRequest3_y, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeIcon);
-					GUI.Label(new Rect(questRequest3_x + qR_TyName_dx, questRequest3_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeName[lang_Set_No_copy], "QuestType");
-					GUI.Label(new Rect(questRequest3_x + qR_Name_dx, questRequest3_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questName[lang_Set_No_copy], "QuestRequest_Menu");
-					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
-					GUI.DrawTexture(new Rect(questRequest3_x + qR_CIcon_dx, questRequest3_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-					GUI.Label(new Rect(questRequest3_x + qR_Cash_dx, questRequest3_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questRewardCash.ToString(), "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest3_x, questRequest3_y, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeIcon);
+					GUI.Label(new Rect(questRequest3_x + qR_TyName_dx, questRequest3_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest3_x + qR_Name_dx, questRequest3_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+					GUI.Label(new Rect(questRequest3_x + qR_Prog_dx, questRequest3_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest3_x + qR_CIcon_dx, questRequest3_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+					GUI.Label(new Rect(questRequest3_x + qR_Cash_dx, questRequest3_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[2]].questRewardCash.ToString(), "TextStyle_Money");
 				}
 
 				if (!qR_Select_flg[3])
@@ -1653,12 +1653,12 @@ public class n_Quest_Accept : MonoBehaviour
 
 				if (questRequest_Enumeration_Slot[3] != 0)
 				{
-					GUI.DrawTexture(new Rect(questRequest4_x, questRequest4_y, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeIcon);
-					GUI.Label(new Rect(questRequest4_x + qR_TyName_dx, questRequest4_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeName[lang_Set_No_copy], "QuestType");
-					GUI.Label(new Rect(questRequest4_x + qR_Name_dx, questRequest4_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questName[lang_Set_No_copy], "QuestRequest_Menu");
-					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
-					GUI.DrawTexture(new Rect(questRequest4_x + qR_CIcon_dx, questRequest4_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-					GUI.Label(new Rect(questRequest4_x + qR_Cash_dx, questRequest4_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questRewardCash.ToString(), "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest4_x, questRequest4_y, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeIcon);
+					GUI.Label(new Rect(questRequest4_x + qR_TyName_dx, questRequest4_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest4_x + qR_Name_dx, questRequest4_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+					GUI.Label(new Rect(questRequest4_x + qR_Prog_dx, questRequest4_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest4_x + qR_CIcon_dx, questRequest4_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+					GUI.Label(new Rect(questRequest4_x + qR_Cash_dx, questRequest4_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[3]].questRewardCash.ToString(), "TextStyle_Money");
 				}
 
 				if (!qR_Select_flg[4])
@@ -1675,12 +1675,12 @@ public class n_Quest_Accept : MonoBehaviour
 
 				if (questRequest_Enumeration_Slot[4] != 0)
 				{
-					GUI.DrawTexture(new Rect(questRequest5_x, questRequest5_y, (int) 100, (int) 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeIcon);
-					GUI.Label(new Rect(questRequest5_x + qR_TyName_dx, questRequest5_y + qR_TyName_dy, (int) 100, (int) 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeName[lang_Set_No_copy], "QuestType");
-					GUI.Label(new Rect(questRequest5_x + qR_Name_dx, questRequest5_y + qR_Name_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questName[lang_Set_No_copy], "QuestRequest_Menu");
-					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
-					GUI.DrawTexture(new Rect(questRequest5_x + qR_CIcon_dx, questRequest5_y + qR_CIcon_dy, (int) 60, (int) 60), (Texture)questReward_moneyTex);
-					GUI.Label(new Rect(questRequest5_x + qR_Cash_dx, questRequest5_y + qR_Cash_dy, (int) 250, (int) 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questRewardCash.ToString(), "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest5_x, questRequest5_y, 100, 100), (Texture)questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeIcon);
+					GUI.Label(new Rect(questRequest5_x + qR_TyName_dx, questRequest5_y + qR_TyName_dy, 100, 100), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questTypeName[lang_Set_No_copy], "QuestType");
+					GUI.Label(new Rect(questRequest5_x + qR_Name_dx, questRequest5_y + qR_Name_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questName[lang_Set_No_copy], "QuestRequest_Menu");
+					GUI.Label(new Rect(questRequest5_x + qR_Prog_dx, questRequest5_y + qR_Prog_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questProgress.ToString() + dicp_QuanKo[lang_Set_No_copy], "TextStyle_Money");
+					GUI.DrawTexture(new Rect(questRequest5_x + qR_CIcon_dx, questRequest5_y + qR_CIcon_dy, 60, 60), (Texture)questReward_moneyTex);
+					GUI.Label(new Rect(questRequest5_x + qR_Cash_dx, questRequest5_y + qR_Cash_dy, 250, 150), questDataBase.quest_DataBase[questRequest_Enumeration_Slot[4]].questRewardCash.ToString(), "TextStyle_Money");
 				}
 
 				GUI.EndScrollView();
