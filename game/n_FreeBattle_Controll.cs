@@ -725,8 +725,11 @@ public class n_FreeBattle_Controll : MonoBehaviour
 		this.whiteFade_flg = true;
 		this.PlayerPlace_RotateSubCamera_Setting();
 		this.fadeInOut_White_cash.fadeIn_White();
-		// Waits 2 s after the cleanup before showing the loss panel.
+		// Waits 2 s after the cleanup, until the fade-in has finished, then clears both fade flags
+		// and shows the loss panel.
 		yield return new WaitForSeconds(2.0f);
+		this.fadeInOut_White_cash.whiteFade_flg = false;
+		this.whiteFade_flg = false;
 		this.FB_LoseAfter_1st_flg = true;
 	}
 	

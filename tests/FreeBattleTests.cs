@@ -64,6 +64,7 @@ namespace Tests
 			p.Do("wait 4");
 			Assert.True(p.Shows("Lose"));
 			Assert.Equal(0f, Play.Get<FadeInOut_White>("MainCamera").alpha);    // the panel is not under a white screen
+			Assert.DoesNotContain(GUI.Screen, i => i.Owner == "FadeInOut_White");    // and the white overlay is off
 			Next(p, 2);
 			Assert.Equal(3, Stat.battlePoint);
 			Assert.Equal(0, FB.release_FBBossLv);
